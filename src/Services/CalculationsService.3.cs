@@ -1,0 +1,14 @@
+using ShearConnectionsManager.Data;
+
+namespace ShearConnectionsManager.Services
+{
+    public partial class CalculationsService
+    {
+        /// <summary>
+        /// This constructor sets nothing; field initializers in other partial parts still run.
+        /// </summary>
+        public CalculationsService()
+        {
+        }
+    }
+}

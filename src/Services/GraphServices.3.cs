@@ -1,0 +1,604 @@
+using ShearConnectionsManager.Models;
+using System;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Drawing.Imaging;
+
+namespace ShearConnectionsManager.Services
+{
+    public partial class GraphServices
+    {
+        public Image Graph4(ShearConnectionsModel _shearConnectionsModel, int currentDPI)
+        {
+            double zoomScale;
+            // xPosition is the support face the plate starts from; yPosition is the beam
+            // centreline. Most shapes and labels are placed relative to these two values.
+            int xPosition = 70;
+            int yPosition = 120;
+
+            // Scale is pixels per model length unit, capped so shallow beams are not
+            // over-enlarged, then widened by 10%. For example, a "us" depth of 12 gives min(14,
+            // 10) × 1.1 = 11 px per unit, and a depth of 24 gives min(14, 5) × 1.1 = 5.5. A zero
+            // depth makes 120/Depth infinite, so the cap applies.
+            if (_shearConnectionsModel.UnitsVariables.Units == "us") zoomScale = Math.Min(14.0000, 120.0 / _shearConnectionsModel.Properties.Depth) * 1.1;
+            else zoomScale = Math.Min(5.511811023622047, 120.0 / _shearConnectionsModel.Properties.Depth) * 1.1;
+
+            // Every coordinate below is in pixels of this fixed 240 × 240 canvas. The caller owns
+            // the returned image and must dispose it.
+            Image image = new Bitmap(240, 240, PixelFormat.Format24bppRgb);
+            Graphics graph_ = Graphics.FromImage(image);
+            graph_.Clear(Color.White);
+
+            Pen pen = new Pen(Color.Black, 1);
+            Pen pen_ = new Pen(Color.Black, 2);
+            Pen pen2 = new Pen(Color.Red, 2);
+            Pen pen3 = new Pen(Color.Blue, 3);
+            // The size is scaled inversely with DPI so text keeps the same physical size. At 96
+            // DPI this is 528 × 1.5 / 96 = 8.25.
+            Font Font = new Font("Microsoft Sans Serif", (float)(528 * 1.5 / currentDPI));
+            // 672 / currentDPI is integer division, so the size is truncated before the cast: 96
+            // DPI gives 7, and 120 DPI gives 5 rather than 5.6. A currentDPI of zero throws
+            // DivideByZeroException.
+            Font labelFont = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
+
+            StringFormat format = new StringFormat();
+            format.Alignment = StringAlignment.Center;
+
+            SolidBrush solidBrush1 = new SolidBrush(Color.Yellow);
+            SolidBrush solidBrush2 = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush solidBrush3 = new SolidBrush(Color.SpringGreen);
+            SolidBrush solidBrush4 = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush solidBrush5 = new SolidBrush(Color.Turquoise);
+            SolidBrush solidBrush6 = new SolidBrush(Color.Red);
+            SolidBrush solidBrush7 = new SolidBrush(Color.White);
+
+            #region draw rectangles
+
+            // The support block reaches off-canvas on the left and top, so its left and top
+            // outlines are clipped out of view.
+            Rectangle rHSS = new Rectangle((-5), (-2), (int)xPosition + 5, (int)250);
+            Rectangle rHSSext;
+            // Every Convert.ToInt16 in this method rounds half to even (2.5 gives 2) and throws
+            // OverflowException outside ±32767. Very large dimensions or scales therefore fail
+            // here rather than clip.
+            if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column") rHSSext = new Rectangle(rHSS.Left, rHSS.Top, (int)(rHSS.Width - Convert.ToInt16((_shearConnectionsModel.Properties.t_HSS_support * zoomScale))), (int)(rHSS.Height));
+            else rHSSext = new Rectangle(rHSS.Left, rHSS.Top, (int)(rHSS.Width - Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support * zoomScale))), (int)(rHSS.Height));
+
+            // r2 is the strip between the inner and outer faces, which is the wall or flange
+            // thickness. It is redrawn over a through-plate so the wall still shows.
+            Rectangle r2 = new Rectangle((int)rHSSext.Right, (int)(rHSSext.Top), (int)(rHSS.Width - rHSSext.Width), (int)(rHSSext.Height));
+
+            // HSS
+            Rectangle rHSS_i = new Rectangle((int)xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomScale), (int)yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomScale));
+            // The inner rectangle is one pixel smaller in each direction so the outer outline
+            // stays visible at its right and bottom edges.
+            Rectangle rHSS_e = new Rectangle(rHSS_i.Left + Convert.ToInt16(_shearConnectionsModel.Properties.t_HSS_support * zoomScale), rHSS_i.Top + Convert.ToInt16(_shearConnectionsModel.Properties.t_HSS_support * zoomScale), rHSS_i.Width - Convert.ToInt16(2.0 * _shearConnectionsModel.Properties.t_HSS_support * zoomScale) - 1, rHSS_i.Height - Convert.ToInt16(2.0 * _shearConnectionsModel.Properties.t_HSS_support * zoomScale) - 1);
+
+            // Column Section
+            Rectangle r9 = new Rectangle((int)xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2.0 * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomScale), (int)(-2), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomScale), (int)250); // Column Flange
+            Rectangle r9_ = new Rectangle((int)xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * zoomScale), (int)(-2), Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * zoomScale), (int)250); // Column Web
+            // r11 starts at the beam's top and is sized by the support depth, so it is centred on
+            // yPosition only when both depths match.
+            Rectangle r11 = new Rectangle((int)xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2.0 * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomScale), (int)yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomScale)); // Beam section / Column Section
+
+            // The beam rectangle is 300 px wide, which is always wider than the canvas, so it runs
+            // off the right edge. Its left edge sits BeamSetback in from the support face.
+            Rectangle r7 = new Rectangle((int)xPosition + Convert.ToInt16(_shearConnectionsModel.Geometry.BeamSetback * zoomScale), (int)yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomScale), Convert.ToInt16(300), Convert.ToInt16(_shearConnectionsModel.Properties.Depth * zoomScale)); // Beam
+            // The beam web rectangle is inset by Tf at the top and bottom. The gap between it and
+            // r7 shows the flanges.
+            Rectangle r8 = new Rectangle((int)r7.Left, (int)r7.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf * zoomScale), (int)r7.Width, Convert.ToInt16((_shearConnectionsModel.Properties.Depth - (2.0 * _shearConnectionsModel.Properties.Tf)) * zoomScale)); // Beam Web
+            // Single Plates
+            Rectangle r4 = new Rectangle((int)xPosition, (int)yPosition - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorLength / 2.0 + _shearConnectionsModel.Calculations.ConnectorEccToBeamCL) * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * zoomScale));
+            Rectangle r5, r6_;
+            // Any connection type other than "Tee" takes the plate-thickness branch, including
+            // unrecognised strings.
+            if (_shearConnectionsModel.Geometry.ConnectionType == "Tee")
+            {
+                r5 = new Rectangle((int)r4.Left, (int)r4.Top, Convert.ToInt16(_shearConnectionsModel.Properties.Tf_tee * zoomScale), (int)(r4.Height));
+                // r6_ is a thin bar half a bolt diameter tall, centred on the first bolt row. It
+                // spans the support flange plus the connector thickness, with 2 px of overhang on
+                // each side.
+                r6_ = new Rectangle((int)rHSSext.Right - 2, (int)r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * zoomScale), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Properties.Tf_tee) * zoomScale + 4), Convert.ToInt16((_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale)));
+            }
+            else
+            {
+                r5 = new Rectangle((int)r4.Left, (int)r4.Top, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomScale), (int)(r4.Height));
+                r6_ = new Rectangle((int)rHSSext.Right - 2, (int)r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * zoomScale), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Calculations.ConnectorThickness) * zoomScale + 4), Convert.ToInt16((_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale)));
+            }
+
+            // Bolt
+            Rectangle r6 = new Rectangle((int)r4.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), (int)r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomScale)); // Standard Bolt
+
+            // Beam Copes
+            Rectangle r12 = new Rectangle((int)r7.Left, (int)r7.Top, Convert.ToInt16(_shearConnectionsModel.Geometry.CopeLengthTop * zoomScale), Convert.ToInt16(_shearConnectionsModel.Geometry.CopeHeightTop * zoomScale));
+            // The bottom cope gets an extra pixel of height so its white fill also covers the
+            // beam's bottom outline.
+            Rectangle r13 = new Rectangle((int)r7.Left, (int)r7.Bottom - Convert.ToInt16(_shearConnectionsModel.Geometry.CopeHeightBottom * zoomScale), Convert.ToInt16(_shearConnectionsModel.Geometry.CopeLengthBottom * zoomScale), Convert.ToInt16(_shearConnectionsModel.Geometry.CopeHeightBottom * zoomScale) + 1);
+
+            // Path point types: 0 starts the figure and 1 is a line segment. Both arrays must stay
+            // the same length, 13 entries each. The outline traces an I-shape whose web, Tw wide,
+            // ends at xPosition.
+            GraphicsPath HSSbeamPath = new GraphicsPath(new Point[] {
+                new Point(r11.Left, r11.Top),
+                new Point(r11.Right, r11.Top),
+                new Point(r11.Right, r11.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*zoomScale)),
+                new Point(xPosition, r11.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*zoomScale)),
+                new Point(xPosition, r11.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*zoomScale)),
+                new Point(r11.Right, r11.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*zoomScale)),
+                new Point(r11.Right, r11.Bottom),
+                new Point(r11.Left, r11.Bottom),
+                new Point(r11.Left, r11.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*zoomScale)),
+                new Point(xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support*zoomScale), r11.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*zoomScale)),
+                new Point(xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support*zoomScale), r11.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*zoomScale)),
+                new Point(r11.Left, r11.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*zoomScale)),
+                new Point(r11.Left, r11.Top),
+            },
+            new byte[] {
+                0, 1, 1, 1,1,1,1, 1,1,1,1,1,1
+            });
+
+            #endregion
+
+            #region draw illustration
+
+            // The column is painted before the beam so the beam rectangle covers it from the
+            // setback onward.
+            if (_shearConnectionsModel.Geometry.SupportType == "Column-Web")
+            {
+                graph_.FillRectangle(solidBrush5, r9);
+                graph_.FillRectangle(solidBrush4, r9_);
+                graph_.DrawRectangle(pen, r9);
+                graph_.DrawRectangle(pen, r9_);
+            }
+
+            graph_.FillRectangle(solidBrush2, r7);
+            graph_.FillRectangle(solidBrush3, r8);
+            graph_.DrawRectangle(pen, r7);
+            graph_.DrawRectangle(pen, r8);
+            // Copes are punched out with white after the beam is filled. The two visible cope
+            // edges are then redrawn.
+            if (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y")
+            {
+                graph_.FillRectangle(solidBrush7, r12);
+                graph_.DrawLine(pen, r12.Left, r12.Bottom, r12.Right, r12.Bottom);
+                graph_.DrawLine(pen, r12.Right, r12.Top, r12.Right, r12.Bottom);
+                if (_shearConnectionsModel.Geometry.SupportType == "Column-Web")
+                {
+                    // Inside a cope, any part still over the column flange, from the setback to
+                    // the flange tip, is repainted in column colour. Math.Min limits it to the
+                    // cope length. A negative width here draws nothing.
+                    graph_.FillRectangle(solidBrush5, r12.Left, r12.Top, Math.Min(r12.Width, Convert.ToInt16(((_shearConnectionsModel.Properties.Bf_support / 2.0 - _shearConnectionsModel.Properties.Tw_support / 2.0 - _shearConnectionsModel.Geometry.BeamSetback) * zoomScale))), r12.Height);
+                    graph_.DrawLine(pen, Math.Min(r12.Right, r9.Right), r12.Top, Math.Min(r12.Right, r9.Right), r12.Bottom);
+                }
+            }
+            if (_shearConnectionsModel.Geometry.BeamIsCopedBottom == "y")
+            {
+                graph_.FillRectangle(solidBrush7, r13);
+                graph_.DrawLine(pen, r13.Left, r13.Top, r13.Right, r13.Top);
+                graph_.DrawLine(pen, r13.Right, r13.Top, r13.Right, r13.Bottom - 1);
+
+                if (_shearConnectionsModel.Geometry.SupportType == "Column-Web")
+                {
+                    // This starts one pixel lower so the redrawn top edge of the bottom cope is
+                    // not painted over.
+                    graph_.FillRectangle(solidBrush5, r13.Left, r13.Top + 1, Math.Min(r13.Width, Convert.ToInt16(((_shearConnectionsModel.Properties.Bf_support / 2.0 - _shearConnectionsModel.Properties.Tw_support / 2.0 - _shearConnectionsModel.Geometry.BeamSetback) * zoomScale))), r13.Height);
+                    graph_.DrawLine(pen, Math.Min(r13.Right, r9.Right), r13.Top, Math.Min(r13.Right, r9.Right), r13.Bottom);
+                }
+            }
+
+            // The support is drawn after the beam so it covers any beam overlap at the support
+            // face. The connector is drawn after both.
+            if (_shearConnectionsModel.Geometry.SupportType == "Column-Flange")
+            {
+                graph_.FillRectangle(solidBrush4, rHSS);
+                graph_.FillRectangle(solidBrush5, rHSSext);
+                graph_.DrawRectangle(pen, rHSS);
+                graph_.DrawRectangle(pen, rHSSext);
+            }
+            else if (_shearConnectionsModel.Geometry.SupportType == "Beam-Web") { graph_.FillPath(solidBrush4, HSSbeamPath); graph_.DrawPath(pen, HSSbeamPath); }
+            else if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column")
+            {
+                graph_.FillRectangle(solidBrush4, rHSS);
+                graph_.FillRectangle(solidBrush5, rHSSext);
+                graph_.DrawRectangle(pen, rHSS);
+                // The shared pen is set back to solid straight away, because every later outline
+                // reuses it.
+                pen.DashStyle = DashStyle.Dash;
+                graph_.DrawRectangle(pen, rHSSext);
+                pen.DashStyle = DashStyle.Solid;
+            }
+            else if (_shearConnectionsModel.Geometry.SupportType == "HSS-Beam")
+            {
+                graph_.FillRectangle(solidBrush4, rHSS_i);
+                graph_.FillRectangle(solidBrush7, rHSS_e);
+                graph_.DrawRectangle(pen, rHSS_i);
+                graph_.DrawRectangle(pen, rHSS_e);
+            }
+
+            graph_.FillRectangle(solidBrush1, r4);
+            graph_.DrawRectangle(pen, r4);
+            if (_shearConnectionsModel.Geometry.ConnectionType != "Single-Plate") graph_.DrawRectangle(pen, r5);
+
+            // A through plate is drawn across the full support width. The wall strip r2 is then
+            // filled again over it.
+            if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column" & _shearConnectionsModel.Geometry.ConnectionType == "Single-Plate" & _shearConnectionsModel.Geometry.ThroughPlate == true)
+            {
+                graph_.FillRectangle(solidBrush1, rHSS.Left, r4.Top, rHSS.Width, r4.Height);
+                graph_.DrawRectangle(pen, rHSS.Left, r4.Top, rHSS.Width, r4.Height);
+
+                graph_.FillRectangle(solidBrush4, r2);
+                graph_.DrawRectangle(pen, r2);
+            }
+            // The second letter of ConnectionCondition controls the circles on the plate, where B
+            // means bolted. The first letter controls the r6_ bars across the support.
+            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B") // PRIMARY BOLT
+            {
+                graph_.FillEllipse(solidBrush6, r6);
+                graph_.DrawEllipse(pen, r6);
+            }
+
+            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W") // PRIMARY BOLT
+            {
+                graph_.FillRectangle(solidBrush6, r6_);
+                graph_.DrawRectangle(pen, r6_);
+            }
+
+            // Transforms accumulate. Each TranslateTransform moves the same r6 and r6_ down by one
+            // more bolt spacing. Two rows are always drawn, and the loop adds one row for each
+            // BoltRows value from 3 upward, so BoltRows = 4 gives four rows.
+            graph_.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomScale));
+            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B") // SECONDARY BOLT
+            {
+                graph_.FillEllipse(solidBrush6, r6);
+                graph_.DrawEllipse(pen, r6);
+            }
+
+            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W") // SECONDARY BOLT
+            {
+                graph_.FillRectangle(solidBrush6, r6_);
+                graph_.DrawRectangle(pen, r6_);
+            }
+            for (int i = 3; i < _shearConnectionsModel.Geometry.BoltRows + 1; i++) // Draw all other bolts to N
+            {
+                graph_.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomScale));
+                if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B")
+                {
+                    graph_.FillEllipse(solidBrush6, r6);
+                    graph_.DrawEllipse(pen, r6);
+                }
+
+                if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W")
+                {
+                    graph_.FillRectangle(solidBrush6, r6_);
+                    graph_.DrawRectangle(pen, r6_);
+                }
+            }
+            // Reset so the dimension drawing below starts in untranslated pixel coordinates.
+            graph_.ResetTransform();
+            #endregion
+
+            #region draw dimensions
+
+            #region CL
+
+            // The dashed pen marks centrelines: the beam's, and the plate's only when ecc is not
+            // zero.
+            pen.DashStyle = DashStyle.Dash;
+            graph_.DrawLine(pen, r4.Left - 12, (int)r7.Top + r7.Height / 2, (int)r7.Right, (int)r7.Top + r7.Height / 2);
+            if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL != 0) graph_.DrawLine(pen, r4.Left - 12, (int)r4.Top + r4.Height / 2, (int)r4.Right + 31, (int)r4.Top + r4.Height / 2);
+            pen.DashStyle = DashStyle.Solid;
+            graph_.DrawString("CL", labelFont, Brushes.Black, 210, (int)(yPosition - 14), format);
+            graph_.DrawString(_shearConnectionsModel.Properties.BeamDesignation, labelFont, Brushes.Black, 210, (int)(yPosition + 2), format);
+
+            graph_.DrawString("Support", labelFont, Brushes.Black, 0, r4.Top - 14 - 20);
+            graph_.DrawString(_shearConnectionsModel.Properties.SupportDesignation, labelFont, Brushes.Black, 0, r4.Top + 4 - 20);
+            #endregion
+
+            // The eccentricity dimension runs from the plate centre to the beam centreline. Its
+            // tick marks are 6 px diagonals. Its label shows the absolute value in both branches,
+            // and an ecc of exactly zero draws nothing.
+            if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL > 0)
+            {
+                graph_.DrawLine(pen, (int)r4.Right + 25, (int)r4.Top + r4.Height / 2 - 4, (int)r4.Right + 25, (int)yPosition + 4); // LINE
+                graph_.DrawLine(pen, (int)r4.Right + 25 - 3, (int)r4.Top + r4.Height / 2 + 3, (int)r4.Right + 25 + 3, (int)r4.Top + r4.Height / 2 - 3); // LINE
+                graph_.DrawLine(pen, (int)r4.Right + 25 - 3, (int)yPosition + 3, (int)r4.Right + 25 + 3, (int)yPosition - 3); // LINE
+
+                graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)yPosition - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2.0 * zoomScale) - 5);
+            }
+            else if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL < 0)
+            {
+                graph_.DrawLine(pen, (int)r4.Right + 25, (int)r4.Top + r4.Height / 2 + 4, (int)r4.Right + 25, (int)yPosition - 4);
+                graph_.DrawLine(pen, (int)r4.Right + 25 - 3, (int)r4.Top + r4.Height / 2 + 3, (int)r4.Right + 25 + 3, (int)r4.Top + r4.Height / 2 - 3); // LINE
+                graph_.DrawLine(pen, (int)r4.Right + 25 - 3, (int)yPosition + 3, (int)r4.Right + 25 + 3, (int)yPosition - 3);
+
+                graph_.DrawString(Math.Abs(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)yPosition - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2.0 * zoomScale) - 5);
+            }
+            // With any bolted side, the edge and spacing dimensions are measured from the plate
+            // end farthest from the beam centreline: the top edge when ecc ≥ 0, the bottom edge
+            // otherwise.
+            if (_shearConnectionsModel.Calculations.ConnectionCondition != "W-W")
+            {
+                if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL >= 0)
+                {
+                    graph_.DrawLine(pen, r4.Right + 25, r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) + 4, r4.Right + 25, r4.Top - 4); // LINE
+                    graph_.DrawLine(pen, r4.Right + 5, r4.Top, r4.Right + 30, r4.Top);	// LINE
+                    graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Top + 3, r4.Right + 25 + 3, r4.Top - 3); // LINE
+                    // This translation moves the next tick down to the first bolt row. It stays in
+                    // effect through the BoltRows > 2 branch, so that branch's tick lands on the
+                    // second row.
+                    graph_.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale));
+                    graph_.DrawLine(pen, r4.Right + 5, r4.Top, r4.Right + 30, r4.Top);	// LINE
+                    graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Top + 3, r4.Right + 25 + 3, r4.Top - 3); // LINE
+                    // The spacing dimension is drawn only for more than two rows. In the two-row
+                    // case the label is placed above r4.Top, outside the dimension.
+                    if (_shearConnectionsModel.Geometry.BoltRows > 2)
+                    {
+                        graph_.DrawLine(pen, r4.Right + 25, r4.Top + Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomScale) + 4, r4.Right + 25, r4.Top - 4); // LINE
+                        graph_.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomScale));
+                        graph_.DrawLine(pen, r4.Right + 5, r4.Top, r4.Right + 30, r4.Top); // LINE
+                        graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Top + 3, r4.Right + 25 + 3, r4.Top - 3); // LINE
+                        graph_.ResetTransform();
+                        graph_.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Top + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + _shearConnectionsModel.Geometry.BoltVerticalSpacing / 2.0) * zoomScale) - 5));
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5));
+                    }
+                    else
+                    {
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5));
+                    }
+                }
+                else
+                {
+                    graph_.DrawLine(pen, r4.Right + 25, r4.Bottom - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - 4, r4.Right + 25, r4.Bottom + 4); // LINE
+                    graph_.DrawLine(pen, r4.Right + 5, r4.Bottom, r4.Right + 30, r4.Bottom);	// LINE
+                    graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Bottom + 3, r4.Right + 25 + 3, r4.Bottom - 3); // LINE
+                    // This branch mirrors the top one: the offsets are negative, so ticks move up
+                    // from the bottom edge.
+                    graph_.TranslateTransform(0, -Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale));
+                    graph_.DrawLine(pen, r4.Right + 5, r4.Bottom, r4.Right + 30, r4.Bottom);	// LINE
+                    graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Bottom + 3, r4.Right + 25 + 3, r4.Bottom - 3); // LINE
+                    if (_shearConnectionsModel.Geometry.BoltRows > 2)
+                    {
+                        graph_.DrawLine(pen, r4.Right + 25, r4.Bottom - Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomScale) - 4, r4.Right + 25, r4.Bottom + 4); // LINE
+                        graph_.TranslateTransform(0, -Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomScale));
+                        graph_.DrawLine(pen, r4.Right + 5, r4.Bottom, r4.Right + 30, r4.Bottom); // LINE
+                        graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Bottom + 3, r4.Right + 25 + 3, r4.Bottom - 3); // LINE
+                        graph_.ResetTransform();
+                        graph_.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Bottom - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + _shearConnectionsModel.Geometry.BoltVerticalSpacing / 2.0) * zoomScale) - 5));
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Bottom - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5));
+                    }
+                    else
+                    {
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Bottom + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5));
+                    }
+                }
+            }
+            else
+            {
+                // With both sides welded, the dimension runs from the plate top to its middle. Its
+                // label is half of ConnectorLengthWelded.
+                graph_.DrawLine(pen, r4.Right + 25, r4.Top + r4.Height / 2 + 4, r4.Right + 25, r4.Top - 4);	// LINE
+                graph_.DrawLine(pen, r4.Right + 5, r4.Top, r4.Right + 30, r4.Top);	// LINE
+                graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Top + 3, r4.Right + 25 + 3, r4.Top - 3); // LINE
+                graph_.DrawString((_shearConnectionsModel.Calculations.ConnectorLengthWelded / 2.0).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Top + (r4.Height / 4) - 3));
+            }
+            // This clears any translation left from the dimension branches before the horizontal
+            // dimensions are drawn.
+            graph_.ResetTransform();
+            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B")
+            {
+                if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL >= 0)
+                {
+                    // If the label fits inside the beam 15 px above its bottom, the edge-distance
+                    // dimension sits just under the plate. Otherwise it is pushed 15 px lower.
+                    if (r4.Bottom + 4 < r7.Bottom - 15)
+                    {
+                        // r6.Right minus half the bolt diameter is the bolt centre line. The same
+                        // expression recurs in the edge-distance ticks.
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), r4.Bottom + 5, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), r4.Bottom + 16);
+                        graph_.DrawLine(pen, r4.Right, r4.Bottom + 5, r4.Right, r4.Bottom + 16);
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 4, r4.Bottom + 16 - 4, r4.Right + 4, r4.Bottom + 16 - 4);
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 3, r4.Bottom + 16 - 4 + 3, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) + 3, r4.Bottom + 16 - 4 - 3);
+                        graph_.DrawLine(pen, r4.Right - 3, r4.Bottom + 16 - 4 + 3, r4.Right + 3, r4.Bottom + 16 - 4 - 3);
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r4.Bottom + 4);
+                    }
+                    else
+                    {
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), r4.Bottom + 5, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), r4.Bottom + 16 + 15);
+                        graph_.DrawLine(pen, r4.Right, r4.Bottom + 5, r4.Right, r4.Bottom + 16 + 15);
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 4, r4.Bottom + 16 + 15 - 4, r4.Right + 4, r4.Bottom + 16 + 15 - 4);
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 3, r4.Bottom + 16 + 15 - 4 + 3, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) + 3, r4.Bottom + 16 + 15 - 4 - 3);
+                        graph_.DrawLine(pen, r4.Right - 3, r4.Bottom + 16 + 15 - 4 + 3, r4.Right + 3, r4.Bottom + 16 + 15 - 4 - 3);
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r4.Bottom + 4 + 15);
+                    }
+                }
+                else
+                {
+                    // For a plate below the centreline the dimension goes above. When it is too
+                    // close to the beam top, it is pinned 16 px above the beam instead.
+                    if (r4.Top - 16 > r7.Top + 5)
+                    {
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), r4.Top - 5, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), r4.Top - 16);
+                        graph_.DrawLine(pen, r4.Right, r4.Top - 5, r4.Right, r4.Top - 16);
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 4, r4.Top - 16 + 4, r4.Right + 4, r4.Top - 16 + 4);
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 3, r4.Top - 16 + 4 + 3, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) + 3, r4.Top - 16 + 4 - 3);
+                        graph_.DrawLine(pen, r4.Right - 3, r4.Top - 16 + 4 + 3, r4.Right + 3, r4.Top - 16 + 4 - 3);
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r4.Top - 16);
+                    }
+                    else
+                    {
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), r4.Top - 5, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), r7.Top - 16);
+                        graph_.DrawLine(pen, r4.Right, r4.Top - 5, r4.Right, r7.Top - 16);
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 4, r7.Top - 16 + 4, r4.Right + 4, r7.Top - 16 + 4);
+                        graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 3, r7.Top - 16 + 4 + 3, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) + 3, r7.Top - 16 + 4 - 3);
+                        graph_.DrawLine(pen, r4.Right - 3, r7.Top - 16 + 4 + 3, r4.Right + 3, r7.Top - 16 + 4 - 3);
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r7.Top - 16);
+                    }
+                }
+            }
+
+            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B")
+            {
+                // The width dimension sits 10 px below the edge-distance one and uses the same 15
+                // px push-down rule. It is drawn only when the plate side is bolted.
+                if (r4.Bottom + 14 < r7.Bottom - 15)
+                {
+                    graph_.DrawLine(pen, r4.Right, r4.Bottom + 5, r4.Right, r4.Bottom + 26);
+                    graph_.DrawLine(pen, r4.Left - 4, r4.Bottom + 26 - 4, r4.Right + 4, r4.Bottom + 26 - 4);
+                    graph_.DrawLine(pen, r4.Left - 3, r4.Bottom + 26 - 4 + 3, r4.Left + 3, r4.Bottom + 26 - 4 - 3);
+                    graph_.DrawLine(pen, r4.Right - 3, r4.Bottom + 26 - 4 + 3, r4.Right + 3, r4.Bottom + 26 - 4 - 3);
+
+                    graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorWidth.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r4.Bottom + 14);
+                }
+                else
+                {
+                    graph_.DrawLine(pen, r4.Right, r4.Bottom + 5, r4.Right, r4.Bottom + 26 + 15);
+                    graph_.DrawLine(pen, r4.Left - 4, r4.Bottom + 26 + 15 - 4, r4.Right + 4, r4.Bottom + 26 + 15 - 4);
+                    graph_.DrawLine(pen, r4.Left - 3, r4.Bottom + 26 + 15 - 4 + 3, r4.Left + 3, r4.Bottom + 26 + 15 - 4 - 3);
+                    graph_.DrawLine(pen, r4.Right - 3, r4.Bottom + 26 + 15 - 4 + 3, r4.Right + 3, r4.Bottom + 26 + 15 - 4 - 3);
+
+                    graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorWidth.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r4.Bottom + 14 + 15);
+                }
+            }
+            else
+            {
+                // On a welded plate side there is no edge dimension, so the width is dimensioned
+                // below the beam bottom and centred with format.
+                graph_.DrawLine(pen, r4.Right, r4.Bottom + 15, r4.Right, r7.Bottom + 16);
+                graph_.DrawLine(pen, r4.Left - 4, r7.Bottom + 16 - 4, r4.Right + 4, r7.Bottom + 16 - 4);
+                graph_.DrawLine(pen, r4.Left - 3, r7.Bottom + 16 - 4 + 3, r4.Left + 3, r7.Bottom + 16 - 4 - 3);
+                graph_.DrawLine(pen, r4.Right - 3, r7.Bottom + 16 - 4 + 3, r4.Right + 3, r7.Bottom + 16 - 4 - 3);
+
+                graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorWidth.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Left + r4.Width / 2, r7.Bottom + 16 - 4 + 2, format);
+            }
+
+            graph_.DrawLine(pen, r7.Left, r7.Top - 5, r7.Left, r7.Top - 16);
+            graph_.DrawLine(pen, xPosition, r7.Top - 5, xPosition, r7.Top - 16);
+            // The setback dimension runs from the support edge rHSS.Right to the beam end.
+            graph_.DrawLine(pen, rHSS.Right - 6, r7.Top - 12, r7.Left + 4, r7.Top - 12);
+            graph_.DrawLine(pen, rHSS.Right - 3, r7.Top - 12 + 3, rHSS.Right + 3, r7.Top - 12 - 3);
+            graph_.DrawLine(pen, r7.Left - 3, r7.Top - 12 + 3, r7.Left + 3, r7.Top - 12 - 3);
+            graph_.DrawString(_shearConnectionsModel.Geometry.BeamSetback.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r7.Left, r7.Top - 28);
+            #endregion
+
+            if (_shearConnectionsModel.Geometry.ConnectionType == "Single-Plate")
+            {
+                // For a single plate the support-side weld is a red line along the plate's left
+                // edge. It is clipped to the beam depth left after both copes. A cope flag of "n"
+                // still uses the r12 and r13 heights.
+                graph_.DrawLine(pen2, r4.Left + 2, Math.Min(r4.Bottom, r7.Bottom - r13.Height), r4.Left + 2, Math.Max(r4.Top, r7.Top + r12.Height));
+            }
+            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-W" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-W")
+            {
+                // The beam-side weld runs along the plate's right edge. Short returns along the
+                // top and bottom use the WeldBeamTop_a and WeldBeamBottom_b lengths.
+                graph_.DrawLine(pen2, r4.Right + 2, Math.Min(r4.Bottom + 2, r7.Bottom - r13.Height), r4.Right + 2, Math.Max(r4.Top - 2, r7.Top + r12.Height));
+                graph_.DrawLine(pen2, r4.Right + 3, r4.Top - 1, r4.Right - Convert.ToInt16(_shearConnectionsModel.Geometry.WeldBeamTop_a * zoomScale), r4.Top - 1);
+                graph_.DrawLine(pen2, r4.Right + 3, r4.Bottom + 2, r4.Right - Convert.ToInt16(_shearConnectionsModel.Geometry.WeldBeamBottom_b * zoomScale), r4.Bottom + 2);
+
+                if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL >= 0)
+                {
+                    // The weld leader moves 10 px up only when the plate is centred on the beam
+                    // centreline. Any other positive ecc leaves it in place.
+                    if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL == 0) graph_.TranslateTransform(0, (-10));
+                    else graph_.TranslateTransform(0, (0));
+                    // A weld symbol is a leader with a three-line arrowhead, a horizontal
+                    // reference, and a fillet triangle drawn from two lines 10 px tall.
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Bottom - 20, r4.Right + 30, r4.Bottom + 5);
+                    graph_.DrawLine(pen, r4.Right + 30, r4.Bottom + 5, r4.Right + 70, r4.Bottom + 5);
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Bottom - 20, r4.Right + 2 + 4, r4.Bottom - 20 + 7);
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Bottom - 20, r4.Right + 2 + 7, r4.Bottom - 20 + 3);
+                    graph_.DrawLine(pen, r4.Right + 2 + 4, r4.Bottom - 20 + 6, r4.Right + 2 + 7, r4.Bottom - 20 + 3);
+                    graph_.DrawLine(pen, r4.Right + 50, r4.Bottom + 5, r4.Right + 50, r4.Bottom + 15);
+                    graph_.DrawLine(pen, r4.Right + 60, r4.Bottom + 5, r4.Right + 50, r4.Bottom + 15);
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27), (int)(r4.Bottom + 5));
+                    graph_.ResetTransform();
+                }
+                else
+                {
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Top + 20, r4.Right + 30, r4.Top - 5);
+                    graph_.DrawLine(pen, r4.Right + 30, r4.Top - 5, r4.Right + 70, r4.Top - 5);
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Top + 20, r4.Right + 2 + 4, r4.Top + 20 - 7);
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Top + 20, r4.Right + 2 + 7, r4.Top + 20 - 3);
+                    graph_.DrawLine(pen, r4.Right + 2 + 4, r4.Top + 20 - 6, r4.Right + 2 + 7, r4.Top + 20 - 3);
+                    graph_.DrawLine(pen, r4.Right + 50, r4.Top - 5, r4.Right + 50, r4.Top + 5);
+                    graph_.DrawLine(pen, r4.Right + 60, r4.Top - 5, r4.Right + 50, r4.Top + 5);
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27), (int)(r4.Top - 5));
+                    graph_.ResetTransform();
+                }
+
+                // The bottom return symbol is moved 17 px left and 22 px down. When that position
+                // would fall between the web and the beam bottom, it is pushed a further 20 px
+                // out.
+                if (r4.Bottom + 25 + 22 < r8.Bottom - 10 || r4.Bottom + 25 + 22 > r7.Bottom + 3)
+                {
+                    graph_.TranslateTransform(-17, 22);
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Bottom - 20, r4.Right + 30 + 20, r4.Bottom + 5 + 20);
+                    graph_.DrawLine(pen, r4.Right + 30 + 20, r4.Bottom + 5 + 20, r4.Right + 70 + 20, r4.Bottom + 5 + 20);
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Bottom - 20, r4.Right + 2 + 4, r4.Bottom - 20 + 7);
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Bottom - 20, r4.Right + 2 + 7, r4.Bottom - 20 + 3);
+                    graph_.DrawLine(pen, r4.Right + 2 + 4, r4.Bottom - 20 + 6, r4.Right + 2 + 7, r4.Bottom - 20 + 3);
+                    graph_.DrawLine(pen, r4.Right + 50 + 20, r4.Bottom + 5 + 20, r4.Right + 50 + 20, r4.Bottom + 15 + 20);
+                    graph_.DrawLine(pen, r4.Right + 60 + 20, r4.Bottom + 5 + 20, r4.Right + 50 + 20, r4.Bottom + 15 + 20);
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27 + 20), (int)(r4.Bottom + 5 + 20));
+                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamBottom_b.ToString("F1"), labelFont, Brushes.Black, (int)(r4.Right + 35 + 20 + 25), (int)(r4.Bottom + 5 + 20));
+                }
+                else
+                {
+                    graph_.TranslateTransform(-17, 22);
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Bottom - 20, r4.Right + 30 + 20 + 20, r4.Bottom + 5 + 20 + 20);
+                    graph_.DrawLine(pen, r4.Right + 30 + 20 + 20, r4.Bottom + 5 + 20 + 20, r4.Right + 70 + 20 + 20, r4.Bottom + 5 + 20 + 20);
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Bottom - 20, r4.Right + 2 + 4, r4.Bottom - 20 + 7);
+                    graph_.DrawLine(pen, r4.Right + 2, r4.Bottom - 20, r4.Right + 2 + 7, r4.Bottom - 20 + 3);
+                    graph_.DrawLine(pen, r4.Right + 2 + 4, r4.Bottom - 20 + 6, r4.Right + 2 + 7, r4.Bottom - 20 + 3);
+                    graph_.DrawLine(pen, r4.Right + 50 + 20 + 20, r4.Bottom + 5 + 20 + 20, r4.Right + 50 + 20 + 20, r4.Bottom + 15 + 20 + 20);
+                    graph_.DrawLine(pen, r4.Right + 60 + 20 + 20, r4.Bottom + 5 + 20 + 20, r4.Right + 50 + 20 + 20, r4.Bottom + 15 + 20 + 20);
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27 + 20 + 20), (int)(r4.Bottom + 5 + 20 + 20));
+                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamBottom_b.ToString("F1"), labelFont, Brushes.Black, (int)(r4.Right + 35 + 20 + 25 + 20), (int)(r4.Bottom + 5 + 20 + 20));
+                }
+                graph_.ResetTransform();
+                // The top return symbol uses the mirrored rule. It is lifted 20 px more when it
+                // would otherwise land between the beam top and the web.
+                if (r4.Top - 35 < r7.Top - 10 || r4.Top - 35 > r8.Top + 3)
+                {
+                    graph_.TranslateTransform(-17, 0);
+                    graph_.DrawLine(pen, r4.Right + 5, r4.Top - 2, r4.Right + 30 + 20, r4.Top - 5 - 30);
+                    graph_.DrawLine(pen, r4.Right + 30 + 20, r4.Top - 5 - 30, r4.Right + 70 + 20, r4.Top - 5 - 30);
+                    graph_.DrawLine(pen, r4.Right + 5, r4.Top - 2, r4.Right + 5 + 5, r4.Top - 2 - 6);
+                    graph_.DrawLine(pen, r4.Right + 5, r4.Top - 2, r4.Right + 5 + 8, r4.Top - 2 - 3);
+                    graph_.DrawLine(pen, r4.Right + 5 + 5, r4.Top - 2 - 6, r4.Right + 5 + 8, r4.Top - 2 - 3);
+                    graph_.DrawLine(pen, r4.Right + 50 + 20, r4.Top - 5 - 30, r4.Right + 50 + 20, r4.Top - 5 - 30 + 10);
+                    graph_.DrawLine(pen, r4.Right + 60 + 20, r4.Top - 5 - 30, r4.Right + 50 + 20, r4.Top - 5 - 30 + 10);
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27 + 20), (int)(r4.Top - 5 - 30));
+                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamTop_a.ToString("F1"), labelFont, Brushes.Black, (int)(r4.Right + 35 + 20 + 25), (int)(r4.Top - 5 - 30));
+                    graph_.ResetTransform();
+                }
+                else
+                {
+                    graph_.TranslateTransform(-17, 0);
+                    graph_.DrawLine(pen, r4.Right + 5, r4.Top - 2, r4.Right + 30 + 20 + 20, r4.Top - 5 - 30 - 20);
+                    graph_.DrawLine(pen, r4.Right + 30 + 20 + 20, r4.Top - 5 - 30 - 20, r4.Right + 70 + 20 + 20, r4.Top - 5 - 30 - 20);
+                    graph_.DrawLine(pen, r4.Right + 5, r4.Top - 2, r4.Right + 5 + 5, r4.Top - 2 - 6);
+                    graph_.DrawLine(pen, r4.Right + 5, r4.Top - 2, r4.Right + 5 + 8, r4.Top - 2 - 3);
+                    graph_.DrawLine(pen, r4.Right + 5 + 5, r4.Top - 2 - 6, r4.Right + 5 + 8, r4.Top - 2 - 3);
+                    graph_.DrawLine(pen, r4.Right + 50 + 20 + 20, r4.Top - 5 - 30 - 20, r4.Right + 50 + 20 + 20, r4.Top - 5 - 30 - 20 + 10);
+                    graph_.DrawLine(pen, r4.Right + 60 + 20 + 20, r4.Top - 5 - 30 - 20, r4.Right + 50 + 20 + 20, r4.Top - 5 - 30 - 20 + 10);
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27 + 20 + 20), (int)(r4.Top - 5 - 30 - 20));
+                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamTop_a.ToString("F1"), labelFont, Brushes.Black, (int)(r4.Right + 35 + 20 + 25 + 20), (int)(r4.Top - 5 - 30 - 20));
+                    graph_.ResetTransform();
+                }
+            }
+            // The image stays valid after its Graphics is disposed. Only the pens, Font and the
+            // listed brushes are released here.
+            graph_.Dispose();
+            pen.Dispose();
+            pen_.Dispose();
+            pen2.Dispose();
+            pen3.Dispose();
+            Font.Dispose();
+            solidBrush1.Dispose();
+            solidBrush2.Dispose();
+            solidBrush6.Dispose();
+            return image;
+        }
+    }
+}
