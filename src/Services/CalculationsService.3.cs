@@ -1,4 +1,3 @@
-using ShearConnectionsManager.Data;
 
 namespace ShearConnectionsManager.Services
 {

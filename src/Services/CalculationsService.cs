@@ -8,7 +8,7 @@ namespace ShearConnectionsManager.Services
     /// its Calculations object. Later regions read values set by earlier ones, so the regions must
     /// run in the order they appear.
     /// </summary>
-    public class CalculationsService
+    public partial class CalculationsService
     {
         /// <summary>
         /// The model is read and written in place. Connector, ICR coefficients, load arrays and

@@ -9,7 +9,7 @@ namespace ShearConnectionsManager.Services
     /// Builds the two connection schematics as fresh bitmaps. The caller owns each returned image
     /// and has to dispose it.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Draws the beam between two tee supports, with the "w", "k" and "2w" load labels on the

@@ -5,7 +5,7 @@ using System.Drawing.Drawing2D;
 
 namespace ShearConnectionsManager.Services
 {
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Renders the connection elevation into a new 240 x 240 bitmap and returns it. The caller

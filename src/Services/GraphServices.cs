@@ -8,7 +8,7 @@ namespace ShearConnectionsManager.Services
     /// Builds small fixed-size schematic images of shear connections; every call draws a new
     /// bitmap, and the caller owns the returned image.
     /// </summary>
-    public class GraphServices
+    public partial class GraphServices
     {
         /// <summary>
         /// Draws the connection as a side view. The support is at the left, the beam runs to the
