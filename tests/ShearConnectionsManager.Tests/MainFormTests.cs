@@ -1,0 +1,116 @@
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.Drawing.Printing;
+using System.IO;
+using System.Windows.Forms;
+using ShearConnectionsManager.Models;
+using ShearConnectionsManager.Services;
+using Xunit;
+
+namespace ShearConnectionsManager.Tests
+{
+    public class MainFormTests
+    {
+        private static PrintPageEventArgs PrintPage(Bitmap bitmap)
+        {
+            Rectangle bounds = new Rectangle(0, 0, bitmap.Width, bitmap.Height);
+            return new PrintPageEventArgs(Graphics.FromImage(bitmap), bounds, bounds, new PageSettings());
+        }
+
+        private static byte[] Png(Image image)
+        {
+            using (MemoryStream stream = new MemoryStream())
+            {
+                image.Save(stream, ImageFormat.Png);
+                return stream.ToArray();
+            }
+        }
+
+        [Fact]
+        public void SheetMarksTheRowWhoseStrengthIsTheLeast()
+        {
+            using (MainForm form = new MainForm())
+            using (Bitmap bitmap = new Bitmap(1000, 1300))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                form._shearConnectionsModel.Geometry.BoltRows = 4;
+                form.Recalculate();
+
+                form.SheetPanel_Paint(null, new PaintEventArgs(graphics, new Rectangle(0, 0, 1000, 1300)));
+
+                Assert.False(string.IsNullOrEmpty(form.controllingLimitState));
+                Assert.Equal(form.phi_Rn_Min, form.controllingRn / form.controllingOmega);
+            }
+        }
+
+        [Theory]
+        [InlineData("Double-Angle")]
+        [InlineData("Tee")]
+        [InlineData("Single-Plate")]
+        public void FrontViewIsDrawnForTheConnectionType(string connectionType)
+        {
+            using (MainForm form = new MainForm())
+            {
+                ShearConnectionsModel model = form._shearConnectionsModel;
+                model.Geometry.ConnectionType = connectionType;
+
+                form.Recalculate();
+
+                GraphServices graphServices = new GraphServices();
+                int currentDPI = (int)Graphics.FromImage(model.GraphImages.GraphImage5).DpiX;
+                Image expected = connectionType == "Tee" ? graphServices.Graph5a(model, currentDPI)
+                    : connectionType == "Single-Plate" ? graphServices.Graph5b(model, currentDPI)
+                    : graphServices.Graph5(model, currentDPI);
+                Assert.Equal(Png(expected), Png(model.GraphImages.GraphImage5));
+            }
+        }
+
+        [Fact]
+        public void CondensedReportHasTwoPages()
+        {
+            using (MainForm form = new MainForm())
+            using (Bitmap bitmap = new Bitmap(850, 1100))
+            {
+                PrintPageEventArgs page1 = PrintPage(bitmap);
+                form.CondensedReport_PrintPage(null, page1);
+                PrintPageEventArgs page2 = PrintPage(bitmap);
+                form.CondensedReport_PrintPage(null, page2);
+
+                Assert.True(page1.HasMorePages);
+                Assert.False(page2.HasMorePages);
+            }
+        }
+
+        [Fact]
+        public void DrawingsPageIsOnePage()
+        {
+            using (MainForm form = new MainForm())
+            using (Bitmap bitmap = new Bitmap(850, 1100))
+            {
+                PrintPageEventArgs page = PrintPage(bitmap);
+                page.HasMorePages = true;
+
+                form.DrawingsReport_PrintPage(null, page);
+
+                Assert.False(page.HasMorePages);
+            }
+        }
+
+        [Fact]
+        public void NarrowBeamGapTurnsTheSetbackCheckNg()
+        {
+            using (MainForm form = new MainForm())
+            using (Bitmap bitmap = new Bitmap(1000, 1300))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                // 3.5 in leg - 1.5 in gap = 2.0 in, less than two 1.25 in edges
+                form._shearConnectionsModel.Geometry.BeamSetback = 1.5;
+
+                form.Recalculate();
+                form.SheetPanel_Paint(null, new PaintEventArgs(graphics, new Rectangle(0, 0, 1000, 1300)));
+
+                Assert.Equal(1, form._shearConnectionsModel.Calculations.BeamSetbackCheck);
+            }
+        }
+    }
+}
