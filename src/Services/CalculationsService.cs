@@ -592,10 +592,9 @@ namespace ShearConnectionsManager.Services
                     }
                     else
                     {
-                        // Plates have no support bolts. This sentinel is 1000 rather than the
-                        // 10000 used elsewhere, so with large loads it can still govern the
-                        // minimum.
-                        _shearConnectionsModel.Calculations.Rn_boltRuptureSupport[j, i] = 1000;
+                        // Plates have no support bolts, so this check is skipped with the same
+                        // 10000 used elsewhere.
+                        _shearConnectionsModel.Calculations.Rn_boltRuptureSupport[j, i] = 10000;
                     }
 
                     if ((_shearConnectionsModel.Calculations.ConnectionCondition == "B-B") || (_shearConnectionsModel.Calculations.ConnectionCondition == "W-B"))
