@@ -150,14 +150,10 @@ namespace ShearConnectionsManager
         }
 
         /// <summary>
-        /// Returns phi_Rn_Min, the least strength in the CONNECTION STRENGTH table of
-        /// CondensedService.Condensed and CondensedReportService.Page1. Every row is taken, shown or
-        /// not, and in table order. Each row uses the exact expression that the table prints and
-        /// compares with ==. That is Rn / Omega when DesignMethod is "ASD", and Phi * Rn otherwise,
-        /// with the same Phi or Omega the table uses, even where it is borrowed from another check.
-        /// Rows not in play hold 10000, or 1000 for plate support bolts, and so pass through the
-        /// minimum. Math.Min returns one of its arguments unchanged, so the result is bit-identical
-        /// to the row that governs.
+        /// The least strength in the CONNECTION STRENGTH table of the sheet and the condensed
+        /// report, every row in table order, each with the exact expression that the table prints
+        /// and compares with ==: Rn / Omega under "ASD", Phi * Rn otherwise. Rows not in play hold
+        /// 10000 and so pass through the minimum.
         /// </summary>
         private double PhiRnMin()
         {

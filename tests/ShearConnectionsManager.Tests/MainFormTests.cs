@@ -26,20 +26,49 @@ namespace ShearConnectionsManager.Tests
             }
         }
 
-        [Fact]
-        public void SheetMarksTheRowWhoseStrengthIsTheLeast()
+        [Theory]
+        [InlineData("ASD")]
+        [InlineData("LRFD")]
+        public void SheetMarksTheRowWhoseStrengthIsTheLeast(string designMethod)
         {
             using (MainForm form = new MainForm())
             using (Bitmap bitmap = new Bitmap(1000, 1300))
             using (Graphics graphics = Graphics.FromImage(bitmap))
             {
+                form._shearConnectionsModel.Loads.DesignMethod = designMethod;
                 form._shearConnectionsModel.Geometry.BoltRows = 4;
                 form.Recalculate();
 
                 form.SheetPanel_Paint(null, new PaintEventArgs(graphics, new Rectangle(0, 0, 1000, 1300)));
 
                 Assert.False(string.IsNullOrEmpty(form.controllingLimitState));
-                Assert.Equal(form.phi_Rn_Min, form.controllingRn / form.controllingOmega);
+                Assert.Equal(form.phi_Rn_Min, designMethod == "ASD" ? form.controllingRn / form.controllingOmega : form.controllingPhi * form.controllingRn);
+            }
+        }
+
+        [Fact]
+        public void SinglePlateStrongerThanItsSupportBoltPlaceholderStillFindsItsControllingRow()
+        {
+            using (MainForm form = new MainForm())
+            using (Bitmap bitmap = new Bitmap(1000, 1300))
+            using (Graphics graphics = Graphics.FromImage(bitmap))
+            {
+                ShearConnectionsModel model = form._shearConnectionsModel;
+                model.Geometry.ConnectionType = "Single-Plate";
+                model.Geometry.BoltRows = 16;
+                model.Geometry.PlateThickness = 1.5;
+                model.Materials.BoltDiameterString = "1-1/8\"";
+                model.Materials.BoltMaterial = "A490";
+                model.CriteriaVariables.NeglectBoltsEccBeamSinglePlate = "y";
+                model.Properties.Depth = 44;
+                model.Properties.Tw = 1;
+
+                form.Recalculate();
+                form.SheetPanel_Paint(null, new PaintEventArgs(graphics, new Rectangle(0, 0, 1000, 1300)));
+
+                // 16 bolts x Fnv 68 ksi x Ab 0.9940 in² / Omega 2.00
+                Assert.Equal(540.7, form.phi_Rn_Min, 1);
+                Assert.Equal("Bolt Shear Rupture at Beam", form.controllingLimitState);
             }
         }
 
