@@ -483,15 +483,14 @@ namespace ShearConnectionsManager.Services
             if (_shearConnectionsModel.Geometry.ConnectionType == "Single-Plate")
             {
                 // For a single plate the support-side weld is a red line along the plate's left
-                // edge. It is clipped to the beam depth left after both copes. A cope flag of "n"
-                // still uses the r12 and r13 heights.
-                graph_.DrawLine(pen2, r4.Left + 2, Math.Min(r4.Bottom, r7.Bottom - r13.Height), r4.Left + 2, Math.Max(r4.Top, r7.Top + r12.Height));
+                // edge. It is clipped to the beam depth left after the copes that are cut.
+                graph_.DrawLine(pen2, r4.Left + 2, Math.Min(r4.Bottom, r7.Bottom - (_shearConnectionsModel.Geometry.BeamIsCopedBottom == "y" ? r13.Height : 0)), r4.Left + 2, Math.Max(r4.Top, r7.Top + (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y" ? r12.Height : 0)));
             }
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-W" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-W")
             {
                 // The beam-side weld runs along the plate's right edge. Short returns along the
                 // top and bottom use the WeldBeamTop_a and WeldBeamBottom_b lengths.
-                graph_.DrawLine(pen2, r4.Right + 2, Math.Min(r4.Bottom + 2, r7.Bottom - r13.Height), r4.Right + 2, Math.Max(r4.Top - 2, r7.Top + r12.Height));
+                graph_.DrawLine(pen2, r4.Right + 2, Math.Min(r4.Bottom + 2, r7.Bottom - (_shearConnectionsModel.Geometry.BeamIsCopedBottom == "y" ? r13.Height : 0)), r4.Right + 2, Math.Max(r4.Top - 2, r7.Top + (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y" ? r12.Height : 0)));
                 graph_.DrawLine(pen2, r4.Right + 3, r4.Top - 1, r4.Right - Convert.ToInt16(_shearConnectionsModel.Geometry.WeldBeamTop_a * zoomScale), r4.Top - 1);
                 graph_.DrawLine(pen2, r4.Right + 3, r4.Bottom + 2, r4.Right - Convert.ToInt16(_shearConnectionsModel.Geometry.WeldBeamBottom_b * zoomScale), r4.Bottom + 2);
 

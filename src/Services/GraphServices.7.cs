@@ -406,7 +406,7 @@ namespace ShearConnectionsManager.Services {
                     {
                         // This is the mirrored bolt line for the bottom angle, placed a leg minus
                         // an edge distance above the web.
-                        g.TranslateTransform(0, Convert.ToInt16((_shearConnectionsModel.Properties.Tw / 2.0 - _shearConnectionsModel.Geometry.AngleLegOnSupportDim + _shearConnectionsModel.Geometry.AngleHorizontalEdge)*scaleFactor));
+                        g.TranslateTransform(0, Convert.ToInt16((-_shearConnectionsModel.Properties.Tw / 2.0 - _shearConnectionsModel.Geometry.AngleLegOnSupportDim + _shearConnectionsModel.Geometry.AngleHorizontalEdge)*scaleFactor));
                         g.FillRectangle(b_Red, transverseConnectorRectangle);
                         g.DrawRectangle(Pen_Black501, transverseConnectorRectangle);
                         g.ResetTransform();
