@@ -1,0 +1,60 @@
+using ShearConnectionsManager.Models;
+using ShearConnectionsManager.Services;
+using Xunit;
+
+namespace ShearConnectionsManager.Tests
+{
+    public class CalculationsServiceTests
+    {
+        private static ShearConnectionsModel Calculate(ShearConnectionsModel model)
+        {
+            CalculationsService calculationsService = new CalculationsService();
+            calculationsService.LoadCombinations(model);
+            calculationsService.Calcs(model);
+            return model;
+        }
+
+        [Fact]
+        public void SupportEndDistanceIsMeasuredToTheEdgeOfTheBottomHole()
+        {
+            ShearConnectionsModel model = new ShearConnectionsModel();
+            model.Materials.BoltDiameterString = "3/4\"";
+            model.Geometry.AngleEccToBeamCL = 0;
+            model.Properties.Depth = 12;
+            model.Properties.Depth_support = 10.5;
+
+            Calculate(model);
+
+            // bottom bolt 12 / 2 + 3 = 9 in down; 10.5 - 9 - 13/16 / 2
+            Assert.Equal(1.094, model.Calculations.Lc2_support, 3);
+        }
+
+        [Theory]
+        [InlineData(0.37)]
+        [InlineData(0.6)]
+        public void TopCopedBeamLocalBucklingIsTheSameStrengthInSiUnits(double tw)
+        {
+            ShearConnectionsModel us = new ShearConnectionsModel();
+            us.Geometry.BeamIsCopedTop = "y";
+            us.Properties.Tw = tw;
+            ShearConnectionsModel si = new ShearConnectionsModel();
+            si.UnitsVariables.Units = "si";
+            si.Geometry.BeamIsCopedTop = "y";
+            si.Geometry.CopeLengthTop = 6 * 2.54;
+            si.Geometry.CopeHeightTop = 2 * 2.54;
+            si.Geometry.BeamSetback = 0.5 * 2.54;
+            si.Properties.Depth = 10.1 * 2.54;
+            si.Properties.Tw = tw * 2.54;
+            si.Properties.Bf = 10 * 2.54;
+            si.Properties.Tf = 0.615 * 2.54;
+            si.Materials.BeamFy = 50 * 6.894757;
+            si.Materials.BeamEs = 29000 * 6.894757;
+
+            Calculate(us);
+            Calculate(si);
+
+            // 1 kip = 4.448222 kN
+            Assert.Equal(us.Calculations.Rn_beamFlexuralLocalBuckling * 4.448222, si.Calculations.Rn_beamFlexuralLocalBuckling, 1);
+        }
+    }
+}
