@@ -32,7 +32,7 @@ namespace ShearConnectionsManager
 
         #region Controls
         private readonly TabControl _inputTabs = new TabControl { Dock = DockStyle.Left, Width = 330 };
-        private readonly PictureBox _criteriaPicture = new PictureBox { Dock = DockStyle.Bottom, SizeMode = PictureBoxSizeMode.CenterImage, Height = 250 };
+        private readonly PictureBox _criteriaPicture = new PictureBox();
         private readonly Panel _sheetPanel = new Panel { Dock = DockStyle.Fill, AutoScroll = true, AutoScrollMinSize = new Size(1000, 1300), BackColor = Color.White };
         private readonly FlowLayoutPanel _drawingsPanel = new FlowLayoutPanel { Dock = DockStyle.Right, Width = 300, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
         private readonly PictureBox[] _drawings = new PictureBox[4];
@@ -64,7 +64,6 @@ namespace ShearConnectionsManager
             ToolStripMenuItem file = new ToolStripMenuItem("File");
             file.DropDownItems.Add("Print Preview...", null, (sender, e) => ShowPreview(2, CondensedReport_PrintPage));
             file.DropDownItems.Add("Print Drawings...", null, (sender, e) => ShowPreview(1, DrawingsReport_PrintPage));
-            file.DropDownItems.Add("Exit", null, (sender, e) => Close());
             menu.Items.Add(file);
 
             Controls.Add(_sheetPanel);
