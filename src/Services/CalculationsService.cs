@@ -1334,7 +1334,7 @@ namespace ShearConnectionsManager.Services
             }
             else
             {
-                _shearConnectionsModel.Calculations.Ho = _shearConnectionsModel.Properties.Depth - _shearConnectionsModel.Geometry.CopeHeightTop - _shearConnectionsModel.Geometry.CopeHeightBottom;
+                _shearConnectionsModel.Calculations.Ho = _shearConnectionsModel.Properties.Depth - (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y" ? _shearConnectionsModel.Geometry.CopeHeightTop : 0) - _shearConnectionsModel.Geometry.CopeHeightBottom;
                 _shearConnectionsModel.Calculations.H1 = (_shearConnectionsModel.Properties.Depth) / 2;
                 _shearConnectionsModel.Calculations.Snet = _shearConnectionsModel.Properties.Tw * Math.Pow(_shearConnectionsModel.Calculations.Ho, 2) / 6;
                 _shearConnectionsModel.Calculations.Znet = _shearConnectionsModel.Properties.Tw * Math.Pow(_shearConnectionsModel.Calculations.Ho, 2) / 4;
@@ -1522,6 +1522,12 @@ namespace ShearConnectionsManager.Services
 
                         _shearConnectionsModel.Calculations.Rn_beamFlexuralLocalBuckling = _shearConnectionsModel.Calculations.Fcr_Local * _shearConnectionsModel.Calculations.Snet / Math.Max(_shearConnectionsModel.Calculations.EccentricityCopeTop, _shearConnectionsModel.Calculations.EccentricityCopeBottom);
                     }
+                }
+                else
+                {
+                    // A beam coped at the bottom only keeps its compression flange, so its web does
+                    // not buckle locally and the check is skipped.
+                    _shearConnectionsModel.Calculations.Rn_beamFlexuralLocalBuckling = 10000;
                 }
             }
 

@@ -56,5 +56,29 @@ namespace ShearConnectionsManager.Tests
             // 1 kip = 4.448222 kN
             Assert.Equal(us.Calculations.Rn_beamFlexuralLocalBuckling * 4.448222, si.Calculations.Rn_beamFlexuralLocalBuckling, 1);
         }
+    
+        [Fact]
+        public void BeamCopedAtTheBottomOnlyYieldsOverTheDepthLeftAboveTheCope()
+        {
+            ShearConnectionsModel model = new ShearConnectionsModel();
+            model.CriteriaVariables.SteelCode = "AISC 360-10";
+            model.Geometry.BeamIsCopedBottom = "y";
+
+            Calculate(model);
+
+            // ho = 10.1 - 2 = 8.1 in; Snet = 0.37 x 8.1² / 6 = 4.046 in³; e = 6 + 0.5 in
+            Assert.Equal(31.12, model.Calculations.Rn_beamFlexuralYielding, 2);
+        }
+
+        [Fact]
+        public void BeamCopedAtTheBottomOnlyHasNoLocalBucklingUnderAisc36016()
+        {
+            ShearConnectionsModel model = new ShearConnectionsModel();
+            model.Geometry.BeamIsCopedBottom = "y";
+
+            Calculate(model);
+
+            Assert.Equal(10000, model.Calculations.Rn_beamFlexuralLocalBuckling);
+        }
     }
 }
