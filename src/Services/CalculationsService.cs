@@ -999,11 +999,11 @@ namespace ShearConnectionsManager.Services
                 // The 2.0f literal makes the row midpoint keep its half step for an even count.
                 // Example: 4 rows give 1.5 spacings instead of the 1 that integer division would
                 // give.
-                _shearConnectionsModel.Calculations.Lc2_support = Math.Max(_shearConnectionsModel.Geometry.BoltVerticalSpacing, _shearConnectionsModel.Properties.Depth_support - (_shearConnectionsModel.Properties.Depth / 2 + ((_shearConnectionsModel.Geometry.BoltRows - 1) / 2.0f) * _shearConnectionsModel.Geometry.BoltVerticalSpacing - _shearConnectionsModel.Geometry.AngleEccToBeamCL) - _shearConnectionsModel.Calculations.Fastener.HoleDiameter / 2);
+                _shearConnectionsModel.Calculations.Lc2_support = Math.Max(_shearConnectionsModel.Geometry.BoltVerticalSpacing, _shearConnectionsModel.Properties.Depth_support - (_shearConnectionsModel.Properties.Depth / 2 + ((_shearConnectionsModel.Geometry.BoltRows - 1) / 2.0f) * _shearConnectionsModel.Geometry.BoltVerticalSpacing - _shearConnectionsModel.Calculations.ConnectorEccToBeamCL) - _shearConnectionsModel.Calculations.Fastener.HoleDiameter / 2);
             }
             else
             {
-                _shearConnectionsModel.Calculations.Lc2_support = Math.Max(0, _shearConnectionsModel.Properties.Depth_support - (_shearConnectionsModel.Properties.Depth / 2 + ((_shearConnectionsModel.Geometry.BoltRows - 1) / 2.0f) * _shearConnectionsModel.Geometry.BoltVerticalSpacing - _shearConnectionsModel.Geometry.AngleEccToBeamCL) - _shearConnectionsModel.Calculations.Fastener.HoleDiameter / 2);
+                _shearConnectionsModel.Calculations.Lc2_support = Math.Max(0, _shearConnectionsModel.Properties.Depth_support - (_shearConnectionsModel.Properties.Depth / 2 + ((_shearConnectionsModel.Geometry.BoltRows - 1) / 2.0f) * _shearConnectionsModel.Geometry.BoltVerticalSpacing - _shearConnectionsModel.Calculations.ConnectorEccToBeamCL) - _shearConnectionsModel.Calculations.Fastener.HoleDiameter / 2);
             }
 
             if ((_shearConnectionsModel.Calculations.ConnectionCondition == "B-B") || (_shearConnectionsModel.Calculations.ConnectionCondition == "B-W"))

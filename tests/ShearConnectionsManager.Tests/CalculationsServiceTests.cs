@@ -14,12 +14,16 @@ namespace ShearConnectionsManager.Tests
             return model;
         }
 
-        [Fact]
-        public void SupportEndDistanceIsMeasuredToTheEdgeOfTheBottomHole()
+        [Theory]
+        [InlineData("Double-Angle")]
+        [InlineData("Tee")]
+        public void SupportEndDistanceIsMeasuredToTheEdgeOfTheBottomHole(string connectionType)
         {
             ShearConnectionsModel model = new ShearConnectionsModel();
+            model.Geometry.ConnectionType = connectionType;
             model.Materials.BoltDiameterString = "3/4\"";
-            model.Geometry.AngleEccToBeamCL = 0;
+            model.Geometry.AngleEccToBeamCL = connectionType == "Tee" ? 2 : 0;
+            model.Geometry.TeeEccToBeamCL = 0;
             model.Properties.Depth = 12;
             model.Properties.Depth_support = 10.5;
 
