@@ -1407,9 +1407,9 @@ namespace ShearConnectionsManager.Services
                 }
                 else
                 {
-                    // Lambda is a slenderness for the web below or above the cope. Q is then 1 up
-                    // to 0.7, falls linearly to 1.41, and follows 1.3/λ² beyond that.
-                    _shearConnectionsModel.Calculations.Lambda = _shearConnectionsModel.Calculations.Ho * Math.Sqrt(_shearConnectionsModel.Materials.BeamFy) / (10 * _shearConnectionsModel.Properties.Tw * Math.Sqrt(475 + 280 * Math.Pow(_shearConnectionsModel.Calculations.Ho / _shearConnectionsModel.Geometry.CopeLengthTop, 2)));
+                    // Lambda is a slenderness for the web below or above the cope, with Fy in ksi. Q
+                    // is then 1 up to 0.7, falls linearly to 1.41, and follows 1.3/λ² beyond that.
+                    _shearConnectionsModel.Calculations.Lambda = _shearConnectionsModel.Calculations.Ho * Math.Sqrt(_shearConnectionsModel.Materials.BeamFy / (_shearConnectionsModel.UnitsVariables.Units == "us" ? 1 : _shearConnectionsModel.UnitsVariables.Units == "si" ? 6.894757 : 70.30696)) / (10 * _shearConnectionsModel.Properties.Tw * Math.Sqrt(475 + 280 * Math.Pow(_shearConnectionsModel.Calculations.Ho / _shearConnectionsModel.Geometry.CopeLengthTop, 2)));
 
                     if (_shearConnectionsModel.Calculations.Lambda <= 0.7)
                     {
@@ -1423,7 +1423,7 @@ namespace ShearConnectionsManager.Services
                     {
                         _shearConnectionsModel.Calculations.Q = (1.34 - 0.486 * _shearConnectionsModel.Calculations.Lambda);
                     }
-                    _shearConnectionsModel.Calculations.Fcr_Local = _shearConnectionsModel.Calculations.Q * _shearConnectionsModel.Materials.BeamFy;
+                    _shearConnectionsModel.Calculations.Fcr_Local = _shearConnectionsModel.Calculations.Q * _shearConnectionsModel.Materials.BeamFy / (_shearConnectionsModel.UnitsVariables.Units == "us" ? 1 : _shearConnectionsModel.UnitsVariables.Units == "si" ? 10 : 1000);
                     // The larger of the two cope eccentricities gives the longer lever arm, which
                     // is the one that governs.
                     _shearConnectionsModel.Calculations.Rn_beamFlexuralLocalBuckling = _shearConnectionsModel.Calculations.Fcr_Local * _shearConnectionsModel.Calculations.Snet / Math.Max(_shearConnectionsModel.Calculations.EccentricityCopeTop, _shearConnectionsModel.Calculations.EccentricityCopeBottom);

@@ -34,18 +34,25 @@ namespace ShearConnectionsManager.Tests
         }
 
         [Theory]
-        [InlineData(0.37)]
-        [InlineData(0.6)]
-        public void TopCopedBeamLocalBucklingIsTheSameStrengthInSiUnits(double tw)
+        [InlineData("AISC 360-16", "y", "n", 0.37)]
+        [InlineData("AISC 360-16", "y", "n", 0.6)]
+        [InlineData("AISC 360-10", "n", "y", 0.37)]
+        public void CopedBeamLocalBucklingIsTheSameStrengthInSiUnits(string steelCode, string copedTop, string copedBottom, double tw)
         {
             ShearConnectionsModel us = new ShearConnectionsModel();
-            us.Geometry.BeamIsCopedTop = "y";
-            us.Properties.Tw = tw;
             ShearConnectionsModel si = new ShearConnectionsModel();
+            foreach (ShearConnectionsModel model in new[] { us, si })
+            {
+                model.CriteriaVariables.SteelCode = steelCode;
+                model.Geometry.BeamIsCopedTop = copedTop;
+                model.Geometry.BeamIsCopedBottom = copedBottom;
+                model.Properties.Tw = tw;
+            }
             si.UnitsVariables.Units = "si";
-            si.Geometry.BeamIsCopedTop = "y";
             si.Geometry.CopeLengthTop = 6 * 2.54;
             si.Geometry.CopeHeightTop = 2 * 2.54;
+            si.Geometry.CopeLengthBottom = 6 * 2.54;
+            si.Geometry.CopeHeightBottom = 2 * 2.54;
             si.Geometry.BeamSetback = 0.5 * 2.54;
             si.Properties.Depth = 10.1 * 2.54;
             si.Properties.Tw = tw * 2.54;
@@ -60,7 +67,7 @@ namespace ShearConnectionsManager.Tests
             // 1 kip = 4.448222 kN
             Assert.Equal(us.Calculations.Rn_beamFlexuralLocalBuckling * 4.448222, si.Calculations.Rn_beamFlexuralLocalBuckling, 1);
         }
-    
+
         [Fact]
         public void BeamCopedAtTheBottomOnlyYieldsOverTheDepthLeftAboveTheCope()
         {
