@@ -6,7 +6,10 @@ namespace ShearConnectionsManager.Tests
 {
     public class CalculationsServiceTests
     {
-        private static ShearConnectionsModel Calculate(ShearConnectionsModel model)
+        /// <summary>
+        /// Combines the loads and runs the checks, as the main window does.
+        /// </summary>
+        internal static ShearConnectionsModel Calculate(ShearConnectionsModel model)
         {
             CalculationsService calculationsService = new CalculationsService();
             calculationsService.LoadCombinations(model);

@@ -23,10 +23,8 @@ namespace ShearConnectionsManager.Tests
             model.Loads.PreCombined = "n";
             model.Loads.P_Dead = 10;
             model.Loads.P_Live = 20;
-            CalculationsService calculationsService = new CalculationsService();
 
-            calculationsService.LoadCombinations(model);
-            calculationsService.Calcs(model);
+            CalculationsServiceTests.Calculate(model);
 
             // 1.2 x 10 + 1.6 x 20
             Assert.Equal(44, model.Calculations.P_Max, 6);

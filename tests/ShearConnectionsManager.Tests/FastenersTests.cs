@@ -1,26 +1,17 @@
 using ShearConnectionsManager.Models;
-using ShearConnectionsManager.Services;
 using Xunit;
 
 namespace ShearConnectionsManager.Tests
 {
     public class FastenersTests
     {
-        private static ShearConnectionsModel Calculate(ShearConnectionsModel model)
-        {
-            CalculationsService calculationsService = new CalculationsService();
-            calculationsService.LoadCombinations(model);
-            calculationsService.Calcs(model);
-            return model;
-        }
-
         [Fact]
         public void BoltShearRuptureOfTheDefaultDoubleAngleWithoutEccentricityIsTwoPlanesOfThreeBolts()
         {
             ShearConnectionsModel model = new ShearConnectionsModel();
             model.CriteriaVariables.NeglectBoltsEccSupportDoubleAngle = "y";
 
-            Calculate(model);
+            CalculationsServiceTests.Calculate(model);
 
             // 2 angles x 3 bolts x Fnv 54 ksi x Ab 0.7854 in² (1" A325-N)
             Assert.Equal(254.5, model.Calculations.Rn_boltRuptureSupport_Min, 1);
@@ -32,7 +23,7 @@ namespace ShearConnectionsManager.Tests
             ShearConnectionsModel model = new ShearConnectionsModel();
             model.Materials.BoltDiameterString = "3/4\"";
 
-            Calculate(model);
+            CalculationsServiceTests.Calculate(model);
 
             Fasteners.Fasteners fastener = model.Calculations.Fastener;
             Assert.Equal(0.4418, fastener.Ab, 4);
@@ -63,7 +54,7 @@ namespace ShearConnectionsManager.Tests
             model.UnitsVariables.Units = "si";
             model.Materials.BoltDiameterString = "M20";
 
-            Calculate(model);
+            CalculationsServiceTests.Calculate(model);
 
             Assert.Equal(2.0, model.Calculations.BoltDiameter, 4);
             Assert.Equal(2.2, model.Calculations.Fastener.HoleDiameter, 4);
@@ -77,7 +68,7 @@ namespace ShearConnectionsManager.Tests
             ShearConnectionsModel model = new ShearConnectionsModel();
             model.CriteriaVariables.SteelCode = "CSA S16-19";
 
-            Calculate(model);
+            CalculationsServiceTests.Calculate(model);
 
             // 0.60 x 0.70 x 120 ksi
             Assert.Equal(50.4, model.Calculations.F_nv_ShearConn, 4);

@@ -1,5 +1,4 @@
 using ShearConnectionsManager.Models;
-using ShearConnectionsManager.Services;
 using Xunit;
 
 namespace ShearConnectionsManager.Tests
@@ -23,10 +22,8 @@ namespace ShearConnectionsManager.Tests
             ShearConnectionsModel model = new ShearConnectionsModel();
             model.Geometry.BoltRows = 6;
             model.Geometry.AngleLegOnSupportDim = 7.25;
-            CalculationsService calculationsService = new CalculationsService();
 
-            calculationsService.LoadCombinations(model);
-            calculationsService.Calcs(model);
+            CalculationsServiceTests.Calculate(model);
 
             // ex = 7.25 - 1.25 = 6 in: 2 angles x C 3.55 x Fnv 54 ksi x Ab 0.7854 in²
             Assert.Equal(301.1, model.Calculations.Rn_boltRuptureSupport_Min, 0.5);
