@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.Linq;
@@ -32,7 +33,9 @@ namespace ShearConnectionsManager
 
         #region Controls
         private readonly TabControl _inputTabs = new TabControl { Dock = DockStyle.Left, Width = 330 };
-        private readonly PictureBox _criteriaPicture = new PictureBox();
+        private readonly List<PropertyGrid> _inputGrids = new List<PropertyGrid>();
+        internal readonly PictureBox _criteriaPicture = new PictureBox();
+        internal DataGridView _factoredTable;
         private readonly Panel _sheetPanel = new Panel { Dock = DockStyle.Fill, AutoScroll = true, AutoScrollMinSize = new Size(1000, 1300), BackColor = Color.White };
         private readonly FlowLayoutPanel _drawingsPanel = new FlowLayoutPanel { Dock = DockStyle.Right, Width = 300, AutoScroll = true, FlowDirection = FlowDirection.TopDown, WrapContents = false };
         private readonly PictureBox[] _drawings = new PictureBox[4];
@@ -49,7 +52,9 @@ namespace ShearConnectionsManager
             AddInputTab("Loads", _shearConnectionsModel.Loads, null);
             AddInputTab("Properties", _shearConnectionsModel.Properties, null);
             AddInputTab("Criteria", _shearConnectionsModel.CriteriaVariables, _criteriaPicture);
-            AddInputTab("Combinations", _shearConnectionsModel.CombinationsVariables, null);
+            TabPage combinations = AddInputTab("Combinations", _shearConnectionsModel.CombinationsVariables, null);
+            _factoredTable = AddFactorsTable(combinations, "Factored", () => _shearConnectionsModel.CombinationsVariables.FactoredFactors_UserDefined);
+            AddFactorsTable(combinations, "Service", () => _shearConnectionsModel.CombinationsVariables.ServiceFactors_UserDefined);
             AddInputTab("Units", _shearConnectionsModel.UnitsVariables, null);
 
             for (int i = 0; i < _drawings.Length; i++)
@@ -79,11 +84,12 @@ namespace ShearConnectionsManager
         /// One tab of inputs: a PropertyGrid over the section, with the illustration that explains
         /// it below.
         /// </summary>
-        private void AddInputTab(string title, object section, PictureBox illustration)
+        private TabPage AddInputTab(string title, object section, PictureBox illustration)
         {
             TabPage tab = new TabPage(title);
             PropertyGrid grid = new PropertyGrid { Dock = DockStyle.Fill, SelectedObject = section };
             grid.PropertyValueChanged += (sender, e) => Recalculate();
+            _inputGrids.Add(grid);
             tab.Controls.Add(grid);
             if (illustration != null)
             {
@@ -93,6 +99,40 @@ namespace ShearConnectionsManager
                 tab.Controls.Add(illustration);
             }
             _inputTabs.TabPages.Add(tab);
+            return tab;
+        }
+
+        /// <summary>
+        /// One table of user-defined load factors below the tab's PropertyGrid: a row a
+        /// combination, a column a load (D, L, Lr, S, W, E), each cell the model's own element.
+        /// An edited cell writes its number into that element and recalculates.
+        /// </summary>
+        private DataGridView AddFactorsTable(TabPage tab, string title, Func<double[,]> factors)
+        {
+            DataGridView table = new DataGridView
+            {
+                Dock = DockStyle.Bottom,
+                VirtualMode = true,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill,
+                RowHeadersWidth = 80,
+            };
+            table.TopLeftHeaderCell.Value = title;
+            foreach (string load in new[] { "D", "L", "Lr", "S", "W", "E" })
+            {
+                table.Columns.Add(new DataGridViewTextBoxColumn { HeaderText = load, ValueType = typeof(double) });
+            }
+            table.RowCount = factors().GetLength(0);
+            table.Height = table.ColumnHeadersHeight + table.RowCount * table.RowTemplate.Height + 3;
+            table.CellValueNeeded += (sender, e) => e.Value = factors()[e.RowIndex, e.ColumnIndex];
+            table.CellValuePushed += (sender, e) =>
+            {
+                factors()[e.RowIndex, e.ColumnIndex] = Convert.ToDouble(e.Value);
+                Recalculate();
+            };
+            tab.Controls.Add(table);
+            return table;
         }
 
         #region Recalculate
@@ -130,6 +170,10 @@ namespace ShearConnectionsManager
                 : _graphServices.Graph2();
 
             _sheetPanel.Invalidate();
+            foreach (PropertyGrid grid in _inputGrids)
+            {
+                grid.Refresh();
+            }
         }
 
         /// <summary>

@@ -95,6 +95,46 @@ namespace ShearConnectionsManager.Tests
         }
 
         [Fact]
+        public void FactorsTypedIntoTheFactoredTableMakeTheUserDefinedCombinations()
+        {
+            using (MainForm form = new MainForm())
+            {
+                ShearConnectionsModel model = form._shearConnectionsModel;
+                model.CriteriaVariables.CombinationsCode = "User Defined";
+                model.Loads.DesignMethod = "LRFD";
+                model.Loads.PreCombined = "n";
+                model.Loads.P_Dead = 10;
+                model.Loads.P_Live = 20;
+
+                form._factoredTable.Rows[0].Cells[0].Value = 1.3;
+                form._factoredTable.Rows[1].Cells[0].Value = 1.0;
+                form._factoredTable.Rows[1].Cells[1].Value = 1.0;
+
+                // 1.3 x 10 = 13 against 10 + 20 = 30
+                Assert.Equal(30, model.Calculations.P_Max, 6);
+                Assert.Equal(2, model.Calculations.P_MaxIndex);
+                Assert.Equal("D+L", model.CombinationsVariables.Combo[2]);
+            }
+        }
+
+        [Fact]
+        public void CriteriaPictureFollowsTheConnectionType()
+        {
+            using (MainForm form = new MainForm())
+            {
+                GraphServices graphServices = new GraphServices();
+                foreach ((string connectionType, Image expected) in new[] { ("Double-Angle", graphServices.Graph2()), ("Single-Plate", graphServices.Graph2a()), ("Tee", graphServices.Graph2b()) })
+                {
+                    form._shearConnectionsModel.Geometry.ConnectionType = connectionType;
+
+                    form.Recalculate();
+
+                    Assert.Equal(Png(expected), Png(form._criteriaPicture.Image));
+                }
+            }
+        }
+
+        [Fact]
         public void CondensedReportHasTwoPages()
         {
             using (MainForm form = new MainForm())
