@@ -11,7 +11,7 @@ namespace ShearConnectionsManager.Models
         /// The beam designation does not set the numbers below it, so the section properties must
         /// be changed together with it.
         /// </summary>
-        public string BeamDesignation { get; set; } = "W10X100";
+        public string BeamDesignation { get; set; } = "W10X54";
         public double Depth { get; set; } = 10.1;
         public double Tw { get; set; } = 0.37;
         public double Bf { get; set; } = 10;
@@ -23,7 +23,7 @@ namespace ShearConnectionsManager.Models
         public double Rx { get; set; } = 4.37;
 
         //W Support
-        public string SupportDesignation { get; set; } = "W18x50";
+        public string SupportDesignation { get; set; } = "W10x54";
         public double Depth_support { get; set; } = 10.1;
         public double Tw_support { get; set; } = 0.37;
         public double Bf_support { get; set; } = 10;

@@ -36,6 +36,38 @@ namespace ShearConnectionsManager.Tests
             Assert.Equal(1.094, model.Calculations.Lc2_support, 3);
         }
 
+        [Fact]
+        public void EccentricBeamBoltsReduceTheEndRowBearingToo()
+        {
+            ShearConnectionsModel model = new ShearConnectionsModel();
+            model.Geometry.BoltRows = 6;
+            model.Geometry.AngleLegOnBeamDim = 7.25;
+            model.Geometry.AngleEccToBeamCL = 0;
+            model.Properties.Depth = 24;
+
+            Calculate(model);
+
+            // Table 7-6: ex = 7.25 - 1.25 = 6 in, n = 6, C = 3.55. Interior rows: Lc = 3 - 1.125,
+            // 1.2 x 1.875 x 0.37 x 65 = 54.11; end row: Lc = 12 - 7.5 - 0.5625 = 3.94 in, so
+            // 2.4 x 1 x 0.37 x 65 = 57.72 governs. 3.55 / 6 x (5 x 54.11 + 57.72)
+            Assert.Equal(194.2, model.Calculations.Rn_beamHoleBearing, 0.5);
+        }
+
+        [Fact]
+        public void SlenderDoubleCopedBeamBucklesNoHigherThanItsPlasticMoment()
+        {
+            ShearConnectionsModel model = new ShearConnectionsModel();
+            model.Geometry.BeamIsCopedTop = "y";
+            model.Geometry.BeamIsCopedBottom = "y";
+            model.Properties.Tw = 0.17;
+
+            Calculate(model);
+
+            // ho = 10.1 - 2 - 2 = 6.1 in; c ho / tw² = 1266 > 1.9 E / Fy, so elastic Fcr = 86.5 ksi
+            // is capped by Fy Znet = 50 x 0.17 x 6.1² / 4 = 79.07 kip-in; e = 6 + 0.5 in
+            Assert.Equal(12.16, model.Calculations.Rn_beamFlexuralLocalBuckling, 2);
+        }
+
         [Theory]
         [InlineData("AISC 360-16", "y", "n", 0.37)]
         [InlineData("AISC 360-16", "y", "n", 0.6)]
