@@ -178,6 +178,7 @@ namespace ShearConnectionsManager.Services
             yellowBrush.Dispose();
             springBrush.Dispose();
             redBrush.Dispose();
+            lightgreenBrush.Dispose(); darkturquoise.Dispose(); turquoise.Dispose(); bgBrush.Dispose(); PathW.Dispose();
 
             return bmp;
         }
@@ -349,6 +350,7 @@ namespace ShearConnectionsManager.Services
             yellowBrush.Dispose();
             springBrush.Dispose();
             redBrush.Dispose();
+            lightgreenBrush.Dispose(); darkturquoiseBrush.Dispose(); turquoiseBrush.Dispose(); bgBrush.Dispose(); gp1.Dispose(); gp2.Dispose(); gp3.Dispose(); gp4.Dispose();
 
             return bmp;
         }

@@ -36,10 +36,8 @@ namespace ShearConnectionsManager.Services
             // The size is scaled inversely with DPI so text keeps the same physical size. At 96
             // DPI this is 528 × 1.5 / 96 = 8.25.
             Font Font = new Font("Microsoft Sans Serif", (float)(528 * 1.5 / currentDPI));
-            // 672 / currentDPI is integer division, so the size is truncated before the cast: 96
-            // DPI gives 7, and 120 DPI gives 5 rather than 5.6. A currentDPI of zero throws
-            // DivideByZeroException.
-            Font labelFont = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
+            // 672 / currentDPI is evaluated in doubles: 96 DPI gives 7, and 120 DPI gives 5.6.
+            Font labelFont = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
 
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Center;
@@ -586,8 +584,8 @@ namespace ShearConnectionsManager.Services
                     graph_.ResetTransform();
                 }
             }
-            // The image stays valid after its Graphics is disposed. Only the pens, Font and the
-            // listed brushes are released here.
+            // The image stays valid after its Graphics is disposed. The pens, fonts, format,
+            // brushes and path are released here.
             graph_.Dispose();
             pen.Dispose();
             pen_.Dispose();
@@ -597,6 +595,7 @@ namespace ShearConnectionsManager.Services
             solidBrush1.Dispose();
             solidBrush2.Dispose();
             solidBrush6.Dispose();
+            labelFont.Dispose(); format.Dispose(); solidBrush3.Dispose(); solidBrush4.Dispose(); solidBrush5.Dispose(); solidBrush7.Dispose(); HSSbeamPath.Dispose();
             return image;
         }
     }

@@ -38,7 +38,7 @@ namespace ShearConnectionsManager.Services
 
             //Some Fonts
             Font myFont = new Font("Microsoft Sans Serif", (float)(792d / currentDPI));
-            Font myFont2 = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
+            Font myFont2 = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
             StringFormat _stringFormat = new StringFormat();
             _stringFormat.Alignment = StringAlignment.Center;
 
@@ -244,6 +244,7 @@ namespace ShearConnectionsManager.Services
             beamFillBrush.Dispose();
             beamTopFlangeFillBrush.Dispose();
             boltFillBrush.Dispose();
+            myFont2.Dispose(); _stringFormat.Dispose(); beamBottomFlangeFillBrush.Dispose(); columnOutlineFillBrush.Dispose(); columnFillBrush.Dispose(); copeFillBrush.Dispose(); columnWeb.Dispose();
 
             return image;
         }

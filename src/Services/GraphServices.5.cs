@@ -520,6 +520,7 @@ namespace ShearConnectionsManager.Services
             s.Dispose();
             s2.Dispose();
             s6.Dispose();
+            font2.Dispose(); t.Dispose(); tL.Dispose(); s3.Dispose(); s4.Dispose(); s5.Dispose(); s7.Dispose(); gPath2.Dispose();
             return image;
         }
     }

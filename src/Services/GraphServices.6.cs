@@ -35,9 +35,8 @@ namespace ShearConnectionsManager.Services
             // The point size is 11 x 72 / DPI, so the text is about 11 px tall at any screen DPI.
             // At 96 DPI that is 8.25 pt.
             Font font1 = new Font("Microsoft Sans Serif", (float)(11 * 72.0 / currentDPI));
-            // 672 / currentDPI is integer division, so the size is truncated: 96 DPI gives 7, 120
-            // DPI gives 5. A DPI of zero throws here.
-            Font font2 = new Font("Microsoft Sans Serif", (float)(672 / currentDPI));
+            // 672 / currentDPI is evaluated in doubles: 96 DPI gives 7, 120 DPI gives 5.6.
+            Font font2 = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
             SolidBrush brush1 = new SolidBrush(Color.Yellow);
             SolidBrush brush2 = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush brushDarkTurquoise = new SolidBrush(Color.DarkTurquoise);
@@ -330,10 +329,10 @@ namespace ShearConnectionsManager.Services
             }
 
             g.ResetTransform();
-            // Bolted-to-beam conditions ("B-B", "B-W") also get the horizontal edge distance above
+            // Bolted-to-beam conditions ("B-B", "W-B") also get the horizontal edge distance above
             // the beam: from the bolt centre (recBolt.Right minus half a diameter) to the plate
             // left face. It is right-aligned to end 7 px left of the plate.
-            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W")
+            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B")
             {
                 g.DrawLine(pen05, recBolt.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoom), recBeam.Top - 5, recBolt.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoom), recBeam.Top - 16);
                 g.DrawLine(pen05, recBolt.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoom) + 4, recBeam.Top - 16 + 4, recPlate.Left - 4, recBeam.Top - 16 + 4);
@@ -352,7 +351,7 @@ namespace ShearConnectionsManager.Services
 
             // When the horizontal edge label is present, the thickness label is right-aligned 10
             // px higher beside it to avoid overlap. Otherwise it is centred over the plate.
-            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W")
+            if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B")
                 g.DrawString(_shearConnectionsModel.Geometry.PlateThickness.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recPlate.Left - 7), (float)(recBeam.Top - 30), format1);
             else
                 g.DrawString(_shearConnectionsModel.Geometry.PlateThickness.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recPlate.Left + recPlate.Width / 2), (float)(recBeam.Top - 26 - 10), format2);
@@ -360,6 +359,7 @@ namespace ShearConnectionsManager.Services
             // The Graphics object must be disposed before the bitmap is returned, so the drawing
             // is complete. The bitmap itself is not disposed, because it is the return value.
             g.Dispose(); pen05.Dispose(); pen1.Dispose(); pen12.Dispose(); pen15.Dispose(); font1.Dispose(); brush1.Dispose(); brush2.Dispose(); brushRed.Dispose();
+            font2.Dispose(); format1.Dispose(); format2.Dispose(); brushDarkTurquoise.Dispose(); brushTurquoise.Dispose(); beamPath.Dispose();
 
             return image1;
         }

@@ -519,6 +519,7 @@ namespace ShearConnectionsManager.Services {
             b_Yellow.Dispose();
             b_Green.Dispose();
             b_Red.Dispose();
+            Font_MSS7.Dispose(); DrawFormat.Dispose(); b_SpringGreen.Dispose(); b_DarkTurquoise.Dispose(); b_Turquoise.Dispose(); b_White.Dispose(); p_TopAnglePath1.Dispose(); p_BottomAnglePath2.Dispose(); p_TeePath.Dispose(); column_Shaped.Dispose(); WShapedSupport.Dispose();
             #endregion
 
             // The caller owns the returned image and must dispose it.

@@ -42,9 +42,8 @@ namespace ShearConnectionsManager.Services
             // bitmap; at 96 DPI, 11 * 72 / 96 = 8.25 pt.
             Font fnt3 = new Font("Microsoft Sans Serif", (float)(11 * 72D / currentDPI));
             Font fnt4 = new Font("Microsoft Sans Serif", (float)(11 * 72D / currentDPI), FontStyle.Bold);
-            // This uses integer division before the cast, so at 96 DPI 16 * 72 / 96 gives 12, not
-            // 12.0 with a fraction; currentDPI of zero throws DivideByZeroException here.
-            Font fnt5 = new Font("Wingdings", (float)(16 * 72 / currentDPI));
+            // At 96 DPI, 16 * 72 / 96 = 12 pt.
+            Font fnt5 = new Font("Wingdings", (float)(16 * 72D / currentDPI));
             SolidBrush brushFill_Yellow = new SolidBrush(Color.Yellow);
             SolidBrush brushFill_SpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush brushFill_Green = new SolidBrush(Color.SpringGreen);
@@ -109,6 +108,7 @@ namespace ShearConnectionsManager.Services
             brushFill_Yellow.Dispose();
             brushFill_SpringGreen.Dispose();
             brushFill_Red.Dispose();
+            fnt4.Dispose(); fnt5.Dispose(); drawFormatCenter.Dispose(); brushFill_Green.Dispose(); brushFill_Blue.Dispose(); brushFill_Cyan.Dispose(); brushFill_WhiteSmoke.Dispose();
             // return the modified bitmap image
             return objBmp;
         }

@@ -174,6 +174,7 @@ namespace ShearConnectionsManager.Services
             emraldGreenBrush.Dispose();
 
             redBrush.Dispose();
+            springGreenBrush.Dispose(); darkTurquoizeBrush.Dispose(); turquoizeBrush.Dispose(); whiteSmokBrush.Dispose();
 
             return curBitmap;
 
@@ -411,6 +412,7 @@ namespace ShearConnectionsManager.Services
             emraldGreenBrush.Dispose();
 
             redBrush.Dispose();
+            springGreenBrush.Dispose(); darkTurquoizeBrush.Dispose(); turquoizeBrush.Dispose(); whiteSmokBrush.Dispose(); myPath.Dispose();
 
             return curBitmap;
 
@@ -617,6 +619,7 @@ namespace ShearConnectionsManager.Services
             emraldGreenBrush.Dispose();
 
             redBrush.Dispose();
+            springGreenBrush.Dispose(); darkTurquoizeBrush.Dispose(); turquoizeBrush.Dispose(); whiteSmokBrush.Dispose(); myPath.Dispose();
 
             return curBitmap;
 

@@ -62,7 +62,7 @@ namespace ShearConnectionsManager.Services
             // Font sizes are divided by currentDPI so that the text keeps the same pixel height on
             // scaled displays. At 96 DPI, drawFont is 8.25 pt and drawFont2 is 7 pt.
             Font drawFont = new Font("Microsoft Sans Serif", 792f / currentDPI);
-            Font drawFont2 = new Font("Microsoft Sans Serif", (int)672 / currentDPI);
+            Font drawFont2 = new Font("Microsoft Sans Serif", 672f / currentDPI);
             SolidBrush brushYellow = new SolidBrush(Color.Yellow);
             SolidBrush brushGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush brushLightGreen = new SolidBrush(Color.SpringGreen);
@@ -524,6 +524,7 @@ namespace ShearConnectionsManager.Services
             brushYellow.Dispose();
             brushGreen.Dispose();
             brushRed.Dispose();
+            drawFont2.Dispose(); drawFormatFar.Dispose(); drawFormatCenter.Dispose(); brushLightGreen.Dispose(); brushCyan.Dispose(); brushGray.Dispose(); brushWhiteSmoke.Dispose(); fillBeamBoundry.Dispose();
 
             return bitmap1;
         }      

@@ -95,6 +95,37 @@ namespace ShearConnectionsManager.Tests
         }
 
         [Fact]
+        public void SinglePlateFrontViewDimensionsTheBoltEdgeOnlyWhereBoltsAreDrawn()
+        {
+            using (MainForm form = new MainForm())
+            {
+                ShearConnectionsModel model = form._shearConnectionsModel;
+                model.Geometry.ConnectionType = "Single-Plate";
+                model.Geometry.PlateEccToBeamCL = 0;
+                int[] blackAboveBeam = new int[2];
+                string[] beamConnections = { "Bolted", "Welded" };
+                for (int i = 0; i < 2; i++)
+                {
+                    model.Geometry.PlateBeamConn = beamConnections[i];
+                    form.Recalculate();
+
+                    // Beam top: 120 - 10.1 / 2 x min(14, 120 / 10.1) x 1.1 = 54 px; the edge
+                    // dimension stands 5 to 16 px above it, beside the plate thickness dimension.
+                    Bitmap front = (Bitmap)model.GraphImages.GraphImage5;
+                    for (int y = 54 - 16; y <= 54 - 5; y++)
+                    {
+                        for (int x = 0; x < front.Width; x++)
+                        {
+                            blackAboveBeam[i] += front.GetPixel(x, y).ToArgb() == Color.Black.ToArgb() ? 1 : 0;
+                        }
+                    }
+                }
+
+                Assert.True(blackAboveBeam[0] > blackAboveBeam[1]);
+            }
+        }
+
+        [Fact]
         public void FactorsTypedIntoTheFactoredTableMakeTheUserDefinedCombinations()
         {
             using (MainForm form = new MainForm())
