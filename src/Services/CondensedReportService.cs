@@ -1814,6 +1814,7 @@ namespace ShearConnectionsManager.Services
             // 2 tells the caller to route it to Page2.
             e.HasMorePages = true;
             page = 2;
+            sf_Center.Dispose(); sf_Far.Dispose(); fontReg.Dispose(); fontBold.Dispose(); fontItalic.Dispose(); fontWing.Dispose(); fontUline.Dispose(); fontEmoji.Dispose(); fontSmall.Dispose(); blackPen.Dispose(); TransparentNumber.Dispose();
             e.Graphics.Dispose();
         }
 
@@ -2229,6 +2230,7 @@ namespace ShearConnectionsManager.Services
             // Page 2 is the last page.
             e.HasMorePages = false;
 
+            sf_Center.Dispose(); sf_Far.Dispose(); fontReg.Dispose(); fontBold.Dispose(); fontViewTitle.Dispose(); fontWing.Dispose(); fontUline.Dispose(); fontEmoji.Dispose(); fontSmall.Dispose(); blackPen.Dispose(); TransparentNumber.Dispose();
             e.Graphics.Dispose();
         }
     }

@@ -35,12 +35,10 @@ namespace ShearConnectionsManager.Services
             Font text = new Font("Microsoft Sans Serif", (float)(8.25 * 96 / currentDPI));
             Font textBD = new Font("Microsoft Sans Serif", (float)(8.25 * 96 / currentDPI), FontStyle.Bold);
             Font textUL = new Font("Microsoft Sans Serif", (float)(8.25 * 96 / currentDPI), FontStyle.Underline);
-            // 16 * 96 / currentDPI is evaluated in integers before the cast, so the result is
-            // truncated. 120 DPI gives 12, not 12.8, and a currentDPI of zero throws
-            // DivideByZeroException.
-            Font textb = new Font("Segoe UI Emoji", (float)(16 * 96 / currentDPI));
+            // 16 * 96 / currentDPI is evaluated in doubles, so 120 DPI gives 12.8.
+            Font textb = new Font("Segoe UI Emoji", (float)(16 * 96d / currentDPI));
 
-            Font small = new Font("Microsoft Sans Serif", (float)(7 * 96 / currentDPI));
+            Font small = new Font("Microsoft Sans Serif", (float)(7 * 96d / currentDPI));
 
             Pen penBlack = new Pen(Color.Black);
 
@@ -2359,6 +2357,8 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString("OK", text, Brushes.Green, 240, 460);
                 }
             }
+
+            rightJustify.Dispose(); center.Dispose(); text.Dispose(); textBD.Dispose(); textUL.Dispose(); textb.Dispose(); small.Dispose(); penBlack.Dispose();
         }
     }
 }

@@ -45,10 +45,9 @@ namespace ShearConnectionsManager.Services
             int Height = (int)Math.Max((_shearConnectionsModel.GraphImages.GraphImage5.Height * 1), 1);
             e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage5, new Rectangle(130, 360, Width, Height), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage5.Width, _shearConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
             e.Graphics.DrawString("FRONT VIEW", FontTitle, Brushes.Black, 130 + Convert.ToInt16(Width / 2), Convert.ToInt16(360 + Height + 20), StrFormat);
-            // The side view is drawn at the front view's size and uses the front view's source
-            // bounds. If GraphImage4 differs in size it is cropped or padded rather than scaled to
-            // fit.
-            e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, Width, Height), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage5.Width, _shearConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
+            // The side view is drawn at the front view's size, so if GraphImage4 differs in size it
+            // is scaled to fit.
+            e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, Width, Height), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage4.Width, _shearConnectionsModel.GraphImages.GraphImage4.Height), GraphicsUnit.Pixel);
             e.Graphics.DrawString("SIDE VIEW", FontTitle, Brushes.Black, 490 + Convert.ToInt16(Width / 2), Convert.ToInt16(360 + Height + 20), StrFormat);
 
 
@@ -78,6 +77,7 @@ namespace ShearConnectionsManager.Services
 
             // This is the closing page, so printing stops after it.
             e.HasMorePages = false;
+            StrFormat.Dispose(); StrFormatR.Dispose(); FontContext.Dispose(); FontContextBold.Dispose(); FontContextItalic.Dispose(); FontContextWingdings.Dispose(); FontContultUnderline.Dispose(); FontSmall.Dispose(); Font.Dispose(); FontTitle.Dispose(); Pen.Dispose(); FillColor.Dispose();
             e.Graphics.Dispose();
         }
     }

@@ -160,13 +160,15 @@ namespace ShearConnectionsManager.Services
             e.Graphics.DrawLine(Pens.Black, new Point(100, 156), new Point(750, 156));
             e.Graphics.DrawLine(Pens.Black, new Point(100, 158), new Point(750, 158));
 
-            // A new Font is created for each of these three calls.
-            e.Graphics.DrawString("ALNORIO Steel " + _shearConnectionsModel.GlobalVariables.Version, new Font("Arial", 10, FontStyle.Italic), Brushes.Red, 100, 160);
-            e.Graphics.DrawString("SHEAR CONNECTION DESIGN", new Font("Arial", 12, FontStyle.Bold), Brushes.Red, 425, 159, drawCenter);
-            e.Graphics.DrawString("www.bravelin.com", new Font("Arial", 10, FontStyle.Italic), Brushes.Red, 750, 160, drawRight);
+            Font fnt4 = new Font("Arial", 10, FontStyle.Italic);
+            Font fnt5 = new Font("Arial", 12, FontStyle.Bold);
+            e.Graphics.DrawString("ALNORIO Steel " + _shearConnectionsModel.GlobalVariables.Version, fnt4, Brushes.Red, 100, 160);
+            e.Graphics.DrawString("SHEAR CONNECTION DESIGN", fnt5, Brushes.Red, 425, 159, drawCenter);
+            e.Graphics.DrawString("www.bravelin.com", fnt4, Brushes.Red, 750, 160, drawRight);
 
             e.Graphics.DrawLine(Pens.Black, new Point(100, 178), new Point(750, 178));
             e.Graphics.DrawLine(Pens.Black, new Point(100, 180), new Point(750, 180));
+            drawCenter.Dispose(); drawRight.Dispose(); drawFormat.Dispose(); fnt0.Dispose(); fnt1.Dispose(); fnt2.Dispose(); fnt3.Dispose(); fnt4.Dispose(); fnt5.Dispose();
         }
         #endregion Header
 
@@ -183,8 +185,10 @@ namespace ShearConnectionsManager.Services
             // Clears any transform left from drawing the page body so the footer lands at fixed
             // page coordinates.
             e.Graphics.ResetTransform();
+            Font fnt0 = new Font("Arial", 8);
             e.Graphics.DrawString(page.ToString() + " of " + _shearConnectionsModel.GlobalVariables.TotalPages.ToString(),
-                new Font("Arial", 8), Brushes.Black, 750, 1040, drawRight);
+                fnt0, Brushes.Black, 750, 1040, drawRight);
+            fnt0.Dispose(); drawRight.Dispose();
 
             // Watermark is read only when Demo is exactly "y"; it must then be non-null.
             if (_shearConnectionsModel.GlobalVariables.Demo == "y")
