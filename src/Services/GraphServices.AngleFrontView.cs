@@ -73,67 +73,67 @@ namespace ShearConnectionsManager.Services
 
             // Support outlines start at y = -2 and are 250 * zoomlevel tall. This makes them run
             // past both the top and bottom edges, so no end line shows in the sketch.
-            Rectangle whole_support = new Rectangle((int)sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomlevel), -2, (int)Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomlevel), (int)Convert.ToInt16(250.0 * zoomlevel));
-            Rectangle wholeBeam = new Rectangle((int)sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Bf / 2.0 * zoomlevel), (int)sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel), (int)Convert.ToInt16(_shearConnectionsModel.Properties.Bf * zoomlevel), (int)Convert.ToInt16(_shearConnectionsModel.Properties.Depth * zoomlevel));
+            Rectangle whole_support = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
+            Rectangle wholeBeam = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Bf / 2.0 * zoomlevel), sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel), Convert.ToInt16(_shearConnectionsModel.Properties.Bf * zoomlevel), Convert.ToInt16(_shearConnectionsModel.Properties.Depth * zoomlevel));
             // The HSS beam support spans x = -10 to 250, wider than the image, so only its top and
             // bottom faces appear.
-            Rectangle wholeBeamHSS = new Rectangle(-10, (int)sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomlevel), 260, (int)Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomlevel));
+            Rectangle wholeBeamHSS = new Rectangle(-10, sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomlevel), 260, Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomlevel));
             // Both the outer and inner rectangles are 300 px wide, centred on sc_x, so the
             // supporting beam reads as running across the whole image. Its top is aligned with the
             // top of the supported beam (Depth, not Depth_support). The inner rectangle is inset
             // by Tf_support on the top and bottom to leave the flanges visible.
-            Rectangle wholeColumn = new Rectangle((int)sc_x - 150, (int)sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel), 300, (int)Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel));
-            Rectangle nestedWholeColumn = new Rectangle((int)sc_x - 150, (int)sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoomlevel), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoomlevel));
+            Rectangle wholeColumn = new Rectangle(sc_x - 150, sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel));
+            Rectangle nestedWholeColumn = new Rectangle(sc_x - 150, sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoomlevel), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoomlevel));
             // For a column web support, the flange faces run vertically. The inner fill is
             // narrowed by Tf_support on each side so the flanges show in the darker colour.
-            Rectangle boundryWholeColumn = new Rectangle((int)sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2.0 * zoomlevel), -2, (int)Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel), (int)Convert.ToInt16(250.0 * zoomlevel));
-            Rectangle fillBoundryWholeColumn = new Rectangle((int)sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2.0 * zoomlevel) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoomlevel), (int)Convert.ToInt16(250.0 * zoomlevel));
+            Rectangle boundryWholeColumn = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
+            Rectangle fillBoundryWholeColumn = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2.0 * zoomlevel) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
             // The angle leg sits just left of the beam web: web half-thickness plus the leg width
             // to the left of sc_x. The leg is centred vertically on the beam centre line, shifted
             // up by ConnectorEccToBeamCL, so a positive offset moves the connector toward the top
             // flange.
             Rectangle angleOnSupport = new Rectangle(
-                (int)sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Tw / 2.0 * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Geometry.AngleLegOnSupportDim * zoomlevel),
-                (int)sc_y - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength / 2.0 * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL * zoomlevel),
-                (int)Convert.ToInt16(_shearConnectionsModel.Geometry.AngleLegOnSupportDim * zoomlevel), (int)Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * zoomlevel));
+                sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Tw / 2.0 * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Geometry.AngleLegOnSupportDim * zoomlevel),
+                sc_y - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength / 2.0 * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL * zoomlevel),
+                Convert.ToInt16(_shearConnectionsModel.Geometry.AngleLegOnSupportDim * zoomlevel), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * zoomlevel));
             // This is the thickness strip of the angle's outstanding leg, at the right edge of the
             // leg rectangle against the web.
-            Rectangle angleOnSupportTransverce = new Rectangle(angleOnSupport.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomlevel), angleOnSupport.Top, (int)Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomlevel), angleOnSupport.Height);
+            Rectangle angleOnSupportTransverce = new Rectangle(angleOnSupport.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomlevel), angleOnSupport.Top, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomlevel), angleOnSupport.Height);
             // The bolt circle centre is ConnectorHorizontalEdge in from the leg's left edge and
             // ConnectorVerticalEdge down from the leg's top. Subtracting half the diameter turns
             // the centre into the ellipse's top-left corner.
             Rectangle boltRect = new Rectangle(
                 angleOnSupport.Left + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoomlevel),
                 angleOnSupport.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoomlevel),
-                (int)Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomlevel), (int)Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomlevel));
+                Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomlevel), Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomlevel));
             // This shank strip crosses the angle thickness and the web, 2 px past each side, and
             // it is half a bolt diameter tall, centred on the first bolt row.
             Rectangle boltRect2 = new Rectangle(
                 angleOnSupportTransverce.Left - 2,
                 angleOnSupport.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * zoomlevel),
-                Convert.ToInt16((_shearConnectionsModel.Properties.Tw + _shearConnectionsModel.Calculations.ConnectorThickness) * zoomlevel) + 4, (int)Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoomlevel));
+                Convert.ToInt16((_shearConnectionsModel.Properties.Tw + _shearConnectionsModel.Calculations.ConnectorThickness) * zoomlevel) + 4, Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoomlevel));
             // This is the mirrored bolt for the second angle, placed the same edge distance in
             // from the far edge of the mirrored leg. That far edge is one leg width plus the web
             // thickness to the right of angleOnSupport.Right.
             Rectangle boltRectDA = new Rectangle(
                 angleOnSupport.Right + angleOnSupport.Width + Convert.ToInt16(_shearConnectionsModel.Properties.Tw * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoomlevel),
                 angleOnSupport.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoomlevel),
-                (int)Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomlevel), (int)Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomlevel));
+                Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomlevel), Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomlevel));
             // For double angles, the shank strip also crosses the second angle's thickness.
             Rectangle boltRect2DA = new Rectangle(
                 angleOnSupportTransverce.Left - 2,
                 angleOnSupport.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * zoomlevel),
-                Convert.ToInt16((_shearConnectionsModel.Properties.Tw + 2 * _shearConnectionsModel.Calculations.ConnectorThickness) * zoomlevel) + 4, (int)Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoomlevel));
+                Convert.ToInt16((_shearConnectionsModel.Properties.Tw + 2 * _shearConnectionsModel.Calculations.ConnectorThickness) * zoomlevel) + 4, Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoomlevel));
             Rectangle nestedColumn;
             // The visible width of an HSS column depends on which face is connected. Any value
             // other than "Short Face" uses Ht_HSS_support.
             if (_shearConnectionsModel.Geometry.ConnectingFace == "Short Face")
             {
-                nestedColumn = new Rectangle((int)sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support / 2.0 * zoomlevel), -2, (int)Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomlevel), (int)Convert.ToInt16(250.0 * zoomlevel));
+                nestedColumn = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
             }
             else
             {
-                nestedColumn = new Rectangle((int)sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomlevel), -2, (int)Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomlevel), (int)Convert.ToInt16(250.0 * zoomlevel));
+                nestedColumn = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
             }
             // This is the I-section outline as one closed polygon: top flange, web between the
             // Tw/2 lines, bottom flange, and back to the start. Point type 0 starts the figure and
@@ -195,12 +195,12 @@ namespace ShearConnectionsManager.Services
             // next shift starts from the origin.
             if (_shearConnectionsModel.Geometry.ConnectionType == "Double-Angle")
             {
-                g.TranslateTransform((float)(angleOnSupport.Width + Convert.ToInt16(_shearConnectionsModel.Properties.Tw * zoomlevel)), 0);
+                g.TranslateTransform(angleOnSupport.Width + Convert.ToInt16(_shearConnectionsModel.Properties.Tw * zoomlevel), 0);
                 g.FillRectangle(brushYellow, angleOnSupport);
                 g.DrawRectangle(blackPen, angleOnSupport);
                 g.ResetTransform();
 
-                g.TranslateTransform((float)(angleOnSupportTransverce.Width + Convert.ToInt16(_shearConnectionsModel.Properties.Tw * zoomlevel)), 0);
+                g.TranslateTransform(angleOnSupportTransverce.Width + Convert.ToInt16(_shearConnectionsModel.Properties.Tw * zoomlevel), 0);
                 g.DrawRectangle(blackPen, angleOnSupportTransverce);
                 g.ResetTransform();
             }
@@ -236,7 +236,7 @@ namespace ShearConnectionsManager.Services
             // The second bolt row is drawn by shifting the whole canvas down one
             // BoltVerticalSpacing and repeating the first row's shapes. Rows 1 and 2 are drawn
             // whatever BoltRows is.
-            g.TranslateTransform(0, (float)Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomlevel));
+            g.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomlevel));
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W")
             {
                 g.FillEllipse(brushRed, boltRect);
@@ -264,7 +264,7 @@ namespace ShearConnectionsManager.Services
             // total. BoltRows 2 or less adds none.
             for (int i = 3; i < _shearConnectionsModel.Geometry.BoltRows + 1; i++)
             {
-                g.TranslateTransform(0, (float)Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomlevel));
+                g.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomlevel));
                 if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W")
                 {
                     g.FillEllipse(brushRed, boltRect);
@@ -299,8 +299,8 @@ namespace ShearConnectionsManager.Services
                 g.DrawLine(blackPen, angleOnSupport.Left - 12, angleOnSupport.Top + (angleOnSupport.Height / 2), wholeBeam.Right + 25 + 6, angleOnSupport.Top + (angleOnSupport.Height / 2));
             }
             blackPen.DashStyle = DashStyle.Solid;
-            g.DrawString("CL", drawFont2, Brushes.Black, (float)(angleOnSupport.Left - 20 - 10), (float)(sc_y - 14), drawFormatFar);
-            g.DrawString(_shearConnectionsModel.Properties.BeamDesignation, drawFont2, Brushes.Black, (float)(angleOnSupport.Left - 5 - 10), (float)(sc_y + 2), drawFormatFar);
+            g.DrawString("CL", drawFont2, Brushes.Black, angleOnSupport.Left - 20 - 10, sc_y - 14, drawFormatFar);
+            g.DrawString(_shearConnectionsModel.Properties.BeamDesignation, drawFont2, Brushes.Black, angleOnSupport.Left - 5 - 10, sc_y + 2, drawFormatFar);
             // This is the offset dimension between the connector and beam centre lines, at x =
             // wholeBeam.Right + 25, with slash ticks at both ends. The text is placed halfway
             // between the two lines. The value is labelled with UnitsVariables.Inches whatever the
@@ -310,14 +310,14 @@ namespace ShearConnectionsManager.Services
                 g.DrawLine(blackPen, wholeBeam.Right + 25, angleOnSupport.Top + (angleOnSupport.Height / 2) - 4, wholeBeam.Right + 25, sc_y + 4);
                 g.DrawLine(blackPen, wholeBeam.Right + 25 - 3, angleOnSupport.Top + (angleOnSupport.Height / 2) + 3, wholeBeam.Right + 25 + 3, angleOnSupport.Top + (angleOnSupport.Height / 2) - 3);
                 g.DrawLine(blackPen, wholeBeam.Right + 25 - 3, sc_y + 3, wholeBeam.Right + 25 + 3, sc_y - 3);
-                g.DrawString(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, (float)(wholeBeam.Right + 32), (float)(sc_y - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2.0) * zoomlevel) - 5));
+                g.DrawString(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, wholeBeam.Right + 32, sc_y - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2.0) * zoomlevel) - 5);
             }
             else if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL < 0)     //For negative beam offset close to web
             {
                 g.DrawLine(blackPen, wholeBeam.Right + 25, angleOnSupport.Top + (angleOnSupport.Height / 2) + 4, wholeBeam.Right + 25, sc_y - 4);
                 g.DrawLine(blackPen, wholeBeam.Right + 25 - 3, angleOnSupport.Top + (angleOnSupport.Height / 2) + 3, wholeBeam.Right + 25 + 3, angleOnSupport.Top + (angleOnSupport.Height / 2) - 3);
                 g.DrawLine(blackPen, wholeBeam.Right + 25 - 3, sc_y + 3, wholeBeam.Right + 25 + 3, sc_y - 3);
-                g.DrawString(Math.Abs(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, (float)(wholeBeam.Right + 32), (float)(sc_y - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2.0) * zoomlevel) - 5));
+                g.DrawString(Math.Abs(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, wholeBeam.Right + 32, sc_y - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2.0) * zoomlevel) - 5);
             }
 
             // Bolted cases dimension the edge distance and one spacing, measured from the
@@ -333,7 +333,7 @@ namespace ShearConnectionsManager.Services
 
                     // This shifts down one edge distance so that the same tick and extension line
                     // code marks the first bolt row.
-                    g.TranslateTransform(0, (float)Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomlevel));
+                    g.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomlevel));
                     g.DrawLine(blackPen, wholeBeam.Right + 5, angleOnSupport.Top, wholeBeam.Right + 30, angleOnSupport.Top);
                     g.DrawLine(blackPen, wholeBeam.Right + 25 - 3, angleOnSupport.Top + 3, wholeBeam.Right + 25 + 3, angleOnSupport.Top - 3);
                     // The spacing dimension is shown only with more than two rows, even though two
@@ -343,19 +343,19 @@ namespace ShearConnectionsManager.Services
                     {
                         g.DrawLine(blackPen, wholeBeam.Right + 25, (angleOnSupport.Top + Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomlevel)) + 4, wholeBeam.Right + 25, angleOnSupport.Top - 4);
 
-                        g.TranslateTransform(0, (float)Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomlevel));
+                        g.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomlevel));
                         g.DrawLine(blackPen, wholeBeam.Right + 5, angleOnSupport.Top, wholeBeam.Right + 30, angleOnSupport.Top);
                         g.DrawLine(blackPen, wholeBeam.Right + 25 - 3, angleOnSupport.Top + 3, wholeBeam.Right + 25 + 3, angleOnSupport.Top - 3);
 
                         // The reset must come before the labels, because their y positions are
                         // computed from angleOnSupport.Top in absolute terms.
                         g.ResetTransform();
-                        g.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, (float)(wholeBeam.Right + 32), (float)(angleOnSupport.Top + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + (_shearConnectionsModel.Geometry.BoltVerticalSpacing / 2.0)) * zoomlevel) - 5));
-                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, (float)(wholeBeam.Right + 32), (float)(angleOnSupport.Top + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2.0) * zoomlevel) - 5));
+                        g.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, wholeBeam.Right + 32, angleOnSupport.Top + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + (_shearConnectionsModel.Geometry.BoltVerticalSpacing / 2.0)) * zoomlevel) - 5);
+                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, wholeBeam.Right + 32, angleOnSupport.Top + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2.0) * zoomlevel) - 5);
                     }
                     else
                     {
-                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, (float)(wholeBeam.Right + 32), (float)(angleOnSupport.Top - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2.0) * zoomlevel) - 5));
+                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, wholeBeam.Right + 32, angleOnSupport.Top - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2.0) * zoomlevel) - 5);
                     }
                 }
                 else //For negative beam offset close to web
@@ -366,24 +366,24 @@ namespace ShearConnectionsManager.Services
                     g.DrawLine(blackPen, wholeBeam.Right + 5, angleOnSupport.Bottom, wholeBeam.Right + 30, angleOnSupport.Bottom);
                     g.DrawLine(blackPen, wholeBeam.Right + 25 - 3, angleOnSupport.Bottom + 3, wholeBeam.Right + 25 + 3, angleOnSupport.Bottom - 3);
 
-                    g.TranslateTransform(0, (float)(-Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomlevel)));
+                    g.TranslateTransform(0, -Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomlevel));
                     g.DrawLine(blackPen, wholeBeam.Right + 5, angleOnSupport.Bottom, wholeBeam.Right + 30, angleOnSupport.Bottom);
                     g.DrawLine(blackPen, wholeBeam.Right + 25 - 3, angleOnSupport.Bottom + 3, wholeBeam.Right + 25 + 3, angleOnSupport.Bottom - 3);
                     if (_shearConnectionsModel.Geometry.BoltRows > 2)
                     {
                         g.DrawLine(blackPen, wholeBeam.Right + 25, (angleOnSupport.Bottom - Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomlevel) - 4), wholeBeam.Right + 25, angleOnSupport.Bottom + 4);
 
-                        g.TranslateTransform(0, (float)(-Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomlevel)));
+                        g.TranslateTransform(0, -Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomlevel));
                         g.DrawLine(blackPen, wholeBeam.Right + 5, angleOnSupport.Bottom, wholeBeam.Right + 30, angleOnSupport.Bottom);
                         g.DrawLine(blackPen, wholeBeam.Right + 25 - 3, angleOnSupport.Bottom + 3, wholeBeam.Right + 25 + 3, angleOnSupport.Bottom - 3);
 
                         g.ResetTransform();
-                        g.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, (float)(wholeBeam.Right + 32), (float)(angleOnSupport.Bottom - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + (_shearConnectionsModel.Geometry.BoltVerticalSpacing / 2.0)) * zoomlevel) - 5));
-                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, (float)(wholeBeam.Right + 32), (float)(angleOnSupport.Bottom - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2.0) * zoomlevel) - 5));
+                        g.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, wholeBeam.Right + 32, angleOnSupport.Bottom - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + (_shearConnectionsModel.Geometry.BoltVerticalSpacing / 2.0)) * zoomlevel) - 5);
+                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, wholeBeam.Right + 32, angleOnSupport.Bottom - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2.0) * zoomlevel) - 5);
                     }
                     else
                     {
-                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, (float)(wholeBeam.Right + 32), (float)(angleOnSupport.Bottom + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2.0) * zoomlevel) - 5));
+                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, wholeBeam.Right + 32, angleOnSupport.Bottom + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2.0) * zoomlevel) - 5);
                     }
                 }
             }
@@ -392,7 +392,7 @@ namespace ShearConnectionsManager.Services
                 g.DrawLine(blackPen, wholeBeam.Right + 25, angleOnSupport.Top + (angleOnSupport.Height / 2) + 4, wholeBeam.Right + 25, angleOnSupport.Top - 4);
                 g.DrawLine(blackPen, wholeBeam.Right + 5, angleOnSupport.Top, wholeBeam.Right + 30, angleOnSupport.Top);
                 g.DrawLine(blackPen, wholeBeam.Right + 25 - 3, angleOnSupport.Top + 3, wholeBeam.Right + 25 + 3, angleOnSupport.Top - 3);
-                g.DrawString((_shearConnectionsModel.Calculations.ConnectorLengthWelded / 2.0).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, (float)(wholeBeam.Right + 32), (float)(angleOnSupport.Top + (angleOnSupport.Height / 4) - 3));
+                g.DrawString((_shearConnectionsModel.Calculations.ConnectorLengthWelded / 2.0).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, drawFont2, Brushes.Black, wholeBeam.Right + 32, (float)(angleOnSupport.Top + (angleOnSupport.Height / 4) - 3));
             }
 
             // Clears the vertical shifts left by the dimension branches before drawing the
@@ -440,7 +440,7 @@ namespace ShearConnectionsManager.Services
                 {
                     // The same shift as the second angle is used, with the returns turned to point
                     // left from its right edge.
-                    g.TranslateTransform((float)(angleOnSupport.Width + Convert.ToInt16(_shearConnectionsModel.Properties.Tw * zoomlevel)), 0);
+                    g.TranslateTransform(angleOnSupport.Width + Convert.ToInt16(_shearConnectionsModel.Properties.Tw * zoomlevel), 0);
                     g.DrawLine(redPenWide, angleOnSupport.Right + 2, angleOnSupport.Bottom + 2, angleOnSupport.Right + 2, angleOnSupport.Top - 2);
                     g.DrawLine(redPenWide, angleOnSupport.Right + 3, angleOnSupport.Top - 1, angleOnSupport.Right - Convert.ToInt16(2.0 * _shearConnectionsModel.Calculations.WeldSize * zoomlevel), angleOnSupport.Top - 1);
                     g.DrawLine(redPenWide, angleOnSupport.Right + 3, angleOnSupport.Bottom + 2, angleOnSupport.Right - Convert.ToInt16(_shearConnectionsModel.Geometry.WeldSupportBottom_k * zoomlevel), angleOnSupport.Bottom + 2);

@@ -54,64 +54,64 @@ namespace ShearConnectionsManager.Services
 
             // The support block reaches off-canvas on the left and top, so its left and top
             // outlines are clipped out of view.
-            Rectangle rHSS = new Rectangle((-5), (-2), (int)xPosition + 5, (int)250);
+            Rectangle rHSS = new Rectangle(-5, -2, xPosition + 5, 250);
             Rectangle rHSSext;
             // Every Convert.ToInt16 in this method rounds half to even (2.5 gives 2) and throws
             // OverflowException outside ±32767. Very large dimensions or scales therefore fail
             // here rather than clip.
-            if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column") rHSSext = new Rectangle(rHSS.Left, rHSS.Top, (int)(rHSS.Width - Convert.ToInt16((_shearConnectionsModel.Properties.t_HSS_support * zoomScale))), (int)(rHSS.Height));
-            else rHSSext = new Rectangle(rHSS.Left, rHSS.Top, (int)(rHSS.Width - Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support * zoomScale))), (int)(rHSS.Height));
+            if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column") rHSSext = new Rectangle(rHSS.Left, rHSS.Top, rHSS.Width - Convert.ToInt16((_shearConnectionsModel.Properties.t_HSS_support * zoomScale)), rHSS.Height);
+            else rHSSext = new Rectangle(rHSS.Left, rHSS.Top, rHSS.Width - Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support * zoomScale)), rHSS.Height);
 
             // r2 is the strip between the inner and outer faces, which is the wall or flange
             // thickness. It is redrawn over a through-plate so the wall still shows.
-            Rectangle r2 = new Rectangle((int)rHSSext.Right, (int)(rHSSext.Top), (int)(rHSS.Width - rHSSext.Width), (int)(rHSSext.Height));
+            Rectangle r2 = new Rectangle(rHSSext.Right, rHSSext.Top, rHSS.Width - rHSSext.Width, rHSSext.Height);
 
             // HSS
-            Rectangle rHSS_i = new Rectangle((int)xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomScale), (int)yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomScale));
+            Rectangle rHSS_i = new Rectangle(xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomScale), yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomScale));
             // The inner rectangle is one pixel smaller in each direction so the outer outline
             // stays visible at its right and bottom edges.
             Rectangle rHSS_e = new Rectangle(rHSS_i.Left + Convert.ToInt16(_shearConnectionsModel.Properties.t_HSS_support * zoomScale), rHSS_i.Top + Convert.ToInt16(_shearConnectionsModel.Properties.t_HSS_support * zoomScale), rHSS_i.Width - Convert.ToInt16(2.0 * _shearConnectionsModel.Properties.t_HSS_support * zoomScale) - 1, rHSS_i.Height - Convert.ToInt16(2.0 * _shearConnectionsModel.Properties.t_HSS_support * zoomScale) - 1);
 
             // Column Section
-            Rectangle r9 = new Rectangle((int)xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2.0 * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomScale), (int)(-2), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomScale), (int)250); // Column Flange
-            Rectangle r9_ = new Rectangle((int)xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * zoomScale), (int)(-2), Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * zoomScale), (int)250); // Column Web
+            Rectangle r9 = new Rectangle(xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2.0 * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomScale), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomScale), 250); // Column Flange
+            Rectangle r9_ = new Rectangle(xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * zoomScale), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * zoomScale), 250); // Column Web
             // r11 starts at the beam's top and is sized by the support depth, so it is centred on
             // yPosition only when both depths match.
-            Rectangle r11 = new Rectangle((int)xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2.0 * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomScale), (int)yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomScale)); // Beam section / Column Section
+            Rectangle r11 = new Rectangle(xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2.0 * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomScale), yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomScale)); // Beam section / Column Section
 
             // The beam rectangle is 300 px wide, which is always wider than the canvas, so it runs
             // off the right edge. Its left edge sits BeamSetback in from the support face.
-            Rectangle r7 = new Rectangle((int)xPosition + Convert.ToInt16(_shearConnectionsModel.Geometry.BeamSetback * zoomScale), (int)yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomScale), Convert.ToInt16(300), Convert.ToInt16(_shearConnectionsModel.Properties.Depth * zoomScale)); // Beam
+            Rectangle r7 = new Rectangle(xPosition + Convert.ToInt16(_shearConnectionsModel.Geometry.BeamSetback * zoomScale), yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomScale), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth * zoomScale)); // Beam
             // The beam web rectangle is inset by Tf at the top and bottom. The gap between it and
             // r7 shows the flanges.
-            Rectangle r8 = new Rectangle((int)r7.Left, (int)r7.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf * zoomScale), (int)r7.Width, Convert.ToInt16((_shearConnectionsModel.Properties.Depth - (2.0 * _shearConnectionsModel.Properties.Tf)) * zoomScale)); // Beam Web
+            Rectangle r8 = new Rectangle(r7.Left, r7.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf * zoomScale), r7.Width, Convert.ToInt16((_shearConnectionsModel.Properties.Depth - (2.0 * _shearConnectionsModel.Properties.Tf)) * zoomScale)); // Beam Web
             // Single Plates
-            Rectangle r4 = new Rectangle((int)xPosition, (int)yPosition - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorLength / 2.0 + _shearConnectionsModel.Calculations.ConnectorEccToBeamCL) * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * zoomScale));
+            Rectangle r4 = new Rectangle(xPosition, yPosition - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorLength / 2.0 + _shearConnectionsModel.Calculations.ConnectorEccToBeamCL) * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * zoomScale));
             Rectangle r5, r6_;
             // Any connection type other than "Tee" takes the plate-thickness branch, including
             // unrecognised strings.
             if (_shearConnectionsModel.Geometry.ConnectionType == "Tee")
             {
-                r5 = new Rectangle((int)r4.Left, (int)r4.Top, Convert.ToInt16(_shearConnectionsModel.Properties.Tf_tee * zoomScale), (int)(r4.Height));
+                r5 = new Rectangle(r4.Left, r4.Top, Convert.ToInt16(_shearConnectionsModel.Properties.Tf_tee * zoomScale), r4.Height);
                 // r6_ is a thin bar half a bolt diameter tall, centred on the first bolt row. It
                 // spans the support flange plus the connector thickness, with 2 px of overhang on
                 // each side.
-                r6_ = new Rectangle((int)rHSSext.Right - 2, (int)r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * zoomScale), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Properties.Tf_tee) * zoomScale + 4), Convert.ToInt16((_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale)));
+                r6_ = new Rectangle(rHSSext.Right - 2, r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * zoomScale), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Properties.Tf_tee) * zoomScale + 4), Convert.ToInt16((_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale)));
             }
             else
             {
-                r5 = new Rectangle((int)r4.Left, (int)r4.Top, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomScale), (int)(r4.Height));
-                r6_ = new Rectangle((int)rHSSext.Right - 2, (int)r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * zoomScale), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Calculations.ConnectorThickness) * zoomScale + 4), Convert.ToInt16((_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale)));
+                r5 = new Rectangle(r4.Left, r4.Top, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomScale), r4.Height);
+                r6_ = new Rectangle(rHSSext.Right - 2, r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * zoomScale), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Calculations.ConnectorThickness) * zoomScale + 4), Convert.ToInt16((_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale)));
             }
 
             // Bolt
-            Rectangle r6 = new Rectangle((int)r4.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), (int)r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomScale)); // Standard Bolt
+            Rectangle r6 = new Rectangle(r4.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomScale), Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomScale)); // Standard Bolt
 
             // Beam Copes
-            Rectangle r12 = new Rectangle((int)r7.Left, (int)r7.Top, Convert.ToInt16(_shearConnectionsModel.Geometry.CopeLengthTop * zoomScale), Convert.ToInt16(_shearConnectionsModel.Geometry.CopeHeightTop * zoomScale));
+            Rectangle r12 = new Rectangle(r7.Left, r7.Top, Convert.ToInt16(_shearConnectionsModel.Geometry.CopeLengthTop * zoomScale), Convert.ToInt16(_shearConnectionsModel.Geometry.CopeHeightTop * zoomScale));
             // The bottom cope gets an extra pixel of height so its white fill also covers the
             // beam's bottom outline.
-            Rectangle r13 = new Rectangle((int)r7.Left, (int)r7.Bottom - Convert.ToInt16(_shearConnectionsModel.Geometry.CopeHeightBottom * zoomScale), Convert.ToInt16(_shearConnectionsModel.Geometry.CopeLengthBottom * zoomScale), Convert.ToInt16(_shearConnectionsModel.Geometry.CopeHeightBottom * zoomScale) + 1);
+            Rectangle r13 = new Rectangle(r7.Left, r7.Bottom - Convert.ToInt16(_shearConnectionsModel.Geometry.CopeHeightBottom * zoomScale), Convert.ToInt16(_shearConnectionsModel.Geometry.CopeLengthBottom * zoomScale), Convert.ToInt16(_shearConnectionsModel.Geometry.CopeHeightBottom * zoomScale) + 1);
 
             // Path point types: 0 starts the figure and 1 is a line segment. Both arrays must stay
             // the same length, 13 entries each. The outline traces an I-shape whose web, Tw wide,
@@ -282,11 +282,11 @@ namespace ShearConnectionsManager.Services
             // The dashed pen marks centrelines: the beam's, and the plate's only when ecc is not
             // zero.
             pen.DashStyle = DashStyle.Dash;
-            graph_.DrawLine(pen, r4.Left - 12, (int)r7.Top + r7.Height / 2, (int)r7.Right, (int)r7.Top + r7.Height / 2);
-            if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL != 0) graph_.DrawLine(pen, r4.Left - 12, (int)r4.Top + r4.Height / 2, (int)r4.Right + 31, (int)r4.Top + r4.Height / 2);
+            graph_.DrawLine(pen, r4.Left - 12, r7.Top + r7.Height / 2, r7.Right, r7.Top + r7.Height / 2);
+            if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL != 0) graph_.DrawLine(pen, r4.Left - 12, r4.Top + r4.Height / 2, r4.Right + 31, r4.Top + r4.Height / 2);
             pen.DashStyle = DashStyle.Solid;
-            graph_.DrawString("CL", labelFont, Brushes.Black, 210, (int)(yPosition - 14), format);
-            graph_.DrawString(_shearConnectionsModel.Properties.BeamDesignation, labelFont, Brushes.Black, 210, (int)(yPosition + 2), format);
+            graph_.DrawString("CL", labelFont, Brushes.Black, 210, yPosition - 14, format);
+            graph_.DrawString(_shearConnectionsModel.Properties.BeamDesignation, labelFont, Brushes.Black, 210, yPosition + 2, format);
 
             graph_.DrawString("Support", labelFont, Brushes.Black, 0, r4.Top - 14 - 20);
             graph_.DrawString(_shearConnectionsModel.Properties.SupportDesignation, labelFont, Brushes.Black, 0, r4.Top + 4 - 20);
@@ -297,19 +297,19 @@ namespace ShearConnectionsManager.Services
             // and an ecc of exactly zero draws nothing.
             if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL > 0)
             {
-                graph_.DrawLine(pen, (int)r4.Right + 25, (int)r4.Top + r4.Height / 2 - 4, (int)r4.Right + 25, (int)yPosition + 4); // LINE
-                graph_.DrawLine(pen, (int)r4.Right + 25 - 3, (int)r4.Top + r4.Height / 2 + 3, (int)r4.Right + 25 + 3, (int)r4.Top + r4.Height / 2 - 3); // LINE
-                graph_.DrawLine(pen, (int)r4.Right + 25 - 3, (int)yPosition + 3, (int)r4.Right + 25 + 3, (int)yPosition - 3); // LINE
+                graph_.DrawLine(pen, r4.Right + 25, r4.Top + r4.Height / 2 - 4, r4.Right + 25, yPosition + 4); // LINE
+                graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Top + r4.Height / 2 + 3, r4.Right + 25 + 3, r4.Top + r4.Height / 2 - 3); // LINE
+                graph_.DrawLine(pen, r4.Right + 25 - 3, yPosition + 3, r4.Right + 25 + 3, yPosition - 3); // LINE
 
-                graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)yPosition - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2.0 * zoomScale) - 5);
+                graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 32, yPosition - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2.0 * zoomScale) - 5);
             }
             else if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL < 0)
             {
-                graph_.DrawLine(pen, (int)r4.Right + 25, (int)r4.Top + r4.Height / 2 + 4, (int)r4.Right + 25, (int)yPosition - 4);
-                graph_.DrawLine(pen, (int)r4.Right + 25 - 3, (int)r4.Top + r4.Height / 2 + 3, (int)r4.Right + 25 + 3, (int)r4.Top + r4.Height / 2 - 3); // LINE
-                graph_.DrawLine(pen, (int)r4.Right + 25 - 3, (int)yPosition + 3, (int)r4.Right + 25 + 3, (int)yPosition - 3);
+                graph_.DrawLine(pen, r4.Right + 25, r4.Top + r4.Height / 2 + 4, r4.Right + 25, yPosition - 4);
+                graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Top + r4.Height / 2 + 3, r4.Right + 25 + 3, r4.Top + r4.Height / 2 - 3); // LINE
+                graph_.DrawLine(pen, r4.Right + 25 - 3, yPosition + 3, r4.Right + 25 + 3, yPosition - 3);
 
-                graph_.DrawString(Math.Abs(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)yPosition - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2.0 * zoomScale) - 5);
+                graph_.DrawString(Math.Abs(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 32, yPosition - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2.0 * zoomScale) - 5);
             }
             // With any bolted side, the edge and spacing dimensions are measured from the plate
             // end farthest from the beam centreline: the top edge when ecc ≥ 0, the bottom edge
@@ -336,12 +336,12 @@ namespace ShearConnectionsManager.Services
                         graph_.DrawLine(pen, r4.Right + 5, r4.Top, r4.Right + 30, r4.Top); // LINE
                         graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Top + 3, r4.Right + 25 + 3, r4.Top - 3); // LINE
                         graph_.ResetTransform();
-                        graph_.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Top + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + _shearConnectionsModel.Geometry.BoltVerticalSpacing / 2.0) * zoomScale) - 5));
-                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5));
+                        graph_.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 32, r4.Top + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + _shearConnectionsModel.Geometry.BoltVerticalSpacing / 2.0) * zoomScale) - 5);
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 32, r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5);
                     }
                     else
                     {
-                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5));
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 32, r4.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5);
                     }
                 }
                 else
@@ -361,12 +361,12 @@ namespace ShearConnectionsManager.Services
                         graph_.DrawLine(pen, r4.Right + 5, r4.Bottom, r4.Right + 30, r4.Bottom); // LINE
                         graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Bottom + 3, r4.Right + 25 + 3, r4.Bottom - 3); // LINE
                         graph_.ResetTransform();
-                        graph_.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Bottom - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + _shearConnectionsModel.Geometry.BoltVerticalSpacing / 2.0) * zoomScale) - 5));
-                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Bottom - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5));
+                        graph_.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 32, r4.Bottom - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + _shearConnectionsModel.Geometry.BoltVerticalSpacing / 2.0) * zoomScale) - 5);
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 32, r4.Bottom - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5);
                     }
                     else
                     {
-                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Bottom + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5));
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 32, r4.Bottom + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoomScale) - 5);
                     }
                 }
             }
@@ -377,7 +377,7 @@ namespace ShearConnectionsManager.Services
                 graph_.DrawLine(pen, r4.Right + 25, r4.Top + r4.Height / 2 + 4, r4.Right + 25, r4.Top - 4);	// LINE
                 graph_.DrawLine(pen, r4.Right + 5, r4.Top, r4.Right + 30, r4.Top);	// LINE
                 graph_.DrawLine(pen, r4.Right + 25 - 3, r4.Top + 3, r4.Right + 25 + 3, r4.Top - 3); // LINE
-                graph_.DrawString((_shearConnectionsModel.Calculations.ConnectorLengthWelded / 2.0).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)(r4.Right + 32), (int)(r4.Top + (r4.Height / 4) - 3));
+                graph_.DrawString((_shearConnectionsModel.Calculations.ConnectorLengthWelded / 2.0).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 32, r4.Top + (r4.Height / 4) - 3);
             }
             // This clears any translation left from the dimension branches before the horizontal
             // dimensions are drawn.
@@ -397,7 +397,7 @@ namespace ShearConnectionsManager.Services
                         graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 4, r4.Bottom + 16 - 4, r4.Right + 4, r4.Bottom + 16 - 4);
                         graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 3, r4.Bottom + 16 - 4 + 3, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) + 3, r4.Bottom + 16 - 4 - 3);
                         graph_.DrawLine(pen, r4.Right - 3, r4.Bottom + 16 - 4 + 3, r4.Right + 3, r4.Bottom + 16 - 4 - 3);
-                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r4.Bottom + 4);
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 7, r4.Bottom + 4);
                     }
                     else
                     {
@@ -406,7 +406,7 @@ namespace ShearConnectionsManager.Services
                         graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 4, r4.Bottom + 16 + 15 - 4, r4.Right + 4, r4.Bottom + 16 + 15 - 4);
                         graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 3, r4.Bottom + 16 + 15 - 4 + 3, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) + 3, r4.Bottom + 16 + 15 - 4 - 3);
                         graph_.DrawLine(pen, r4.Right - 3, r4.Bottom + 16 + 15 - 4 + 3, r4.Right + 3, r4.Bottom + 16 + 15 - 4 - 3);
-                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r4.Bottom + 4 + 15);
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 7, r4.Bottom + 4 + 15);
                     }
                 }
                 else
@@ -420,7 +420,7 @@ namespace ShearConnectionsManager.Services
                         graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 4, r4.Top - 16 + 4, r4.Right + 4, r4.Top - 16 + 4);
                         graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 3, r4.Top - 16 + 4 + 3, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) + 3, r4.Top - 16 + 4 - 3);
                         graph_.DrawLine(pen, r4.Right - 3, r4.Top - 16 + 4 + 3, r4.Right + 3, r4.Top - 16 + 4 - 3);
-                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r4.Top - 16);
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 7, r4.Top - 16);
                     }
                     else
                     {
@@ -429,7 +429,7 @@ namespace ShearConnectionsManager.Services
                         graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 4, r7.Top - 16 + 4, r4.Right + 4, r7.Top - 16 + 4);
                         graph_.DrawLine(pen, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) - 3, r7.Top - 16 + 4 + 3, r6.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale) + 3, r7.Top - 16 + 4 - 3);
                         graph_.DrawLine(pen, r4.Right - 3, r7.Top - 16 + 4 + 3, r4.Right + 3, r7.Top - 16 + 4 - 3);
-                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r7.Top - 16);
+                        graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 7, r7.Top - 16);
                     }
                 }
             }
@@ -445,7 +445,7 @@ namespace ShearConnectionsManager.Services
                     graph_.DrawLine(pen, r4.Left - 3, r4.Bottom + 26 - 4 + 3, r4.Left + 3, r4.Bottom + 26 - 4 - 3);
                     graph_.DrawLine(pen, r4.Right - 3, r4.Bottom + 26 - 4 + 3, r4.Right + 3, r4.Bottom + 26 - 4 - 3);
 
-                    graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorWidth.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r4.Bottom + 14);
+                    graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorWidth.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 7, r4.Bottom + 14);
                 }
                 else
                 {
@@ -454,7 +454,7 @@ namespace ShearConnectionsManager.Services
                     graph_.DrawLine(pen, r4.Left - 3, r4.Bottom + 26 + 15 - 4 + 3, r4.Left + 3, r4.Bottom + 26 + 15 - 4 - 3);
                     graph_.DrawLine(pen, r4.Right - 3, r4.Bottom + 26 + 15 - 4 + 3, r4.Right + 3, r4.Bottom + 26 + 15 - 4 - 3);
 
-                    graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorWidth.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r4.Right + 7, r4.Bottom + 14 + 15);
+                    graph_.DrawString(_shearConnectionsModel.Calculations.ConnectorWidth.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r4.Right + 7, r4.Bottom + 14 + 15);
                 }
             }
             else
@@ -475,7 +475,7 @@ namespace ShearConnectionsManager.Services
             graph_.DrawLine(pen, rHSS.Right - 6, r7.Top - 12, r7.Left + 4, r7.Top - 12);
             graph_.DrawLine(pen, rHSS.Right - 3, r7.Top - 12 + 3, rHSS.Right + 3, r7.Top - 12 - 3);
             graph_.DrawLine(pen, r7.Left - 3, r7.Top - 12 + 3, r7.Left + 3, r7.Top - 12 - 3);
-            graph_.DrawString(_shearConnectionsModel.Geometry.BeamSetback.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, (int)r7.Left, r7.Top - 28);
+            graph_.DrawString(_shearConnectionsModel.Geometry.BeamSetback.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r7.Left, r7.Top - 28);
             #endregion
 
             if (_shearConnectionsModel.Geometry.ConnectionType == "Single-Plate")
@@ -507,7 +507,7 @@ namespace ShearConnectionsManager.Services
                     graph_.DrawLine(pen, r4.Right + 2 + 4, r4.Bottom - 20 + 6, r4.Right + 2 + 7, r4.Bottom - 20 + 3);
                     graph_.DrawLine(pen, r4.Right + 50, r4.Bottom + 5, r4.Right + 50, r4.Bottom + 15);
                     graph_.DrawLine(pen, r4.Right + 60, r4.Bottom + 5, r4.Right + 50, r4.Bottom + 15);
-                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27), (int)(r4.Bottom + 5));
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, r4.Right + 27, r4.Bottom + 5);
                     graph_.ResetTransform();
                 }
                 else
@@ -519,7 +519,7 @@ namespace ShearConnectionsManager.Services
                     graph_.DrawLine(pen, r4.Right + 2 + 4, r4.Top + 20 - 6, r4.Right + 2 + 7, r4.Top + 20 - 3);
                     graph_.DrawLine(pen, r4.Right + 50, r4.Top - 5, r4.Right + 50, r4.Top + 5);
                     graph_.DrawLine(pen, r4.Right + 60, r4.Top - 5, r4.Right + 50, r4.Top + 5);
-                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27), (int)(r4.Top - 5));
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, r4.Right + 27, r4.Top - 5);
                     graph_.ResetTransform();
                 }
 
@@ -536,8 +536,8 @@ namespace ShearConnectionsManager.Services
                     graph_.DrawLine(pen, r4.Right + 2 + 4, r4.Bottom - 20 + 6, r4.Right + 2 + 7, r4.Bottom - 20 + 3);
                     graph_.DrawLine(pen, r4.Right + 50 + 20, r4.Bottom + 5 + 20, r4.Right + 50 + 20, r4.Bottom + 15 + 20);
                     graph_.DrawLine(pen, r4.Right + 60 + 20, r4.Bottom + 5 + 20, r4.Right + 50 + 20, r4.Bottom + 15 + 20);
-                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27 + 20), (int)(r4.Bottom + 5 + 20));
-                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamBottom_b.ToString("F1"), labelFont, Brushes.Black, (int)(r4.Right + 35 + 20 + 25), (int)(r4.Bottom + 5 + 20));
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, r4.Right + 27 + 20, r4.Bottom + 5 + 20);
+                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamBottom_b.ToString("F1"), labelFont, Brushes.Black, r4.Right + 35 + 20 + 25, r4.Bottom + 5 + 20);
                 }
                 else
                 {
@@ -549,8 +549,8 @@ namespace ShearConnectionsManager.Services
                     graph_.DrawLine(pen, r4.Right + 2 + 4, r4.Bottom - 20 + 6, r4.Right + 2 + 7, r4.Bottom - 20 + 3);
                     graph_.DrawLine(pen, r4.Right + 50 + 20 + 20, r4.Bottom + 5 + 20 + 20, r4.Right + 50 + 20 + 20, r4.Bottom + 15 + 20 + 20);
                     graph_.DrawLine(pen, r4.Right + 60 + 20 + 20, r4.Bottom + 5 + 20 + 20, r4.Right + 50 + 20 + 20, r4.Bottom + 15 + 20 + 20);
-                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27 + 20 + 20), (int)(r4.Bottom + 5 + 20 + 20));
-                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamBottom_b.ToString("F1"), labelFont, Brushes.Black, (int)(r4.Right + 35 + 20 + 25 + 20), (int)(r4.Bottom + 5 + 20 + 20));
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, r4.Right + 27 + 20 + 20, r4.Bottom + 5 + 20 + 20);
+                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamBottom_b.ToString("F1"), labelFont, Brushes.Black, r4.Right + 35 + 20 + 25 + 20, r4.Bottom + 5 + 20 + 20);
                 }
                 graph_.ResetTransform();
                 // The top return symbol uses the mirrored rule. It is lifted 20 px more when it
@@ -565,8 +565,8 @@ namespace ShearConnectionsManager.Services
                     graph_.DrawLine(pen, r4.Right + 5 + 5, r4.Top - 2 - 6, r4.Right + 5 + 8, r4.Top - 2 - 3);
                     graph_.DrawLine(pen, r4.Right + 50 + 20, r4.Top - 5 - 30, r4.Right + 50 + 20, r4.Top - 5 - 30 + 10);
                     graph_.DrawLine(pen, r4.Right + 60 + 20, r4.Top - 5 - 30, r4.Right + 50 + 20, r4.Top - 5 - 30 + 10);
-                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27 + 20), (int)(r4.Top - 5 - 30));
-                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamTop_a.ToString("F1"), labelFont, Brushes.Black, (int)(r4.Right + 35 + 20 + 25), (int)(r4.Top - 5 - 30));
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, r4.Right + 27 + 20, r4.Top - 5 - 30);
+                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamTop_a.ToString("F1"), labelFont, Brushes.Black, r4.Right + 35 + 20 + 25, r4.Top - 5 - 30);
                     graph_.ResetTransform();
                 }
                 else
@@ -579,8 +579,8 @@ namespace ShearConnectionsManager.Services
                     graph_.DrawLine(pen, r4.Right + 5 + 5, r4.Top - 2 - 6, r4.Right + 5 + 8, r4.Top - 2 - 3);
                     graph_.DrawLine(pen, r4.Right + 50 + 20 + 20, r4.Top - 5 - 30 - 20, r4.Right + 50 + 20 + 20, r4.Top - 5 - 30 - 20 + 10);
                     graph_.DrawLine(pen, r4.Right + 60 + 20 + 20, r4.Top - 5 - 30 - 20, r4.Right + 50 + 20 + 20, r4.Top - 5 - 30 - 20 + 10);
-                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, (int)(r4.Right + 27 + 20 + 20), (int)(r4.Top - 5 - 30 - 20));
-                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamTop_a.ToString("F1"), labelFont, Brushes.Black, (int)(r4.Right + 35 + 20 + 25 + 20), (int)(r4.Top - 5 - 30 - 20));
+                    graph_.DrawString(_shearConnectionsModel.Materials.WeldSizeString, labelFont, Brushes.Black, r4.Right + 27 + 20 + 20, r4.Top - 5 - 30 - 20);
+                    graph_.DrawString(_shearConnectionsModel.Geometry.WeldBeamTop_a.ToString("F1"), labelFont, Brushes.Black, r4.Right + 35 + 20 + 25 + 20, r4.Top - 5 - 30 - 20);
                     graph_.ResetTransform();
                 }
             }

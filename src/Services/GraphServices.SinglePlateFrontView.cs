@@ -48,33 +48,33 @@ namespace ShearConnectionsManager.Services
             int CenterV = 120;
             // The support rectangles start at y = -2 and are 250 x zoom tall, so the column runs
             // past the top edge of the bitmap.
-            Rectangle recSupport1 = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2 * zoom), -2, (int)Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoom), (int)Convert.ToInt16(250 * zoom));
-            Rectangle recBeam = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Bf / 2 * zoom), CenterV - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * zoom), (int)Convert.ToInt16(_shearConnectionsModel.Properties.Bf * zoom), (int)Convert.ToInt16(_shearConnectionsModel.Properties.Depth * zoom));
+            Rectangle recSupport1 = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2 * zoom), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoom), Convert.ToInt16(250 * zoom));
+            Rectangle recBeam = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Bf / 2 * zoom), CenterV - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * zoom), Convert.ToInt16(_shearConnectionsModel.Properties.Bf * zoom), Convert.ToInt16(_shearConnectionsModel.Properties.Depth * zoom));
             // The supporting beam is 300 px wide, centred on the 240 px canvas, so it overruns
             // both side edges.
-            Rectangle recBeamWeb = new Rectangle(CenterH - 150, CenterV - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * zoom), 300, (int)Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoom));
+            Rectangle recBeamWeb = new Rectangle(CenterH - 150, CenterV - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * zoom), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoom));
             // This is the inner band between the flanges of the supporting member: Tf_support in
             // from the top and from the bottom. Filled over the web rectangle, it leaves the
             // flanges in the darker colour.
             Rectangle recBeamFlanges = new Rectangle(CenterH - 150, CenterV - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * zoom) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoom), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoom) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoom));
-            Rectangle recSuppColWeb = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2 * zoom), -2, (int)Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoom), (int)Convert.ToInt16(250 * zoom));
-            Rectangle recSuppColFlange = new Rectangle((CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2 * zoom) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoom)), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoom) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoom), (int)Convert.ToInt16(250 * zoom));
+            Rectangle recSuppColWeb = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2 * zoom), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoom), Convert.ToInt16(250 * zoom));
+            Rectangle recSuppColFlange = new Rectangle((CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2 * zoom) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoom)), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoom) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoom), Convert.ToInt16(250 * zoom));
             // The plate sits left of the beam web with a 2 px gap. It is shifted up by
             // ConnectorEccToBeamCL, so a positive eccentricity puts the plate centre above the
             // beam centreline.
-            Rectangle recPlate = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Tw / 2 * zoom) - Convert.ToInt16(_shearConnectionsModel.Geometry.PlateThickness * zoom) - 2, CenterV - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength / 2 * zoom) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL * zoom), (int)Convert.ToInt16(_shearConnectionsModel.Geometry.PlateThickness * zoom), (int)Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * zoom));
+            Rectangle recPlate = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Tw / 2 * zoom) - Convert.ToInt16(_shearConnectionsModel.Geometry.PlateThickness * zoom) - 2, CenterV - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength / 2 * zoom) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL * zoom), Convert.ToInt16(_shearConnectionsModel.Geometry.PlateThickness * zoom), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * zoom));
             // This is the first bolt row only. Its height is half the bolt diameter, centred on
             // the line ConnectorVerticalEdge below the plate top. It spans the plate, the web and
             // 4 px of overhang. Later rows reuse this rectangle under a vertical translation.
-            Rectangle recBolt = new Rectangle(recPlate.Left - 2, (recPlate.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoom) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * zoom)), Convert.ToInt16((_shearConnectionsModel.Properties.Tw + _shearConnectionsModel.Calculations.ConnectorThickness) * zoom) + 4, (int)Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoom));
+            Rectangle recBolt = new Rectangle(recPlate.Left - 2, (recPlate.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoom) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * zoom)), Convert.ToInt16((_shearConnectionsModel.Properties.Tw + _shearConnectionsModel.Calculations.ConnectorThickness) * zoom) + 4, Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoom));
             // Only the HSS-Column branch below uses this rectangle. Its width is the HSS side
             // named by ConnectingFace: "Short Face" takes b_HSS_support, and any other value takes
             // Ht_HSS_support.
             Rectangle recSuppHSSCol;
             if (_shearConnectionsModel.Geometry.ConnectingFace == "Short Face")
-                recSuppHSSCol = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support / 2 * zoom), -2, (int)Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoom), (int)Convert.ToInt16(250 * zoom));
+                recSuppHSSCol = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support / 2 * zoom), -2, Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoom), Convert.ToInt16(250 * zoom));
             else
-                recSuppHSSCol = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2 * zoom), -2, (int)Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoom), (int)Convert.ToInt16(250 * zoom));
+                recSuppHSSCol = new Rectangle(CenterH - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2 * zoom), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoom), Convert.ToInt16(250 * zoom));
 
             // There is one type entry per point of beamPath: 13 in all, with Start first. If
             // points are added to or removed from the path, this array must change with it, or
@@ -178,7 +178,7 @@ namespace ShearConnectionsManager.Services
                     g.DrawLine(pen05, recPlate.Left - 35 - 10, recPlate.Bottom, recPlate.Left - 45 - 10, recPlate.Bottom + 10);
                     g.DrawLine(pen05, recPlate.Left - 45 - 10, recPlate.Bottom, recPlate.Left - 45 - 10, recPlate.Bottom - 10);
                     g.DrawLine(pen05, recPlate.Left - 35 - 10, recPlate.Bottom, recPlate.Left - 45 - 10, recPlate.Bottom - 10);
-                    g.DrawString(_shearConnectionsModel.Materials.WeldSizeString, font2, Brushes.Black, (float)(recPlate.Left - 70 - 10), (float)(recPlate.Bottom));
+                    g.DrawString(_shearConnectionsModel.Materials.WeldSizeString, font2, Brushes.Black, recPlate.Left - 70 - 10, recPlate.Bottom);
                 }
                 else
                 {
@@ -196,7 +196,7 @@ namespace ShearConnectionsManager.Services
                     g.DrawLine(pen05, recPlate.Left - 35, recPlate.Top - 20, recPlate.Left - 45, recPlate.Top - 20 + 10);
                     g.DrawLine(pen05, recPlate.Left - 45, recPlate.Top - 20, recPlate.Left - 45, recPlate.Top - 20 - 10);
                     g.DrawLine(pen05, recPlate.Left - 35, recPlate.Top - 20, recPlate.Left - 45, recPlate.Top - 20 - 10);
-                    g.DrawString(_shearConnectionsModel.Materials.WeldSizeString, font2, Brushes.Black, (float)(recPlate.Left - 70), (float)(recPlate.Top - 20 + 1));
+                    g.DrawString(_shearConnectionsModel.Materials.WeldSizeString, font2, Brushes.Black, recPlate.Left - 70, recPlate.Top - 20 + 1);
 
                     g.ResetTransform();
                 }
@@ -241,8 +241,8 @@ namespace ShearConnectionsManager.Services
                 g.DrawLine(pen05, recPlate.Left - 12, recPlate.Top + recPlate.Height / 2, recBeam.Right + 25 + 6, recPlate.Top + recPlate.Height / 2);
 
             pen05.DashStyle = DashStyle.Solid;
-            g.DrawString("CL", font2, Brushes.Black, (float)(recBeam.Left - 20 - 10), CenterV - 14, format1);
-            g.DrawString(_shearConnectionsModel.Properties.BeamDesignation, font2, Brushes.Black, (float)(recBeam.Left - 5 - 10), CenterV + 2, format1);
+            g.DrawString("CL", font2, Brushes.Black, recBeam.Left - 20 - 10, CenterV - 14, format1);
+            g.DrawString(_shearConnectionsModel.Properties.BeamDesignation, font2, Brushes.Black, recBeam.Left - 5 - 10, CenterV + 2, format1);
 
             // The eccentricity dimension runs between the plate centre and the beam centre at x =
             // beam right + 25, with tick marks at both ends. The label is placed at half the
@@ -252,14 +252,14 @@ namespace ShearConnectionsManager.Services
                 g.DrawLine(pen05, recBeam.Right + 25, recPlate.Top + recPlate.Height / 2 - 4, recBeam.Right + 25, CenterV + 4);
                 g.DrawLine(pen05, recBeam.Right + 25 - 3, recPlate.Top + recPlate.Height / 2 + 3, recBeam.Right + 25 + 3, recPlate.Top + recPlate.Height / 2 - 3);
                 g.DrawLine(pen05, recBeam.Right + 25 - 3, CenterV + 3, recBeam.Right + 25 + 3, CenterV - 3);
-                g.DrawString(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recBeam.Right + 32), CenterV - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2 * zoom) - 5);
+                g.DrawString(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, recBeam.Right + 32, CenterV - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2 * zoom) - 5);
             }
             else if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL < 0)
             {
                 g.DrawLine(pen05, recBeam.Right + 25, recPlate.Top + recPlate.Height / 2 + 4, recBeam.Right + 25, CenterV - 4);
                 g.DrawLine(pen05, recBeam.Right + 25 - 3, recPlate.Top + recPlate.Height / 2 + 3, recBeam.Right + 25 + 3, recPlate.Top + recPlate.Height / 2 - 3);
                 g.DrawLine(pen05, recBeam.Right + 25 - 3, CenterV + 3, recBeam.Right + 25 + 3, CenterV - 3);
-                g.DrawString(Math.Abs(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recBeam.Right + 32), CenterV - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2 * zoom) - 5);
+                g.DrawString(Math.Abs(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, recBeam.Right + 32, CenterV - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL / 2 * zoom) - 5);
             }
 
             // The vertical chain dimension is the edge distance, then, with more than two rows,
@@ -289,11 +289,11 @@ namespace ShearConnectionsManager.Services
                         // absolute y: the midpoint of each dimensioned span, minus 5 px for text
                         // height.
                         g.ResetTransform();
-                        g.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recBeam.Right + 32), (recPlate.Top) + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + _shearConnectionsModel.Geometry.BoltVerticalSpacing / 2) * zoom) - 5);
-                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recBeam.Right + 32), (recPlate.Top) + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoom) - 5);
+                        g.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, recBeam.Right + 32, (recPlate.Top) + Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + _shearConnectionsModel.Geometry.BoltVerticalSpacing / 2) * zoom) - 5);
+                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, recBeam.Right + 32, (recPlate.Top) + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoom) - 5);
                     }
                     else
-                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recBeam.Right + 32), (recPlate.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoom) - 5));
+                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, recBeam.Right + 32, (recPlate.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoom) - 5));
                 }
                 else
                 {
@@ -311,11 +311,11 @@ namespace ShearConnectionsManager.Services
                         g.DrawLine(pen05, recBeam.Right + 5, recPlate.Bottom, recBeam.Right + 30, recPlate.Bottom);
                         g.DrawLine(pen05, recBeam.Right + 25 - 3, recPlate.Bottom + 3, recBeam.Right + 25 + 3, recPlate.Bottom - 3);
                         g.ResetTransform();
-                        g.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recBeam.Right + 32), (recPlate.Bottom) - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + _shearConnectionsModel.Geometry.BoltVerticalSpacing / 2) * zoom) - 5);
-                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recBeam.Right + 32), (recPlate.Bottom) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoom) - 5);
+                        g.DrawString(_shearConnectionsModel.Geometry.BoltVerticalSpacing.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, recBeam.Right + 32, (recPlate.Bottom) - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorVerticalEdge + _shearConnectionsModel.Geometry.BoltVerticalSpacing / 2) * zoom) - 5);
+                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, recBeam.Right + 32, (recPlate.Bottom) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoom) - 5);
                     }
                     else
-                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recBeam.Right + 32), (recPlate.Bottom + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoom) - 5));
+                        g.DrawString(_shearConnectionsModel.Calculations.ConnectorVerticalEdge.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, recBeam.Right + 32, (recPlate.Bottom + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge / 2 * zoom) - 5));
                 }
             }
             else
@@ -325,7 +325,7 @@ namespace ShearConnectionsManager.Services
                 g.DrawLine(pen05, recBeam.Right + 25 - 3, recPlate.Top + 3, recBeam.Right + 25 + 3, recPlate.Top - 3);
                 // The label sits a quarter of the plate height below the top, which is the
                 // midpoint of the half-length span dimensioned.
-                g.DrawString((_shearConnectionsModel.Calculations.ConnectorLengthWelded / 2).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recBeam.Right + 32), (float)(recPlate.Top + recPlate.Height / 4 - 3));
+                g.DrawString((_shearConnectionsModel.Calculations.ConnectorLengthWelded / 2).ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, recBeam.Right + 32, (float)(recPlate.Top + recPlate.Height / 4 - 3));
             }
 
             g.ResetTransform();
@@ -352,9 +352,9 @@ namespace ShearConnectionsManager.Services
             // When the horizontal edge label is present, the thickness label is right-aligned 10
             // px higher beside it to avoid overlap. Otherwise it is centred over the plate.
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B")
-                g.DrawString(_shearConnectionsModel.Geometry.PlateThickness.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recPlate.Left - 7), (float)(recBeam.Top - 30), format1);
+                g.DrawString(_shearConnectionsModel.Geometry.PlateThickness.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, recPlate.Left - 7, recBeam.Top - 30, format1);
             else
-                g.DrawString(_shearConnectionsModel.Geometry.PlateThickness.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recPlate.Left + recPlate.Width / 2), (float)(recBeam.Top - 26 - 10), format2);
+                g.DrawString(_shearConnectionsModel.Geometry.PlateThickness.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, font2, Brushes.Black, (float)(recPlate.Left + recPlate.Width / 2), recBeam.Top - 26 - 10, format2);
 
             // The Graphics object must be disposed before the bitmap is returned, so the drawing
             // is complete. The bitmap itself is not disposed, because it is the return value.

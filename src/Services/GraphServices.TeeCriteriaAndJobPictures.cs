@@ -29,8 +29,8 @@ namespace ShearConnectionsManager.Services
             Pen blackPen = new Pen(Color.Black, 1);
             Pen boldBlackPen = new Pen(Color.Black, 2);
             Pen boldRedPen = new Pen(Color.Red, 2);
-            Pen boldBluePen = new Pen(Color.Blue, (float)3);
-            Font drawFont = new Font("Microsoft Sans Serif", (float)8);
+            Pen boldBluePen = new Pen(Color.Blue, 3);
+            Font drawFont = new Font("Microsoft Sans Serif", 8);
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush springBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush lightgreenBrush = new SolidBrush(Color.SpringGreen);
@@ -83,7 +83,7 @@ namespace ShearConnectionsManager.Services
             drw.DrawRectangle(blackPen, FlangeR);
 
             // Check
-            drw.TranslateTransform((float)32, (float)0);
+            drw.TranslateTransform(32, 0);
             drw.FillRectangle(yellowBrush, FlangeL);
             drw.DrawRectangle(blackPen, FlangeL);
             drw.ResetTransform();
@@ -116,7 +116,7 @@ namespace ShearConnectionsManager.Services
             drw.DrawLine(boldRedPen, FlangeL.Left - 2, FlangeL.Bottom + 2, FlangeL.Left + 18, FlangeL.Bottom + 2);
 
             // Check
-            drw.TranslateTransform((float)32, (float)0);
+            drw.TranslateTransform(32, 0);
             drw.DrawLine(boldRedPen, FlangeL.Right + 2, FlangeL.Bottom + 2, FlangeL.Right + 2, FlangeL.Top - 2);
             drw.DrawLine(boldRedPen, FlangeL.Right + 3, FlangeL.Top - 1, FlangeL.Right - 10, FlangeL.Top - 1);
             drw.DrawLine(boldRedPen, FlangeL.Right + 3, FlangeL.Bottom + 2, FlangeL.Right - 18, FlangeL.Bottom + 2);
@@ -199,8 +199,8 @@ namespace ShearConnectionsManager.Services
             Pen blackPen = new Pen(Color.Black, 1);
             Pen boldBlackPen = new Pen(Color.Black, 2);
             Pen boldRedPen = new Pen(Color.Black, 3);
-            Pen boldBluePen = new Pen(Color.Blue, (float)3);
-            Font drawFont = new Font("Microsoft Sans Serif", (float)8);
+            Pen boldBluePen = new Pen(Color.Blue, 3);
+            Font drawFont = new Font("Microsoft Sans Serif", 8);
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
             SolidBrush springBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
             SolidBrush lightgreenBrush = new SolidBrush(Color.SpringGreen);

@@ -65,14 +65,14 @@ namespace ShearConnectionsManager.Services
             Rectangle r1 = new Rectangle(
                 x - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2 * a),
                 -2,
-                (int)Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * a),
-                (int)Convert.ToInt16(250 * a)
+                Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * a),
+                Convert.ToInt16(250 * a)
                 );
             Rectangle r2 = new Rectangle(
                 x - Convert.ToInt16(_shearConnectionsModel.Properties.Bf / 2 * a),
                 y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * a),
-                (int)Convert.ToInt16(_shearConnectionsModel.Properties.Bf * a),
-                (int)Convert.ToInt16(_shearConnectionsModel.Properties.Depth * a)
+                Convert.ToInt16(_shearConnectionsModel.Properties.Bf * a),
+                Convert.ToInt16(_shearConnectionsModel.Properties.Depth * a)
                 );
             // Beam supports are drawn 300 px wide, wider than the canvas, so they read as
             // continuous. The top edge is aligned with the top of the supported beam, not with the
@@ -81,7 +81,7 @@ namespace ShearConnectionsManager.Services
                 x - 150,
                 y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * a),
                 300,
-                (int)Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * a)
+                Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * a)
                 );
             // Inner web area of the supporting beam: inset by Tf_support top and bottom, so r3
             // minus r4 shows the two flanges.
@@ -94,14 +94,14 @@ namespace ShearConnectionsManager.Services
             Rectangle r5 = new Rectangle(
                 x - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2 * a),
                 -2,
-                (int)Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * a),
-                (int)Convert.ToInt16(250 * a)
+                Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * a),
+                Convert.ToInt16(250 * a)
                 );
             Rectangle r6 = new Rectangle(
                 x - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2 * a) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * a),
                 -2,
                 Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * a) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * a),
-                (int)Convert.ToInt16(250 * a)
+                Convert.ToInt16(250 * a)
                 );
             // Tee flange (connector). It sits against one face of the beam web, offset left by
             // half the web thickness, the tee stem thickness and half the tee flange width. A
@@ -109,15 +109,15 @@ namespace ShearConnectionsManager.Services
             Rectangle r7 = new Rectangle(
                 x - Convert.ToInt16(_shearConnectionsModel.Properties.Tw / 2 * a) - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_tee / 2 * a) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_tee / 2 * a),
                 y - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength / 2 * a) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorEccToBeamCL * a),
-                (int)Convert.ToInt16(_shearConnectionsModel.Properties.Bf_tee * a),
-                (int)Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * a)
+                Convert.ToInt16(_shearConnectionsModel.Properties.Bf_tee * a),
+                Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * a)
                 );
             // Tee stem. It shares r7's top and height and lies directly left of the beam web, so
             // r7 and r8 must stay in step.
             Rectangle r8 = new Rectangle(
                 x - Convert.ToInt16(_shearConnectionsModel.Properties.Tw / 2 * a) - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_tee * a),
                 r7.Top,
-                (int)Convert.ToInt16(_shearConnectionsModel.Properties.Tw_tee * a),
+                Convert.ToInt16(_shearConnectionsModel.Properties.Tw_tee * a),
                 r7.Height
                 );
             // First bolt hole, square in pixels. It is centred ConnectorHorizontalEdge in from
@@ -126,8 +126,8 @@ namespace ShearConnectionsManager.Services
             Rectangle r9 = new Rectangle(
                 r7.Left + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge * a) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * a),
                 r7.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * a) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * a),
-                (int)Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * a),
-                (int)Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * a)
+                Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * a),
+                Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * a)
                 );
             // Bolt seen side-on through stem and beam web. It spans Tw + ConnectorThickness with 2
             // px of overhang each side and is half a bolt diameter high, centred on the first row.
@@ -135,7 +135,7 @@ namespace ShearConnectionsManager.Services
                 r8.Left - 2,
                 r7.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * a) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * a),
                 Convert.ToInt16((_shearConnectionsModel.Properties.Tw + _shearConnectionsModel.Calculations.ConnectorThickness) * a) + 4,
-                (int)Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * a)
+                Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * a)
                 );
 
             Rectangle r13;
@@ -146,8 +146,8 @@ namespace ShearConnectionsManager.Services
                 r13 = new Rectangle(
                 x - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support / 2 * a),
                 -2,
-                (int)Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * a),
-                (int)Convert.ToInt16(250 * a)
+                Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * a),
+                Convert.ToInt16(250 * a)
                 );
             }
             else
@@ -155,8 +155,8 @@ namespace ShearConnectionsManager.Services
                 r13 = new Rectangle(
                     x - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2 * a),
                     -2,
-                    (int)Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * a),
-                    (int)Convert.ToInt16(250 * a)
+                    Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * a),
+                    Convert.ToInt16(250 * a)
                     );
             }
 

@@ -56,8 +56,8 @@ namespace ShearConnectionsManager.Services {
             // Font sizes are divided by the DPI so the text keeps the same pixel height on any
             // screen. At 96 DPI, 792 / 96 gives 8.25 pt and 672 / 96 gives 7 pt, which is the size
             // the labels are tuned for.
-            Font Font_MSS9 = new Font("Microsoft Sans Serif", (float)(792f / currentDPI));
-            Font Font_MSS7 = new Font("Microsoft Sans Serif", (float)(672f / currentDPI));
+            Font Font_MSS9 = new Font("Microsoft Sans Serif", 792f / currentDPI);
+            Font Font_MSS7 = new Font("Microsoft Sans Serif", 672f / currentDPI);
 
             SolidBrush b_Yellow = new SolidBrush(Color.Yellow);
             // This is an opaque custom green used for the beam web, so the web stands out from the

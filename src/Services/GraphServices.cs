@@ -62,32 +62,32 @@ namespace ShearConnectionsManager.Services
             // The outer and inner rectangles of the support start at x = -2 and y = -2, so their
             // left and top outlines fall off the canvas. This makes the support look like it
             // continues past the picture.
-            Rectangle rectangle1 = new Rectangle(Left - 62, -2, (int)Convert.ToInt16(47 * Zoom), (int)Convert.ToInt16(200 * Zoom));
+            Rectangle rectangle1 = new Rectangle(Left - 62, -2, Convert.ToInt16(47 * Zoom), Convert.ToInt16(200 * Zoom));
 
-            Rectangle rectangle2 = new Rectangle(Left - 62, -2, (int)Convert.ToInt16(41 * Zoom), (int)Convert.ToInt16(200 * Zoom));
+            Rectangle rectangle2 = new Rectangle(Left - 62, -2, Convert.ToInt16(41 * Zoom), Convert.ToInt16(200 * Zoom));
 
             // This is the beam, from x = 68 and y = 40, 260 px wide and 130 px tall. Its midline
             // at y = 105 is where the dashed centre line is drawn.
-            Rectangle rectangle3 = new Rectangle(Left + 8, Top, (int)Convert.ToInt16(200 * Zoom), (int)Convert.ToInt16(100 * Zoom));
+            Rectangle rectangle3 = new Rectangle(Left + 8, Top, Convert.ToInt16(200 * Zoom), Convert.ToInt16(100 * Zoom));
 
             // This inner band is inset 7 px from the top, which gives the flange look. 89 * 1.3 =
             // 115.7 rounds to 116, so the band ends about 7 px above the beam bottom as well.
-            Rectangle rectangle4 = new Rectangle(Left + 8, Top + 7, (int)Convert.ToInt16(200 * Zoom), (int)Convert.ToInt16(89 * Zoom));
+            Rectangle rectangle4 = new Rectangle(Left + 8, Top + 7, Convert.ToInt16(200 * Zoom), Convert.ToInt16(89 * Zoom));
 
             // The plate is 39 x 84 px and starts 13 px below the top of the beam. Hole and weld
             // positions are measured from its top edge.
-            Rectangle rectangle5 = new Rectangle(Left, Top + 13, (int)Convert.ToInt16(30 * Zoom), (int)Convert.ToInt16(65 * Zoom));
+            Rectangle rectangle5 = new Rectangle(Left, Top + 13, Convert.ToInt16(30 * Zoom), Convert.ToInt16(65 * Zoom));
 
             // This 5 px strip along the left edge of the plate is drawn as an outline only.
-            Rectangle rectangle6 = new Rectangle(Left, rectangle5.Top, (int)Convert.ToInt16(4 * Zoom), (int)Convert.ToInt16(65 * Zoom));
+            Rectangle rectangle6 = new Rectangle(Left, rectangle5.Top, Convert.ToInt16(4 * Zoom), Convert.ToInt16(65 * Zoom));
 
             // The first hole is 10 px below the plate top. Its 6 * 1.3 = 7.8 size rounds to 8 px.
-            Rectangle holeRect = new Rectangle(Left + 19, rectangle5.Top + 10, (int)Convert.ToInt16(6 * Zoom), (int)Convert.ToInt16(6 * Zoom));
+            Rectangle holeRect = new Rectangle(Left + 19, rectangle5.Top + 10, Convert.ToInt16(6 * Zoom), Convert.ToInt16(6 * Zoom));
 
             // This bolt shank, 18 x 4 px, crosses the plate's left edge 12 px below its top, so it
             // lines up with the hole band.
-            Rectangle rectangle9 = new Rectangle(rectangle5.Left - 11, rectangle5.Top + 12, (int)Convert.ToInt16(14 * Zoom), (int)Convert.ToInt16(3 * Zoom));
-            Rectangle rectangle10 = new Rectangle(rectangle3.Left, rectangle3.Top, (int)Convert.ToInt16(35 * Zoom), (int)Convert.ToInt16(8 * Zoom));
+            Rectangle rectangle9 = new Rectangle(rectangle5.Left - 11, rectangle5.Top + 12, Convert.ToInt16(14 * Zoom), Convert.ToInt16(3 * Zoom));
+            Rectangle rectangle10 = new Rectangle(rectangle3.Left, rectangle3.Top, Convert.ToInt16(35 * Zoom), Convert.ToInt16(8 * Zoom));
 
             // Each fill comes before its outline so the black border stays on top. Larger shapes
             // are drawn first so the plate and bolts cover the support and beam.
@@ -226,22 +226,22 @@ namespace ShearConnectionsManager.Services
             int Top = 40;
 
             // This is the support, 94 px wide and centred on Left, from 53 to 147.
-            Rectangle rectangle1 = new Rectangle(Left - 47, -2, (int)94, (int)Convert.ToInt16(200 * Zoom));
+            Rectangle rectangle1 = new Rectangle(Left - 47, -2, 94, Convert.ToInt16(200 * Zoom));
 
             // This box is 48 px wide and 130 px tall. It is used only for its edges and midline:
             // the beam outline below is built from its sides, and the centre line is drawn at y =
             // 105.
-            Rectangle rectangle3 = new Rectangle(Left - 24, Top, (int)48, (int)Convert.ToInt16(100 * Zoom));
+            Rectangle rectangle3 = new Rectangle(Left - 24, Top, 48, Convert.ToInt16(100 * Zoom));
 
             // The angle runs from x = 61 to 98 and is 84 px tall. Its right edge stops 2 px short
             // of Left, which puts it against the web face at Left - 2.
-            Rectangle rectangle5 = new Rectangle(Left - 39, Top + 13, (int)37, (int)Convert.ToInt16(65 * Zoom));
+            Rectangle rectangle5 = new Rectangle(Left - 39, Top + 13, 37, Convert.ToInt16(65 * Zoom));
 
-            Rectangle rectangle6 = new Rectangle(Left - 39, rectangle5.Top, (int)32, (int)Convert.ToInt16(65 * Zoom));
+            Rectangle rectangle6 = new Rectangle(Left - 39, rectangle5.Top, 32, Convert.ToInt16(65 * Zoom));
 
-            Rectangle holeRect = new Rectangle(rectangle5.Left + 10, rectangle5.Top + 10, (int)Convert.ToInt16(6 * Zoom), (int)Convert.ToInt16(6 * Zoom));
+            Rectangle holeRect = new Rectangle(rectangle5.Left + 10, rectangle5.Top + 10, Convert.ToInt16(6 * Zoom), Convert.ToInt16(6 * Zoom));
 
-            Rectangle rectangle9 = new Rectangle(Left - 9, rectangle5.Top + 12, (int)14, (int)4);
+            Rectangle rectangle9 = new Rectangle(Left - 9, rectangle5.Top + 12, 14, 4);
 
             // Outline of the I-shaped beam section. The flanges are 6 px thick and the web is 4 px
             // wide (Left ± 2). The last point repeats the first so the outline closes.
@@ -463,19 +463,19 @@ namespace ShearConnectionsManager.Services
 
             int Top = 40;
 
-            Rectangle rectangle1 = new Rectangle(Left - 47, -2, (int)94, (int)Convert.ToInt16(200 * Zoom));
+            Rectangle rectangle1 = new Rectangle(Left - 47, -2, 94, Convert.ToInt16(200 * Zoom));
 
-            Rectangle rectangle3 = new Rectangle(Left - 24, Top, (int)48, (int)Convert.ToInt16(100 * Zoom));
+            Rectangle rectangle3 = new Rectangle(Left - 24, Top, 48, Convert.ToInt16(100 * Zoom));
 
             // The plate runs from x = 91 to 96, so it lies on the web with a 5 px thickness. It is
             // 84 px tall and starts at y = 53.
-            Rectangle rectangle5 = new Rectangle(Left - 9, Top + 13, (int)5, (int)Convert.ToInt16(65 * Zoom));
+            Rectangle rectangle5 = new Rectangle(Left - 9, Top + 13, 5, Convert.ToInt16(65 * Zoom));
 
-            Rectangle holeRect = new Rectangle(rectangle5.Left + 10, rectangle5.Top + 10, (int)Convert.ToInt16(6 * Zoom), (int)Convert.ToInt16(6 * Zoom));
+            Rectangle holeRect = new Rectangle(rectangle5.Left + 10, rectangle5.Top + 10, Convert.ToInt16(6 * Zoom), Convert.ToInt16(6 * Zoom));
 
             // This bolt, 15 x 4 px, crosses the plate and web at y = 65, which is 12 px below the
             // plate top.
-            Rectangle rectangle9 = new Rectangle(Left - 11, rectangle5.Top + 12, (int)15, (int)4);
+            Rectangle rectangle9 = new Rectangle(Left - 11, rectangle5.Top + 12, 15, 4);
 
             Point[] point = new Point[13] { new Point(Left - rectangle3.Width / 2, rectangle3.Top),
                                         new Point(Left + rectangle3.Width / 2, rectangle3.Top),
