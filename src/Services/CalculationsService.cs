@@ -2532,20 +2532,12 @@ namespace ShearConnectionsManager.Services
                     {
                         _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck + 1;
                     }
-                    else
-                    {
-                        _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck;
-                    }
                 }
                 else
                 {
                     if ((_shearConnectionsModel.Calculations.ConnectorLength / 2 - _shearConnectionsModel.Calculations.ConnectorEccToBeamCL + _shearConnectionsModel.Calculations.WeldShelf_Min > (_shearConnectionsModel.Properties.Depth / 2 - _shearConnectionsModel.Geometry.CopeHeightBottom)))
                     {
                         _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck + 1;
-                    }
-                    else
-                    {
-                        _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck;
                     }
                 }
             }
@@ -2557,20 +2549,12 @@ namespace ShearConnectionsManager.Services
                     {
                         _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck + 1;
                     }
-                    else
-                    {
-                        _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck;
-                    }
                 }
                 else
                 {
                     if ((_shearConnectionsModel.Calculations.ConnectorLength / 2 - _shearConnectionsModel.Calculations.ConnectorEccToBeamCL + _shearConnectionsModel.Calculations.WeldShelf_Min > (_shearConnectionsModel.Properties.Depth / 2 - _shearConnectionsModel.Properties.Kdes)))
                     {
                         _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck + 1;
-                    }
-                    else
-                    {
-                        _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck;
                     }
                 }
             }
@@ -2587,10 +2571,6 @@ namespace ShearConnectionsManager.Services
                     {
                         _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck + 1;
                     }
-                    else
-                    {
-                        _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck;
-                    }
 
 
                 }
@@ -2600,10 +2580,6 @@ namespace ShearConnectionsManager.Services
                         || ((_shearConnectionsModel.Geometry.ConnectionType != "Single-Plate") && (_shearConnectionsModel.Calculations.ConnectorLength + 2 * _shearConnectionsModel.Calculations.WeldShelf_Min > _shearConnectionsModel.Properties.Depth_support - 2 * _shearConnectionsModel.Properties.Kdes_support)))
                     {
                         _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck + 1;
-                    }
-                    else
-                    {
-                        _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck;
                     }
                 }
             }
@@ -2615,10 +2591,6 @@ namespace ShearConnectionsManager.Services
                     || ((_shearConnectionsModel.Geometry.ConnectionType != "Single-Plate") && (_shearConnectionsModel.Calculations.ConnectorLength + 2 * _shearConnectionsModel.Calculations.WeldShelf_Min > _shearConnectionsModel.Properties.Ht_HSS_support - 3 * _shearConnectionsModel.Properties.t_HSS_support)))
                 {
                     _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck + 1;
-                }
-                else
-                {
-                    _shearConnectionsModel.Calculations.ConnectorLengthCheck = _shearConnectionsModel.Calculations.ConnectorLengthCheck;
                 }
             }
 

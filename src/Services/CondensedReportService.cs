@@ -1958,7 +1958,7 @@ namespace ShearConnectionsManager.Services
                     // This must match the waiver condition used in Page1 so that both layouts
                     // agree on when the maximum plate thickness ratio is N.A.
                     if ((_shearConnectionsModel.Geometry.BoltColumnsAtBeam == 1 && (_shearConnectionsModel.Geometry.PlateThickness <= _shearConnectionsModel.Calculations.Fastener.Diameter / 2 + 0.0625 * _shearConnectionsModel.Calculations.Factor254 || _shearConnectionsModel.Properties.Tw <= _shearConnectionsModel.Calculations.Fastener.Diameter / 2 + 0.0625 * _shearConnectionsModel.Calculations.Factor254)) ||
-                        (_shearConnectionsModel.Geometry.BoltColumnsAtBeam == 2 && _shearConnectionsModel.Geometry.PlateThickness <= _shearConnectionsModel.Calculations.Fastener.Diameter / 2 + 0.0625 * _shearConnectionsModel.Calculations.Factor254 && _shearConnectionsModel.Properties.Tw <= _shearConnectionsModel.Calculations.Fastener.Diameter / 2 + 0.0625 * _shearConnectionsModel.Calculations.Factor254 && _shearConnectionsModel.Geometry.PlateHorizontalEdge >= 2 * _shearConnectionsModel.Calculations.Fastener.Diameter && (_shearConnectionsModel.Geometry.PlateWidth - _shearConnectionsModel.Geometry.PlateHorizontalEdge - _shearConnectionsModel.Geometry.BeamSetback) >= 2 * _shearConnectionsModel.Calculations.Fastener.Diameter) == true)
+                        (_shearConnectionsModel.Geometry.BoltColumnsAtBeam == 2 && _shearConnectionsModel.Geometry.PlateThickness <= _shearConnectionsModel.Calculations.Fastener.Diameter / 2 + 0.0625 * _shearConnectionsModel.Calculations.Factor254 && _shearConnectionsModel.Properties.Tw <= _shearConnectionsModel.Calculations.Fastener.Diameter / 2 + 0.0625 * _shearConnectionsModel.Calculations.Factor254 && _shearConnectionsModel.Geometry.PlateHorizontalEdge >= 2 * _shearConnectionsModel.Calculations.Fastener.Diameter && (_shearConnectionsModel.Geometry.PlateWidth - _shearConnectionsModel.Geometry.PlateHorizontalEdge - _shearConnectionsModel.Geometry.BeamSetback) >= 2 * _shearConnectionsModel.Calculations.Fastener.Diameter))
                     {
                         e.Graphics.DrawString("Maximum Plate Thickness Ratio  .........", fontReg, Brushes.Gray, 10, 460);
                         e.Graphics.DrawString("N.A.", fontReg, Brushes.Gray, 265, 460, sf_Far);
@@ -2199,8 +2199,8 @@ namespace ShearConnectionsManager.Services
 
             // Images are drawn at their pixel size (scale 1), with a floor of 1 so an empty image
             // still gives a valid rectangle.
-            int imageX = (int)Math.Max(_shearConnectionsModel.GraphImages.GraphImage5.Width * 1, 1);
-            int imageY = (int)Math.Max(_shearConnectionsModel.GraphImages.GraphImage5.Height * 1, 1);
+            int imageX = Math.Max(_shearConnectionsModel.GraphImages.GraphImage5.Width, 1);
+            int imageY = Math.Max(_shearConnectionsModel.GraphImages.GraphImage5.Height, 1);
 
             e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage5, new Rectangle(130, 360, imageX, imageY), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage5.Width, _shearConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
             // Centres the caption under the image with integer division. For example, a 301-wide
@@ -2212,16 +2212,16 @@ namespace ShearConnectionsManager.Services
             e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, imageX, imageY), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage5.Width, _shearConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
             e.Graphics.DrawString("SIDE VIEW", fontViewTitle, Brushes.Black, 490 + Convert.ToInt16(imageX / 2), Convert.ToInt16(360 + imageY + 20), sf_Center);
 
-            int imageX2 = (int)Math.Max(_shearConnectionsModel.GraphImages.GraphImage6.Width * 1, 1);
-            int imageY2 = (int)Math.Max(_shearConnectionsModel.GraphImages.GraphImage6.Height * 1, 1);
+            int imageX2 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage6.Width, 1);
+            int imageY2 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage6.Height, 1);
 
             e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage6, new Rectangle(490, 700, imageX2, imageY2), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage6.Width, _shearConnectionsModel.GraphImages.GraphImage6.Height), GraphicsUnit.Pixel);
             // Column-flange top views get their caption raised 25.
             if (_shearConnectionsModel.Geometry.SupportType == "Column-Flange") e.Graphics.DrawString("TOP VIEW", fontViewTitle, Brushes.Black, 490 + Convert.ToInt16(imageX2 / 2), Convert.ToInt16(700 + imageY2 + 20) - 25, sf_Center);
             else e.Graphics.DrawString("TOP VIEW", fontViewTitle, Brushes.Black, 490 + Convert.ToInt16(imageX2 / 2), Convert.ToInt16(700 + imageY2 + 20), sf_Center);
 
-            int imageX3 = (int)Math.Max(_shearConnectionsModel.GraphImages.GraphImage7.Width * 1, 1);
-            int imageY3 = (int)Math.Max(_shearConnectionsModel.GraphImages.GraphImage7.Height * 1, 1);
+            int imageX3 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage7.Width, 1);
+            int imageY3 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage7.Height, 1);
 
             // The fourth image has no caption.
             e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage7, new Rectangle(120, 700, imageX3, imageY3), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage7.Width, _shearConnectionsModel.GraphImages.GraphImage7.Height), GraphicsUnit.Pixel);

@@ -1620,9 +1620,9 @@ namespace ShearConnectionsManager.Services
                         // The combination equal to P_Max is bolded and carries the design OK/NG
                         // flag. Exact equality means several tied combinations each get the bold
                         // and the flag.
-                        if (_shearConnectionsModel.Calculations.P_Max == (_shearConnectionsModel.Calculations.P[i, (_shearConnectionsModel.Calculations.StepIndex)]))
+                        if (_shearConnectionsModel.Calculations.P_Max == _shearConnectionsModel.Calculations.P[i, _shearConnectionsModel.Calculations.StepIndex])
                         {
-                            detail.DrawString(_shearConnectionsModel.Calculations.P[i, (_shearConnectionsModel.Calculations.StepIndex)].ToString("F1"), textBD, Brushes.Black, 245, 280, rightJustify);
+                            detail.DrawString(_shearConnectionsModel.Calculations.P[i, _shearConnectionsModel.Calculations.StepIndex].ToString("F1"), textBD, Brushes.Black, 245, 280, rightJustify);
                             if ((_shearConnectionsModel.Calculations.P_Max / phi_Rn_Min) > 1)
                             {
                                 detail.DrawString("NG", text, Brushes.Red, 260, 280);
@@ -1634,14 +1634,13 @@ namespace ShearConnectionsManager.Services
                         }
                         else
                         {
-                            detail.DrawString(_shearConnectionsModel.Calculations.P[i, (_shearConnectionsModel.Calculations.StepIndex)].ToString("F1"), text, Brushes.Black, 245, 280, rightJustify);
+                            detail.DrawString(_shearConnectionsModel.Calculations.P[i, _shearConnectionsModel.Calculations.StepIndex].ToString("F1"), text, Brushes.Black, 245, 280, rightJustify);
                         }
                         // Each drawn combination moves the next one down 20; ResetTransform after
                         // the loop discards this.
                         detail.TranslateTransform(0, 20);
                     }
                 }
-                detail.ResetTransform();
             }
 
             detail.ResetTransform();

@@ -41,8 +41,8 @@ namespace ShearConnectionsManager.Services
 
             // Math.Max keeps the size at least 1, so a zero-sized image still gives a valid
             // destination rectangle.
-            int Width = (int)Math.Max((_shearConnectionsModel.GraphImages.GraphImage5.Width * 1), 1);
-            int Height = (int)Math.Max((_shearConnectionsModel.GraphImages.GraphImage5.Height * 1), 1);
+            int Width = Math.Max(_shearConnectionsModel.GraphImages.GraphImage5.Width, 1);
+            int Height = Math.Max(_shearConnectionsModel.GraphImages.GraphImage5.Height, 1);
             e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage5, new Rectangle(130, 360, Width, Height), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage5.Width, _shearConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
             e.Graphics.DrawString("FRONT VIEW", FontTitle, Brushes.Black, 130 + Convert.ToInt16(Width / 2), Convert.ToInt16(360 + Height + 20), StrFormat);
             // The side view is drawn at the front view's size, so if GraphImage4 differs in size it
@@ -51,8 +51,8 @@ namespace ShearConnectionsManager.Services
             e.Graphics.DrawString("SIDE VIEW", FontTitle, Brushes.Black, 490 + Convert.ToInt16(Width / 2), Convert.ToInt16(360 + Height + 20), StrFormat);
 
 
-            int Width1 = (int)Math.Max((_shearConnectionsModel.GraphImages.GraphImage6.Width * 1), 1);
-            int Height1 = (int)Math.Max((_shearConnectionsModel.GraphImages.GraphImage6.Height * 1), 1);
+            int Width1 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage6.Width, 1);
+            int Height1 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage6.Height, 1);
             e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage6, new Rectangle(490, 700, Width1, Height1), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage6.Width, _shearConnectionsModel.GraphImages.GraphImage6.Height), GraphicsUnit.Pixel);
             // For a column-flange support the top view caption sits 25 units higher than for other
             // support types.
@@ -66,8 +66,8 @@ namespace ShearConnectionsManager.Services
                 e.Graphics.DrawString("TOP VIEW", FontTitle, Brushes.Black,
                 490 + Convert.ToInt16(Width1 / 2), Convert.ToInt16(700 + Height1 + 20), StrFormat);
             }
-            int Width2 = (int)Math.Max((_shearConnectionsModel.GraphImages.GraphImage7.Width * 1), 1);
-            int Height2 = (int)Math.Max((_shearConnectionsModel.GraphImages.GraphImage7.Height * 1), 1);
+            int Width2 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage7.Width, 1);
+            int Height2 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage7.Height, 1);
             // This fourth drawing gets no caption.
             e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage7, new Rectangle(120, 700, Width2, Height2), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage7.Width, _shearConnectionsModel.GraphImages.GraphImage7.Height), GraphicsUnit.Pixel);
 

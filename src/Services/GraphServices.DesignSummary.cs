@@ -15,20 +15,6 @@ namespace ShearConnectionsManager.Services
         /// </summary>
         public Image Graph7(ShearConnectionsModel _shearConnectionsModel, int currentDPI, ref double phi_Rn_Min)
         {
-            // Lf_Max is computed from the unit system but is not read anywhere else in this
-            // method.
-            double Lf_Max;
-            // Only the exact lowercase string "us" selects the first limit; any other value falls
-            // through to the second branch.
-            if (_shearConnectionsModel.UnitsVariables.Units == "us")
-            {
-                // Depth of zero makes 120 / Depth infinite, so Math.Min returns 14.
-                Lf_Max = Math.Min(14, 120 / _shearConnectionsModel.Properties.Depth);
-            }
-            else
-            {
-                Lf_Max = Math.Min(5.511811023622047D, 120 / _shearConnectionsModel.Properties.Depth);
-            }
             Bitmap objBmp = new Bitmap(270, 180, System.Drawing.Imaging.PixelFormat.Format24bppRgb);
             Graphics objGraphics = Graphics.FromImage(objBmp);
             objGraphics.Clear(Color.White);

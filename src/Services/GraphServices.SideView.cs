@@ -219,7 +219,7 @@ namespace ShearConnectionsManager.Services
 
             // A through plate is drawn across the full support width. The wall strip r2 is then
             // filled again over it.
-            if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column" & _shearConnectionsModel.Geometry.ConnectionType == "Single-Plate" & _shearConnectionsModel.Geometry.ThroughPlate == true)
+            if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column" & _shearConnectionsModel.Geometry.ConnectionType == "Single-Plate" & _shearConnectionsModel.Geometry.ThroughPlate)
             {
                 graph_.FillRectangle(solidBrush1, rHSS.Left, r4.Top, rHSS.Width, r4.Height);
                 graph_.DrawRectangle(pen, rHSS.Left, r4.Top, rHSS.Width, r4.Height);
@@ -496,8 +496,7 @@ namespace ShearConnectionsManager.Services
                 {
                     // The weld leader moves 10 px up only when the plate is centred on the beam
                     // centreline. Any other positive ecc leaves it in place.
-                    if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL == 0) graph_.TranslateTransform(0, (-10));
-                    else graph_.TranslateTransform(0, (0));
+                    if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL == 0) graph_.TranslateTransform(0, -10);
                     // A weld symbol is a leader with a three-line arrowhead, a horizontal
                     // reference, and a fillet triangle drawn from two lines 10 px tall.
                     graph_.DrawLine(pen, r4.Right + 2, r4.Bottom - 20, r4.Right + 30, r4.Bottom + 5);

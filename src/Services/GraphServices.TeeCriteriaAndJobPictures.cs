@@ -50,8 +50,6 @@ namespace ShearConnectionsManager.Services
             Rectangle BeamF = new Rectangle(offX - 24, offY, 48, Convert.ToInt16(100 * Factor));
             Rectangle FlangeL = new Rectangle(offX - 24 - 15, offY + 13, 37, Convert.ToInt16(65 * Factor));
             Rectangle FlangeR = new Rectangle(offX - 24 - 15, FlangeL.Top, 32, Convert.ToInt16(65 * Factor));
-            Rectangle FlangeLPChL = new Rectangle(FlangeL.Left + 10, FlangeL.Top + 10, Convert.ToInt16(6 * Factor), Convert.ToInt16(6 * Factor));
-            Rectangle FlangeLPChU = new Rectangle(offX - 24 - 15 + 30, FlangeL.Top + 12, 14, 4);
 
             // The path traces the I-section: 6 px flanges and a web running from offX - 2 to offX
             // + 2. Type 0 starts the figure and each 1 is a straight segment. The last point
@@ -92,10 +90,6 @@ namespace ShearConnectionsManager.Services
             drw.FillPath(springBrush, PathW);
             // The beam is drawn after both tees, so its outline stays on top where they overlap.
             drw.DrawPath(blackPen, PathW);
-
-            drw.TranslateTransform(0, 28);            
-            drw.TranslateTransform(0, 28);
-            drw.ResetTransform();
 
 
             // Draw CL
@@ -217,38 +211,12 @@ namespace ShearConnectionsManager.Services
             Rectangle rBeam = new Rectangle(Convert.ToInt16(rCLV.Right + 9 * Factor), offY, Convert.ToInt16(200 * Factor), Convert.ToInt16(5 * Factor));
             Rectangle rChannel = new Rectangle(0, 0, Convert.ToInt16(4 * Factor), Convert.ToInt16(16 * Factor));
             Rectangle rAnchorR = new Rectangle(0, 0, Convert.ToInt16(4 * Factor), Convert.ToInt16(18 * Factor));
-            Rectangle rAnchorGap = new Rectangle(0, 0, Convert.ToInt16(4 * Factor), Convert.ToInt16(20 * Factor));
             // These two background strips are later painted over the canvas edges. One covers x
             // 0–7, the other, after an 88 px shift, covers x 88–100. This trims the column stub
             // and the beam ends.
             Rectangle rAnchorWL = new Rectangle(0, 0, 7, 70);
             Rectangle rAnchorWR = new Rectangle(0, 0, 12, 70);
 
-            Rectangle rSHGuss = new Rectangle(rCLV.Right, rBeam.Bottom, Convert.ToInt16(30 * Factor), Convert.ToInt16(6 * Factor));
-            GraphicsPath gp1 = new GraphicsPath(
-                new Point[] {
-					new Point(rCLV.Right, rBeam.Bottom), new Point(rCLV.Right + Convert.ToInt16(30 * Factor) , rBeam.Bottom),
-					new Point(rCLV.Right + Convert.ToInt16(30 * Factor), Convert.ToInt16(rBeam.Bottom + 6 * Factor)),
-					new Point(Convert.ToInt16(rCLV.Right + 6 * Factor), Convert.ToInt16(rBeam.Bottom + 6 * Factor)),
-					new Point(Convert.ToInt16(rCLV.Right + 6 * Factor), rBeam.Bottom + Convert.ToInt16(30 * Factor)),
-					new Point(rCLV.Right, rBeam.Bottom + Convert.ToInt16(30 * Factor)), new Point(rCLV.Right, rBeam.Bottom)
-				},
-                new byte[] {
-					0, 1, 1, 1, 1, 1, 1
-				}
-            );
-            GraphicsPath gp2 = new GraphicsPath(
-                new Point[] {
-					new Point(rCLV.Right, rBeam.Top), new Point(rCLV.Right + Convert.ToInt16(30 * Factor) , rBeam.Top),
-					new Point(rCLV.Right + Convert.ToInt16(30 * Factor), Convert.ToInt16(rBeam.Top - 6 * Factor)),
-					new Point(Convert.ToInt16(rCLV.Right + 6 * Factor), Convert.ToInt16(rBeam.Top - 6 * Factor)),
-					new Point(Convert.ToInt16(rCLV.Right + 6 * Factor), rBeam.Top - Convert.ToInt16(30 * Factor)),
-					new Point(rCLV.Right, rBeam.Top - Convert.ToInt16(30 * Factor)), new Point(rCLV.Right, rBeam.Top)
-				},
-                new byte[] {
-					0, 1, 1, 1, 1, 1,  1
-				}
-            );
             GraphicsPath gp3 = new GraphicsPath(
                 new Point[] {
 					new Point(Convert.ToInt16(rCLV.Right + 6 * Factor), rBeam.Bottom),
@@ -326,9 +294,6 @@ namespace ShearConnectionsManager.Services
             drw.DrawRectangle(blackPen, rAnchorR);
             drw.ResetTransform();
 
-            // Anchor bolts Gap
-            drw.TranslateTransform(rCLV.Right + Convert.ToInt16(17 * Factor), Convert.ToInt16(rBeam.Top - 7 * Factor));
-            drw.ResetTransform();
 
             // Same rotated anchor, placed 17 px above the beam bottom, next to the upper part of
             // the angle leg.
@@ -350,7 +315,7 @@ namespace ShearConnectionsManager.Services
             yellowBrush.Dispose();
             springBrush.Dispose();
             redBrush.Dispose();
-            lightgreenBrush.Dispose(); darkturquoiseBrush.Dispose(); turquoiseBrush.Dispose(); bgBrush.Dispose(); gp1.Dispose(); gp2.Dispose(); gp3.Dispose(); gp4.Dispose();
+            lightgreenBrush.Dispose(); darkturquoiseBrush.Dispose(); turquoiseBrush.Dispose(); bgBrush.Dispose(); gp3.Dispose(); gp4.Dispose();
 
             return bmp;
         }

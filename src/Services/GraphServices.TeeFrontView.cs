@@ -26,7 +26,6 @@ namespace ShearConnectionsManager.Services
                 // unit, about 132 px tall.
                 a = Math.Min((14 / 2.54), 120 / _shearConnectionsModel.Properties.Depth) * 1.1;
             }
-            ;
 
             // Fixed 240 x 240 px, 24-bit canvas. The caller owns the returned Image and must
             // dispose it. Every pixel offset below assumes this size, with the picture centred at

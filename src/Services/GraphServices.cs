@@ -87,7 +87,6 @@ namespace ShearConnectionsManager.Services
             // This bolt shank, 18 x 4 px, crosses the plate's left edge 12 px below its top, so it
             // lines up with the hole band.
             Rectangle rectangle9 = new Rectangle(rectangle5.Left - 11, rectangle5.Top + 12, Convert.ToInt16(14 * Zoom), Convert.ToInt16(3 * Zoom));
-            Rectangle rectangle10 = new Rectangle(rectangle3.Left, rectangle3.Top, Convert.ToInt16(35 * Zoom), Convert.ToInt16(8 * Zoom));
 
             // Each fill comes before its outline so the black border stays on top. Larger shapes
             // are drawn first so the plate and bolts cover the support and beam.
@@ -239,10 +238,6 @@ namespace ShearConnectionsManager.Services
 
             Rectangle rectangle6 = new Rectangle(Left - 39, rectangle5.Top, 32, Convert.ToInt16(65 * Zoom));
 
-            Rectangle holeRect = new Rectangle(rectangle5.Left + 10, rectangle5.Top + 10, Convert.ToInt16(6 * Zoom), Convert.ToInt16(6 * Zoom));
-
-            Rectangle rectangle9 = new Rectangle(Left - 9, rectangle5.Top + 12, 14, 4);
-
             // Outline of the I-shaped beam section. The flanges are 6 px thick and the web is 4 px
             // wide (Left ± 2). The last point repeats the first so the outline closes.
             Point[] point = new Point[13] { new Point(Left - rectangle3.Width / 2, rectangle3.Top),
@@ -293,19 +288,6 @@ namespace ShearConnectionsManager.Services
 
             g.DrawRectangle(blackPen, rectangle6);
 
-            g.TranslateTransform(41, 0);
-
-
-            g.ResetTransform();
-
-            g.TranslateTransform(0, 28);
-
-
-            g.TranslateTransform(0, 28);
-
-
-            g.ResetTransform();
-
             blackPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
             // The centre line runs 40 px past the left of the beam box and 54 px past its right,
@@ -345,8 +327,6 @@ namespace ShearConnectionsManager.Services
             g.DrawLine(redPen, rectangle5.Left - 2, rectangle5.Top - 1, rectangle5.Left + 10, rectangle5.Top - 1);
             g.DrawLine(redPen, rectangle5.Left - 2, rectangle5.Bottom + 2, rectangle5.Left + 18, rectangle5.Bottom + 2);
 
-            g.TranslateTransform(41, 0);
-            g.ResetTransform();
             // Leader to the lower weld. The three short lines after it form the arrow head at the
             // weld end.
             g.DrawLine(blackPen, rectangle5.Left - 2, rectangle5.Bottom - 20, rectangle5.Left - 25, rectangle5.Bottom);
@@ -471,8 +451,6 @@ namespace ShearConnectionsManager.Services
             // 84 px tall and starts at y = 53.
             Rectangle rectangle5 = new Rectangle(Left - 9, Top + 13, 5, Convert.ToInt16(65 * Zoom));
 
-            Rectangle holeRect = new Rectangle(rectangle5.Left + 10, rectangle5.Top + 10, Convert.ToInt16(6 * Zoom), Convert.ToInt16(6 * Zoom));
-
             // This bolt, 15 x 4 px, crosses the plate and web at y = 65, which is 12 px below the
             // plate top.
             Rectangle rectangle9 = new Rectangle(Left - 11, rectangle5.Top + 12, 15, 4);
@@ -520,9 +498,6 @@ namespace ShearConnectionsManager.Services
             g.FillRectangle(yellowBrush, rectangle5);
 
             g.DrawRectangle(blackPen, rectangle5);
-
-            g.TranslateTransform(41, 0);
-            g.ResetTransform();
 
             blackPen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
 
