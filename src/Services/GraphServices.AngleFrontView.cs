@@ -64,16 +64,16 @@ namespace ShearConnectionsManager.Services
             Font drawFont = new Font("Microsoft Sans Serif", 792f / currentDPI);
             Font drawFont2 = new Font("Microsoft Sans Serif", 672f / currentDPI);
             SolidBrush brushYellow = new SolidBrush(Color.Yellow);
-            SolidBrush brushGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush brushLightGreen = new SolidBrush(Color.SpringGreen);
-            SolidBrush brushCyan = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush brushGray = new SolidBrush(Color.Turquoise);
+            SolidBrush brushEmeraldGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush brushSpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush brushDarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush brushTurquoise = new SolidBrush(Color.Turquoise);
             SolidBrush brushRed = new SolidBrush(Color.Red);
             SolidBrush brushWhiteSmoke = new SolidBrush(Color.WhiteSmoke);
 
             // Support outlines start at y = -2 and are 250 * zoomlevel tall. This makes them run
             // past both the top and bottom edges, so no end line shows in the sketch.
-            Rectangle whole_support = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
+            Rectangle columnFlangeSupport = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
             Rectangle wholeBeam = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Bf / 2.0 * zoomlevel), sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel), Convert.ToInt16(_shearConnectionsModel.Properties.Bf * zoomlevel), Convert.ToInt16(_shearConnectionsModel.Properties.Depth * zoomlevel));
             // The HSS beam support spans x = -10 to 250, wider than the image, so only its top and
             // bottom faces appear.
@@ -82,12 +82,12 @@ namespace ShearConnectionsManager.Services
             // supporting beam reads as running across the whole image. Its top is aligned with the
             // top of the supported beam (Depth, not Depth_support). The inner rectangle is inset
             // by Tf_support on the top and bottom to leave the flanges visible.
-            Rectangle wholeColumn = new Rectangle(sc_x - 150, sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel));
-            Rectangle nestedWholeColumn = new Rectangle(sc_x - 150, sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoomlevel), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoomlevel));
+            Rectangle supportBeam = new Rectangle(sc_x - 150, sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel));
+            Rectangle supportBeamWeb = new Rectangle(sc_x - 150, sc_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2.0 * zoomlevel) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoomlevel), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoomlevel));
             // For a column web support, the flange faces run vertically. The inner fill is
             // narrowed by Tf_support on each side so the flanges show in the darker colour.
-            Rectangle boundryWholeColumn = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
-            Rectangle fillBoundryWholeColumn = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2.0 * zoomlevel) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
+            Rectangle columnWebSupport = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
+            Rectangle columnWebSupportWeb = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2.0 * zoomlevel) + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * zoomlevel) - Convert.ToInt16(2 * _shearConnectionsModel.Properties.Tf_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
             // The angle leg sits just left of the beam web: web half-thickness plus the leg width
             // to the left of sc_x. The leg is centred vertically on the beam centre line, shifted
             // up by ConnectorEccToBeamCL, so a positive offset moves the connector toward the top
@@ -98,7 +98,7 @@ namespace ShearConnectionsManager.Services
                 Convert.ToInt16(_shearConnectionsModel.Geometry.AngleLegOnSupportDim * zoomlevel), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * zoomlevel));
             // This is the thickness strip of the angle's outstanding leg, at the right edge of the
             // leg rectangle against the web.
-            Rectangle angleOnSupportTransverce = new Rectangle(angleOnSupport.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomlevel), angleOnSupport.Top, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomlevel), angleOnSupport.Height);
+            Rectangle angleOnSupportTransverse = new Rectangle(angleOnSupport.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomlevel), angleOnSupport.Top, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomlevel), angleOnSupport.Height);
             // The bolt circle centre is ConnectorHorizontalEdge in from the leg's left edge and
             // ConnectorVerticalEdge down from the leg's top. Subtracting half the diameter turns
             // the centre into the ellipse's top-left corner.
@@ -109,7 +109,7 @@ namespace ShearConnectionsManager.Services
             // This shank strip crosses the angle thickness and the web, 2 px past each side, and
             // it is half a bolt diameter tall, centred on the first bolt row.
             Rectangle boltRect2 = new Rectangle(
-                angleOnSupportTransverce.Left - 2,
+                angleOnSupportTransverse.Left - 2,
                 angleOnSupport.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * zoomlevel),
                 Convert.ToInt16((_shearConnectionsModel.Properties.Tw + _shearConnectionsModel.Calculations.ConnectorThickness) * zoomlevel) + 4, Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoomlevel));
             // This is the mirrored bolt for the second angle, placed the same edge distance in
@@ -121,24 +121,24 @@ namespace ShearConnectionsManager.Services
                 Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomlevel), Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter * zoomlevel));
             // For double angles, the shank strip also crosses the second angle's thickness.
             Rectangle boltRect2DA = new Rectangle(
-                angleOnSupportTransverce.Left - 2,
+                angleOnSupportTransverse.Left - 2,
                 angleOnSupport.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomlevel) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * zoomlevel),
                 Convert.ToInt16((_shearConnectionsModel.Properties.Tw + 2 * _shearConnectionsModel.Calculations.ConnectorThickness) * zoomlevel) + 4, Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * zoomlevel));
-            Rectangle nestedColumn;
+            Rectangle hssColumnSupport;
             // The visible width of an HSS column depends on which face is connected. Any value
             // other than "Short Face" uses Ht_HSS_support.
             if (_shearConnectionsModel.Geometry.ConnectingFace == "Short Face")
             {
-                nestedColumn = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
+                hssColumnSupport = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
             }
             else
             {
-                nestedColumn = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
+                hssColumnSupport = new Rectangle(sc_x - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomlevel), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomlevel), Convert.ToInt16(250.0 * zoomlevel));
             }
             // This is the I-section outline as one closed polygon: top flange, web between the
             // Tw/2 lines, bottom flange, and back to the start. Point type 0 starts the figure and
             // 1 marks line segments. The byte array must stay the same length as the point array.
-            GraphicsPath fillBeamBoundry = new GraphicsPath(new Point[]{
+            GraphicsPath beamPath = new GraphicsPath(new Point[]{
                 new Point(wholeBeam.Left,wholeBeam.Top),
                 new Point (wholeBeam.Right,wholeBeam.Top),
                 new Point (wholeBeam.Right, wholeBeam.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf * zoomlevel)),
@@ -159,37 +159,37 @@ namespace ShearConnectionsManager.Services
             // SupportType draws no support.
             if (_shearConnectionsModel.Geometry.SupportType == "Column-Flange")
             {
-                g.FillRectangle(brushGray, whole_support);
-                g.DrawRectangle(blackPen, whole_support);
+                g.FillRectangle(brushTurquoise, columnFlangeSupport);
+                g.DrawRectangle(blackPen, columnFlangeSupport);
             }
             else if (_shearConnectionsModel.Geometry.SupportType == "Beam-Web")
             {
-                g.FillRectangle(brushCyan, wholeColumn);
-                g.FillRectangle(brushGray, nestedWholeColumn);
-                g.DrawRectangle(blackPen, wholeColumn);
-                g.DrawRectangle(blackPen, nestedWholeColumn);
+                g.FillRectangle(brushDarkTurquoise, supportBeam);
+                g.FillRectangle(brushTurquoise, supportBeamWeb);
+                g.DrawRectangle(blackPen, supportBeam);
+                g.DrawRectangle(blackPen, supportBeamWeb);
             }
             else if (_shearConnectionsModel.Geometry.SupportType == "Column-Web")
             {
-                g.FillRectangle(brushCyan, boundryWholeColumn);
-                g.FillRectangle(brushGray, fillBoundryWholeColumn);
-                g.DrawRectangle(blackPen, boundryWholeColumn);
-                g.DrawRectangle(blackPen, fillBoundryWholeColumn);
+                g.FillRectangle(brushDarkTurquoise, columnWebSupport);
+                g.FillRectangle(brushTurquoise, columnWebSupportWeb);
+                g.DrawRectangle(blackPen, columnWebSupport);
+                g.DrawRectangle(blackPen, columnWebSupportWeb);
             }
             else if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column")
             {
-                g.FillRectangle(brushGray, nestedColumn);
-                g.DrawRectangle(blackPen, nestedColumn);
+                g.FillRectangle(brushTurquoise, hssColumnSupport);
+                g.DrawRectangle(blackPen, hssColumnSupport);
             }
             else if (_shearConnectionsModel.Geometry.SupportType == "HSS-Beam")
             {
-                g.FillRectangle(brushGray, wholeBeamHSS);
+                g.FillRectangle(brushTurquoise, wholeBeamHSS);
                 g.DrawRectangle(blackPen, wholeBeamHSS);
             }
 
             g.FillRectangle(brushYellow, angleOnSupport);
             g.DrawRectangle(blackPen, angleOnSupport);
-            g.DrawRectangle(blackPen, angleOnSupportTransverce);
+            g.DrawRectangle(blackPen, angleOnSupportTransverse);
             // The second angle is the first one moved right by its own width plus the web
             // thickness, which mirrors it across the web. Each copy resets the transform so the
             // next shift starts from the origin.
@@ -200,14 +200,14 @@ namespace ShearConnectionsManager.Services
                 g.DrawRectangle(blackPen, angleOnSupport);
                 g.ResetTransform();
 
-                g.TranslateTransform(angleOnSupportTransverce.Width + Convert.ToInt16(_shearConnectionsModel.Properties.Tw * zoomlevel), 0);
-                g.DrawRectangle(blackPen, angleOnSupportTransverce);
+                g.TranslateTransform(angleOnSupportTransverse.Width + Convert.ToInt16(_shearConnectionsModel.Properties.Tw * zoomlevel), 0);
+                g.DrawRectangle(blackPen, angleOnSupportTransverse);
                 g.ResetTransform();
             }
             // The beam is painted after the angles, so its web and flanges cover any part of the
             // angle that overlaps the section.
-            g.FillPath(brushGreen, fillBeamBoundry);
-            g.DrawPath(blackPen, fillBeamBoundry);
+            g.FillPath(brushEmeraldGreen, beamPath);
+            g.DrawPath(blackPen, beamPath);
 
 
             // Circles for bolts in the support leg are drawn only for B-B and B-W. Shank strips
@@ -522,9 +522,9 @@ namespace ShearConnectionsManager.Services
             bluePenWide.Dispose();
             drawFont.Dispose();
             brushYellow.Dispose();
-            brushGreen.Dispose();
+            brushEmeraldGreen.Dispose();
             brushRed.Dispose();
-            drawFont2.Dispose(); drawFormatFar.Dispose(); drawFormatCenter.Dispose(); brushLightGreen.Dispose(); brushCyan.Dispose(); brushGray.Dispose(); brushWhiteSmoke.Dispose(); fillBeamBoundry.Dispose();
+            drawFont2.Dispose(); drawFormatFar.Dispose(); drawFormatCenter.Dispose(); brushSpringGreen.Dispose(); brushDarkTurquoise.Dispose(); brushTurquoise.Dispose(); brushWhiteSmoke.Dispose(); beamPath.Dispose();
 
             return bitmap1;
         }      

@@ -31,46 +31,43 @@ namespace ShearConnectionsManager.Services
 
             Pen pen = new Pen(Color.Black, 1);
             Pen pen_ = new Pen(Color.Black, 2);
-            Pen pen2 = new Pen(Color.Red, 2);
+            Pen redPen = new Pen(Color.Red, 2);
             Pen pen3 = new Pen(Color.Blue, 3);
-            // The size is scaled inversely with DPI so text keeps the same physical size. At 96
-            // DPI this is 528 × 1.5 / 96 = 8.25.
-            Font Font = new Font("Microsoft Sans Serif", (float)(528 * 1.5 / currentDPI));
             // 672 / currentDPI is evaluated in doubles: 96 DPI gives 7, and 120 DPI gives 5.6.
             Font labelFont = new Font("Microsoft Sans Serif", (float)(672d / currentDPI));
 
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Center;
 
-            SolidBrush solidBrush1 = new SolidBrush(Color.Yellow);
-            SolidBrush solidBrush2 = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush solidBrush3 = new SolidBrush(Color.SpringGreen);
-            SolidBrush solidBrush4 = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush solidBrush5 = new SolidBrush(Color.Turquoise);
-            SolidBrush solidBrush6 = new SolidBrush(Color.Red);
-            SolidBrush solidBrush7 = new SolidBrush(Color.White);
+            SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
+            SolidBrush emeraldGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush springGreenBrush = new SolidBrush(Color.SpringGreen);
+            SolidBrush darkTurquoiseBrush = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush turquoiseBrush = new SolidBrush(Color.Turquoise);
+            SolidBrush redBrush = new SolidBrush(Color.Red);
+            SolidBrush whiteBrush = new SolidBrush(Color.White);
 
             #region draw rectangles
 
             // The support block reaches off-canvas on the left and top, so its left and top
             // outlines are clipped out of view.
-            Rectangle rHSS = new Rectangle(-5, -2, xPosition + 5, 250);
-            Rectangle rHSSext;
+            Rectangle rSupport = new Rectangle(-5, -2, xPosition + 5, 250);
+            Rectangle rSupportInner;
             // Every Convert.ToInt16 in this method rounds half to even (2.5 gives 2) and throws
             // OverflowException outside ±32767. Very large dimensions or scales therefore fail
             // here rather than clip.
-            if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column") rHSSext = new Rectangle(rHSS.Left, rHSS.Top, rHSS.Width - Convert.ToInt16((_shearConnectionsModel.Properties.t_HSS_support * zoomScale)), rHSS.Height);
-            else rHSSext = new Rectangle(rHSS.Left, rHSS.Top, rHSS.Width - Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support * zoomScale)), rHSS.Height);
+            if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column") rSupportInner = new Rectangle(rSupport.Left, rSupport.Top, rSupport.Width - Convert.ToInt16((_shearConnectionsModel.Properties.t_HSS_support * zoomScale)), rSupport.Height);
+            else rSupportInner = new Rectangle(rSupport.Left, rSupport.Top, rSupport.Width - Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support * zoomScale)), rSupport.Height);
 
             // r2 is the strip between the inner and outer faces, which is the wall or flange
             // thickness. It is redrawn over a through-plate so the wall still shows.
-            Rectangle r2 = new Rectangle(rHSSext.Right, rHSSext.Top, rHSS.Width - rHSSext.Width, rHSSext.Height);
+            Rectangle r2 = new Rectangle(rSupportInner.Right, rSupportInner.Top, rSupport.Width - rSupportInner.Width, rSupportInner.Height);
 
             // HSS
-            Rectangle rHSS_i = new Rectangle(xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomScale), yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomScale));
+            Rectangle rHSSBeam = new Rectangle(xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomScale), yPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support / 2.0 * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.b_HSS_support * zoomScale), Convert.ToInt16(_shearConnectionsModel.Properties.Ht_HSS_support * zoomScale));
             // The inner rectangle is one pixel smaller in each direction so the outer outline
             // stays visible at its right and bottom edges.
-            Rectangle rHSS_e = new Rectangle(rHSS_i.Left + Convert.ToInt16(_shearConnectionsModel.Properties.t_HSS_support * zoomScale), rHSS_i.Top + Convert.ToInt16(_shearConnectionsModel.Properties.t_HSS_support * zoomScale), rHSS_i.Width - Convert.ToInt16(2.0 * _shearConnectionsModel.Properties.t_HSS_support * zoomScale) - 1, rHSS_i.Height - Convert.ToInt16(2.0 * _shearConnectionsModel.Properties.t_HSS_support * zoomScale) - 1);
+            Rectangle rHSSBeamInner = new Rectangle(rHSSBeam.Left + Convert.ToInt16(_shearConnectionsModel.Properties.t_HSS_support * zoomScale), rHSSBeam.Top + Convert.ToInt16(_shearConnectionsModel.Properties.t_HSS_support * zoomScale), rHSSBeam.Width - Convert.ToInt16(2.0 * _shearConnectionsModel.Properties.t_HSS_support * zoomScale) - 1, rHSSBeam.Height - Convert.ToInt16(2.0 * _shearConnectionsModel.Properties.t_HSS_support * zoomScale) - 1);
 
             // Column Section
             Rectangle r9 = new Rectangle(xPosition - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2.0 * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * zoomScale), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * zoomScale), 250); // Column Flange
@@ -96,12 +93,12 @@ namespace ShearConnectionsManager.Services
                 // r6_ is a thin bar half a bolt diameter tall, centred on the first bolt row. It
                 // spans the support flange plus the connector thickness, with 2 px of overhang on
                 // each side.
-                r6_ = new Rectangle(rHSSext.Right - 2, r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * zoomScale), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Properties.Tf_tee) * zoomScale + 4), Convert.ToInt16((_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale)));
+                r6_ = new Rectangle(rSupportInner.Right - 2, r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * zoomScale), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Properties.Tf_tee) * zoomScale + 4), Convert.ToInt16((_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale)));
             }
             else
             {
                 r5 = new Rectangle(r4.Left, r4.Top, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * zoomScale), r4.Height);
-                r6_ = new Rectangle(rHSSext.Right - 2, r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * zoomScale), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Calculations.ConnectorThickness) * zoomScale + 4), Convert.ToInt16((_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale)));
+                r6_ = new Rectangle(rSupportInner.Right - 2, r4.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * zoomScale) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * zoomScale), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Calculations.ConnectorThickness) * zoomScale + 4), Convert.ToInt16((_shearConnectionsModel.Calculations.BoltDiameter / 2.0 * zoomScale)));
             }
 
             // Bolt
@@ -116,7 +113,7 @@ namespace ShearConnectionsManager.Services
             // Path point types: 0 starts the figure and 1 is a line segment. Both arrays must stay
             // the same length, 13 entries each. The outline traces an I-shape whose web, Tw wide,
             // ends at xPosition.
-            GraphicsPath HSSbeamPath = new GraphicsPath(new Point[] {
+            GraphicsPath supportBeamPath = new GraphicsPath(new Point[] {
                 new Point(r11.Left, r11.Top),
                 new Point(r11.Right, r11.Top),
                 new Point(r11.Right, r11.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*zoomScale)),
@@ -143,21 +140,21 @@ namespace ShearConnectionsManager.Services
             // setback onward.
             if (_shearConnectionsModel.Geometry.SupportType == "Column-Web")
             {
-                graph_.FillRectangle(solidBrush5, r9);
-                graph_.FillRectangle(solidBrush4, r9_);
+                graph_.FillRectangle(turquoiseBrush, r9);
+                graph_.FillRectangle(darkTurquoiseBrush, r9_);
                 graph_.DrawRectangle(pen, r9);
                 graph_.DrawRectangle(pen, r9_);
             }
 
-            graph_.FillRectangle(solidBrush2, r7);
-            graph_.FillRectangle(solidBrush3, r8);
+            graph_.FillRectangle(emeraldGreenBrush, r7);
+            graph_.FillRectangle(springGreenBrush, r8);
             graph_.DrawRectangle(pen, r7);
             graph_.DrawRectangle(pen, r8);
             // Copes are punched out with white after the beam is filled. The two visible cope
             // edges are then redrawn.
             if (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y")
             {
-                graph_.FillRectangle(solidBrush7, r12);
+                graph_.FillRectangle(whiteBrush, r12);
                 graph_.DrawLine(pen, r12.Left, r12.Bottom, r12.Right, r12.Bottom);
                 graph_.DrawLine(pen, r12.Right, r12.Top, r12.Right, r12.Bottom);
                 if (_shearConnectionsModel.Geometry.SupportType == "Column-Web")
@@ -165,13 +162,13 @@ namespace ShearConnectionsManager.Services
                     // Inside a cope, any part still over the column flange, from the setback to
                     // the flange tip, is repainted in column colour. Math.Min limits it to the
                     // cope length. A negative width here draws nothing.
-                    graph_.FillRectangle(solidBrush5, r12.Left, r12.Top, Math.Min(r12.Width, Convert.ToInt16(((_shearConnectionsModel.Properties.Bf_support / 2.0 - _shearConnectionsModel.Properties.Tw_support / 2.0 - _shearConnectionsModel.Geometry.BeamSetback) * zoomScale))), r12.Height);
+                    graph_.FillRectangle(turquoiseBrush, r12.Left, r12.Top, Math.Min(r12.Width, Convert.ToInt16(((_shearConnectionsModel.Properties.Bf_support / 2.0 - _shearConnectionsModel.Properties.Tw_support / 2.0 - _shearConnectionsModel.Geometry.BeamSetback) * zoomScale))), r12.Height);
                     graph_.DrawLine(pen, Math.Min(r12.Right, r9.Right), r12.Top, Math.Min(r12.Right, r9.Right), r12.Bottom);
                 }
             }
             if (_shearConnectionsModel.Geometry.BeamIsCopedBottom == "y")
             {
-                graph_.FillRectangle(solidBrush7, r13);
+                graph_.FillRectangle(whiteBrush, r13);
                 graph_.DrawLine(pen, r13.Left, r13.Top, r13.Right, r13.Top);
                 graph_.DrawLine(pen, r13.Right, r13.Top, r13.Right, r13.Bottom - 1);
 
@@ -179,7 +176,7 @@ namespace ShearConnectionsManager.Services
                 {
                     // This starts one pixel lower so the redrawn top edge of the bottom cope is
                     // not painted over.
-                    graph_.FillRectangle(solidBrush5, r13.Left, r13.Top + 1, Math.Min(r13.Width, Convert.ToInt16(((_shearConnectionsModel.Properties.Bf_support / 2.0 - _shearConnectionsModel.Properties.Tw_support / 2.0 - _shearConnectionsModel.Geometry.BeamSetback) * zoomScale))), r13.Height);
+                    graph_.FillRectangle(turquoiseBrush, r13.Left, r13.Top + 1, Math.Min(r13.Width, Convert.ToInt16(((_shearConnectionsModel.Properties.Bf_support / 2.0 - _shearConnectionsModel.Properties.Tw_support / 2.0 - _shearConnectionsModel.Geometry.BeamSetback) * zoomScale))), r13.Height);
                     graph_.DrawLine(pen, Math.Min(r13.Right, r9.Right), r13.Top, Math.Min(r13.Right, r9.Right), r13.Bottom);
                 }
             }
@@ -188,32 +185,32 @@ namespace ShearConnectionsManager.Services
             // face. The connector is drawn after both.
             if (_shearConnectionsModel.Geometry.SupportType == "Column-Flange")
             {
-                graph_.FillRectangle(solidBrush4, rHSS);
-                graph_.FillRectangle(solidBrush5, rHSSext);
-                graph_.DrawRectangle(pen, rHSS);
-                graph_.DrawRectangle(pen, rHSSext);
+                graph_.FillRectangle(darkTurquoiseBrush, rSupport);
+                graph_.FillRectangle(turquoiseBrush, rSupportInner);
+                graph_.DrawRectangle(pen, rSupport);
+                graph_.DrawRectangle(pen, rSupportInner);
             }
-            else if (_shearConnectionsModel.Geometry.SupportType == "Beam-Web") { graph_.FillPath(solidBrush4, HSSbeamPath); graph_.DrawPath(pen, HSSbeamPath); }
+            else if (_shearConnectionsModel.Geometry.SupportType == "Beam-Web") { graph_.FillPath(darkTurquoiseBrush, supportBeamPath); graph_.DrawPath(pen, supportBeamPath); }
             else if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column")
             {
-                graph_.FillRectangle(solidBrush4, rHSS);
-                graph_.FillRectangle(solidBrush5, rHSSext);
-                graph_.DrawRectangle(pen, rHSS);
+                graph_.FillRectangle(darkTurquoiseBrush, rSupport);
+                graph_.FillRectangle(turquoiseBrush, rSupportInner);
+                graph_.DrawRectangle(pen, rSupport);
                 // The shared pen is set back to solid straight away, because every later outline
                 // reuses it.
                 pen.DashStyle = DashStyle.Dash;
-                graph_.DrawRectangle(pen, rHSSext);
+                graph_.DrawRectangle(pen, rSupportInner);
                 pen.DashStyle = DashStyle.Solid;
             }
             else if (_shearConnectionsModel.Geometry.SupportType == "HSS-Beam")
             {
-                graph_.FillRectangle(solidBrush4, rHSS_i);
-                graph_.FillRectangle(solidBrush7, rHSS_e);
-                graph_.DrawRectangle(pen, rHSS_i);
-                graph_.DrawRectangle(pen, rHSS_e);
+                graph_.FillRectangle(darkTurquoiseBrush, rHSSBeam);
+                graph_.FillRectangle(whiteBrush, rHSSBeamInner);
+                graph_.DrawRectangle(pen, rHSSBeam);
+                graph_.DrawRectangle(pen, rHSSBeamInner);
             }
 
-            graph_.FillRectangle(solidBrush1, r4);
+            graph_.FillRectangle(yellowBrush, r4);
             graph_.DrawRectangle(pen, r4);
             if (_shearConnectionsModel.Geometry.ConnectionType != "Single-Plate") graph_.DrawRectangle(pen, r5);
 
@@ -221,23 +218,23 @@ namespace ShearConnectionsManager.Services
             // filled again over it.
             if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column" & _shearConnectionsModel.Geometry.ConnectionType == "Single-Plate" & _shearConnectionsModel.Geometry.ThroughPlate)
             {
-                graph_.FillRectangle(solidBrush1, rHSS.Left, r4.Top, rHSS.Width, r4.Height);
-                graph_.DrawRectangle(pen, rHSS.Left, r4.Top, rHSS.Width, r4.Height);
+                graph_.FillRectangle(yellowBrush, rSupport.Left, r4.Top, rSupport.Width, r4.Height);
+                graph_.DrawRectangle(pen, rSupport.Left, r4.Top, rSupport.Width, r4.Height);
 
-                graph_.FillRectangle(solidBrush4, r2);
+                graph_.FillRectangle(darkTurquoiseBrush, r2);
                 graph_.DrawRectangle(pen, r2);
             }
             // The second letter of ConnectionCondition controls the circles on the plate, where B
             // means bolted. The first letter controls the r6_ bars across the support.
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B") // PRIMARY BOLT
             {
-                graph_.FillEllipse(solidBrush6, r6);
+                graph_.FillEllipse(redBrush, r6);
                 graph_.DrawEllipse(pen, r6);
             }
 
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W") // PRIMARY BOLT
             {
-                graph_.FillRectangle(solidBrush6, r6_);
+                graph_.FillRectangle(redBrush, r6_);
                 graph_.DrawRectangle(pen, r6_);
             }
 
@@ -247,13 +244,13 @@ namespace ShearConnectionsManager.Services
             graph_.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomScale));
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B") // SECONDARY BOLT
             {
-                graph_.FillEllipse(solidBrush6, r6);
+                graph_.FillEllipse(redBrush, r6);
                 graph_.DrawEllipse(pen, r6);
             }
 
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W") // SECONDARY BOLT
             {
-                graph_.FillRectangle(solidBrush6, r6_);
+                graph_.FillRectangle(redBrush, r6_);
                 graph_.DrawRectangle(pen, r6_);
             }
             for (int i = 3; i < _shearConnectionsModel.Geometry.BoltRows + 1; i++) // Draw all other bolts to N
@@ -261,13 +258,13 @@ namespace ShearConnectionsManager.Services
                 graph_.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * zoomScale));
                 if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-B")
                 {
-                    graph_.FillEllipse(solidBrush6, r6);
+                    graph_.FillEllipse(redBrush, r6);
                     graph_.DrawEllipse(pen, r6);
                 }
 
                 if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W")
                 {
-                    graph_.FillRectangle(solidBrush6, r6_);
+                    graph_.FillRectangle(redBrush, r6_);
                     graph_.DrawRectangle(pen, r6_);
                 }
             }
@@ -471,9 +468,9 @@ namespace ShearConnectionsManager.Services
 
             graph_.DrawLine(pen, r7.Left, r7.Top - 5, r7.Left, r7.Top - 16);
             graph_.DrawLine(pen, xPosition, r7.Top - 5, xPosition, r7.Top - 16);
-            // The setback dimension runs from the support edge rHSS.Right to the beam end.
-            graph_.DrawLine(pen, rHSS.Right - 6, r7.Top - 12, r7.Left + 4, r7.Top - 12);
-            graph_.DrawLine(pen, rHSS.Right - 3, r7.Top - 12 + 3, rHSS.Right + 3, r7.Top - 12 - 3);
+            // The setback dimension runs from the support edge rSupport.Right to the beam end.
+            graph_.DrawLine(pen, rSupport.Right - 6, r7.Top - 12, r7.Left + 4, r7.Top - 12);
+            graph_.DrawLine(pen, rSupport.Right - 3, r7.Top - 12 + 3, rSupport.Right + 3, r7.Top - 12 - 3);
             graph_.DrawLine(pen, r7.Left - 3, r7.Top - 12 + 3, r7.Left + 3, r7.Top - 12 - 3);
             graph_.DrawString(_shearConnectionsModel.Geometry.BeamSetback.ToString("F2") + " " + _shearConnectionsModel.UnitsVariables.Inches, labelFont, Brushes.Black, r7.Left, r7.Top - 28);
             #endregion
@@ -482,15 +479,15 @@ namespace ShearConnectionsManager.Services
             {
                 // For a single plate the support-side weld is a red line along the plate's left
                 // edge. It is clipped to the beam depth left after the copes that are cut.
-                graph_.DrawLine(pen2, r4.Left + 2, Math.Min(r4.Bottom, r7.Bottom - (_shearConnectionsModel.Geometry.BeamIsCopedBottom == "y" ? r13.Height : 0)), r4.Left + 2, Math.Max(r4.Top, r7.Top + (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y" ? r12.Height : 0)));
+                graph_.DrawLine(redPen, r4.Left + 2, Math.Min(r4.Bottom, r7.Bottom - (_shearConnectionsModel.Geometry.BeamIsCopedBottom == "y" ? r13.Height : 0)), r4.Left + 2, Math.Max(r4.Top, r7.Top + (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y" ? r12.Height : 0)));
             }
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-W" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-W")
             {
                 // The beam-side weld runs along the plate's right edge. Short returns along the
                 // top and bottom use the WeldBeamTop_a and WeldBeamBottom_b lengths.
-                graph_.DrawLine(pen2, r4.Right + 2, Math.Min(r4.Bottom + 2, r7.Bottom - (_shearConnectionsModel.Geometry.BeamIsCopedBottom == "y" ? r13.Height : 0)), r4.Right + 2, Math.Max(r4.Top - 2, r7.Top + (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y" ? r12.Height : 0)));
-                graph_.DrawLine(pen2, r4.Right + 3, r4.Top - 1, r4.Right - Convert.ToInt16(_shearConnectionsModel.Geometry.WeldBeamTop_a * zoomScale), r4.Top - 1);
-                graph_.DrawLine(pen2, r4.Right + 3, r4.Bottom + 2, r4.Right - Convert.ToInt16(_shearConnectionsModel.Geometry.WeldBeamBottom_b * zoomScale), r4.Bottom + 2);
+                graph_.DrawLine(redPen, r4.Right + 2, Math.Min(r4.Bottom + 2, r7.Bottom - (_shearConnectionsModel.Geometry.BeamIsCopedBottom == "y" ? r13.Height : 0)), r4.Right + 2, Math.Max(r4.Top - 2, r7.Top + (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y" ? r12.Height : 0)));
+                graph_.DrawLine(redPen, r4.Right + 3, r4.Top - 1, r4.Right - Convert.ToInt16(_shearConnectionsModel.Geometry.WeldBeamTop_a * zoomScale), r4.Top - 1);
+                graph_.DrawLine(redPen, r4.Right + 3, r4.Bottom + 2, r4.Right - Convert.ToInt16(_shearConnectionsModel.Geometry.WeldBeamBottom_b * zoomScale), r4.Bottom + 2);
 
                 if (_shearConnectionsModel.Calculations.ConnectorEccToBeamCL >= 0)
                 {
@@ -588,13 +585,12 @@ namespace ShearConnectionsManager.Services
             graph_.Dispose();
             pen.Dispose();
             pen_.Dispose();
-            pen2.Dispose();
+            redPen.Dispose();
             pen3.Dispose();
-            Font.Dispose();
-            solidBrush1.Dispose();
-            solidBrush2.Dispose();
-            solidBrush6.Dispose();
-            labelFont.Dispose(); format.Dispose(); solidBrush3.Dispose(); solidBrush4.Dispose(); solidBrush5.Dispose(); solidBrush7.Dispose(); HSSbeamPath.Dispose();
+            yellowBrush.Dispose();
+            emeraldGreenBrush.Dispose();
+            redBrush.Dispose();
+            labelFont.Dispose(); format.Dispose(); springGreenBrush.Dispose(); darkTurquoiseBrush.Dispose(); turquoiseBrush.Dispose(); whiteBrush.Dispose(); supportBeamPath.Dispose();
             return image;
         }
     }

@@ -42,20 +42,20 @@ namespace ShearConnectionsManager.Services
             StringFormat _stringFormat = new StringFormat();
             _stringFormat.Alignment = StringAlignment.Center;
 
-            SolidBrush beamFillBrush = new SolidBrush(Color.Yellow);
-            SolidBrush beamTopFlangeFillBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush beamBottomFlangeFillBrush = new SolidBrush(Color.SpringGreen);
+            SolidBrush connectorFillBrush = new SolidBrush(Color.Yellow);
+            SolidBrush beamFillBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush beamWebFillBrush = new SolidBrush(Color.SpringGreen);
             SolidBrush columnOutlineFillBrush = new SolidBrush(Color.DarkTurquoise);
             SolidBrush columnFillBrush = new SolidBrush(Color.Turquoise);
             SolidBrush boltFillBrush = new SolidBrush(Color.Red);
             SolidBrush copeFillBrush = new SolidBrush(Color.WhiteSmoke);
 
-            int cl_support_x = 60;
-            int cl_support_y = 120;
+            int supportFaceX = 60;
+            int beamCenterlineY = 120;
 
             // The rectangle starts above the image and is taller than 240 px, so its top and
             // bottom edges fall outside the bitmap and the column reads as continuous.
-            Rectangle support_outline_flange = new Rectangle(cl_support_x - 62, -2, 62, 250);
+            Rectangle support_outline_flange = new Rectangle(supportFaceX - 62, -2, 62, 250);
             // The inner fill is narrower than the outline by the scaled flange thickness plus 1
             // px, which leaves the flange strip showing on the right.
             Rectangle support_flange = new Rectangle(support_outline_flange.Left,
@@ -63,36 +63,36 @@ namespace ShearConnectionsManager.Services
                 support_outline_flange.Width - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor + 1),
                 support_outline_flange.Height);
 
-            Rectangle support_outline_web = new Rectangle(cl_support_x - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2 * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2 * scaleFactor), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * scaleFactor), 250);
-            Rectangle support_web = new Rectangle(cl_support_x - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * scaleFactor), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * scaleFactor), 250);
+            Rectangle support_outline_web = new Rectangle(supportFaceX - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2 * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2 * scaleFactor), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * scaleFactor), 250);
+            Rectangle support_web = new Rectangle(supportFaceX - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * scaleFactor), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * scaleFactor), 250);
 
-            Rectangle support_outline_beam = new Rectangle(cl_support_x - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2 * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2 * scaleFactor), cl_support_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * scaleFactor));
+            Rectangle support_outline_beam = new Rectangle(supportFaceX - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2 * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2 * scaleFactor), beamCenterlineY - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * scaleFactor));
             // The beam is 300 px wide so it always runs past the right edge of the 240 px image.
             // It starts BeamSetback from the support face.
-            Rectangle beam = new Rectangle(cl_support_x + Convert.ToInt16(_shearConnectionsModel.Geometry.BeamSetback * scaleFactor), cl_support_y - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * scaleFactor), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth * scaleFactor));
+            Rectangle beam = new Rectangle(supportFaceX + Convert.ToInt16(_shearConnectionsModel.Geometry.BeamSetback * scaleFactor), beamCenterlineY - Convert.ToInt16(_shearConnectionsModel.Properties.Depth / 2 * scaleFactor), 300, Convert.ToInt16(_shearConnectionsModel.Properties.Depth * scaleFactor));
             // This inner rectangle is the web zone between the flanges. It is painted over the
             // beam fill so that only flange-depth bands of the first colour remain visible.
-            Rectangle beamTopFlange = new Rectangle(beam.Left, beam.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf * scaleFactor + 1), beam.Width, Convert.ToInt16((_shearConnectionsModel.Properties.Depth - 2 * _shearConnectionsModel.Properties.Tf) * scaleFactor) - 1);
+            Rectangle beamWeb = new Rectangle(beam.Left, beam.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf * scaleFactor + 1), beam.Width, Convert.ToInt16((_shearConnectionsModel.Properties.Depth - 2 * _shearConnectionsModel.Properties.Tf) * scaleFactor) - 1);
             // The connector is centred on the beam centre line and moved up by
             // ConnectorEccToBeamCL. Its left edge sits on the support face at x = 60.
-            Rectangle connector = new Rectangle(cl_support_x, cl_support_y - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorLength / 2 + _shearConnectionsModel.Calculations.ConnectorEccToBeamCL) * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * scaleFactor));
-            Rectangle _angleConnectorTeeThickness;
-            Rectangle _angleConnectorSupportThickness;
+            Rectangle connector = new Rectangle(supportFaceX, beamCenterlineY - Convert.ToInt16((_shearConnectionsModel.Calculations.ConnectorLength / 2 + _shearConnectionsModel.Calculations.ConnectorEccToBeamCL) * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorLength * scaleFactor));
+            Rectangle connectorThickness;
+            Rectangle supportBolt;
 
             if (_shearConnectionsModel.Geometry.ConnectionType == "Tee")
             {
-                _angleConnectorTeeThickness = new Rectangle(connector.Left, connector.Top, Convert.ToInt16(_shearConnectionsModel.Properties.Tf_tee * scaleFactor), connector.Height);
+                connectorThickness = new Rectangle(connector.Left, connector.Top, Convert.ToInt16(_shearConnectionsModel.Properties.Tf_tee * scaleFactor), connector.Height);
                 // This is a bar of height BoltDiameter/2 centred on the first bolt line, since its
                 // top sits BoltDiameter/4 above that line. It spans the support flange plus the
                 // tee flange, with 4 px of overlap.
-                _angleConnectorSupportThickness = new Rectangle(support_flange.Right - 2, connector.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * scaleFactor), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Properties.Tf_tee) * scaleFactor) + 4, Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * scaleFactor));
+                supportBolt = new Rectangle(support_flange.Right - 2, connector.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * scaleFactor), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Properties.Tf_tee) * scaleFactor) + 4, Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * scaleFactor));
             }
             else
             {
-                _angleConnectorTeeThickness = new Rectangle(connector.Left, connector.Top, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * scaleFactor), connector.Height);
+                connectorThickness = new Rectangle(connector.Left, connector.Top, Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorThickness * scaleFactor), connector.Height);
                 // This is the same bolt bar for non-tee connectors, spanning the support flange
                 // plus the connector thickness, with 1 px of extra height.
-                _angleConnectorSupportThickness = new Rectangle(support_flange.Right - 2, connector.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * scaleFactor), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Calculations.ConnectorThickness) * scaleFactor) + 4, Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * scaleFactor + 1));
+                supportBolt = new Rectangle(support_flange.Right - 2, connector.Top + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorVerticalEdge * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4 * scaleFactor), Convert.ToInt16((_shearConnectionsModel.Properties.Tf_support + _shearConnectionsModel.Calculations.ConnectorThickness) * scaleFactor) + 4, Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 2 * scaleFactor + 1));
             }
 
             // The circle is centred ConnectorHorizontalEdge in from the connector's right edge and
@@ -104,18 +104,18 @@ namespace ShearConnectionsManager.Services
             // This is the supporting beam's I-shaped section, traced clockwise from the top-left
             // corner: top flange, web to the left of x = 60, then bottom flange, closing back at
             // the start.
-            GraphicsPath columnWeb = new GraphicsPath(new Point[] {
+            GraphicsPath supportBeamPath = new GraphicsPath(new Point[] {
                     new Point(support_outline_beam.Left, support_outline_beam.Top),
                     new Point(support_outline_beam.Right, support_outline_beam.Top),
                     new Point(support_outline_beam.Right, support_outline_beam.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
-                    new Point(cl_support_x, support_outline_beam.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
-                    new Point(cl_support_x, support_outline_beam.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
+                    new Point(supportFaceX, support_outline_beam.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
+                    new Point(supportFaceX, support_outline_beam.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
                     new Point(support_outline_beam.Right, support_outline_beam.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
                     new Point(support_outline_beam.Right, support_outline_beam.Bottom),
                     new Point(support_outline_beam.Left, support_outline_beam.Bottom),
                     new Point(support_outline_beam.Left, support_outline_beam.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
-                    new Point(cl_support_x - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * scaleFactor), support_outline_beam.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
-                    new Point(cl_support_x - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * scaleFactor), support_outline_beam.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
+                    new Point(supportFaceX - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * scaleFactor), support_outline_beam.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
+                    new Point(supportFaceX - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support * scaleFactor), support_outline_beam.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
                     new Point(support_outline_beam.Left, support_outline_beam.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
                     new Point(support_outline_beam.Left, support_outline_beam.Top)
                 }, new byte[] { (byte)PathPointType.Start, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line, (byte)PathPointType.Line });
@@ -130,10 +130,10 @@ namespace ShearConnectionsManager.Services
                 gr.DrawRectangle(outlinePen, support_web);
             }
 
-            gr.FillRectangle(beamTopFlangeFillBrush, beam);
-            gr.FillRectangle(beamBottomFlangeFillBrush, beamTopFlange);
+            gr.FillRectangle(beamFillBrush, beam);
+            gr.FillRectangle(beamWebFillBrush, beamWeb);
             gr.DrawRectangle(outlinePen, beam);
-            gr.DrawRectangle(outlinePen, beamTopFlange);
+            gr.DrawRectangle(outlinePen, beamWeb);
 
             // Copes are painted in the background colour over the finished beam, so they must come
             // after the beam fill. Only the two inner edges are outlined.
@@ -164,20 +164,20 @@ namespace ShearConnectionsManager.Services
             }
             else if (_shearConnectionsModel.Geometry.SupportType == "Beam-Web")
             {
-                gr.FillPath(columnOutlineFillBrush, columnWeb);
-                gr.DrawPath(outlinePen, columnWeb);
+                gr.FillPath(columnOutlineFillBrush, supportBeamPath);
+                gr.DrawPath(outlinePen, supportBeamPath);
             }
 
             // The connector goes on top of the support and the beam, and the bolts are drawn after
             // it.
-            gr.FillRectangle(beamFillBrush, connector);
+            gr.FillRectangle(connectorFillBrush, connector);
             gr.DrawRectangle(outlinePen, connector);
 
             // Single plates have no separate leg outline. For the other types this marks the tee
             // flange or the angle thickness.
             if (_shearConnectionsModel.Geometry.ConnectionType != "Single-Plate")
             {
-                gr.DrawRectangle(outlinePen, _angleConnectorTeeThickness);
+                gr.DrawRectangle(outlinePen, connectorThickness);
             }
 
             // The round beam-side bolt is drawn only for "B-B" and "W-B" conditions. The
@@ -190,8 +190,8 @@ namespace ShearConnectionsManager.Services
 
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W")
             {
-                gr.FillRectangle(boltFillBrush, _angleConnectorSupportThickness);
-                gr.DrawRectangle(outlinePen, _angleConnectorSupportThickness);
+                gr.FillRectangle(boltFillBrush, supportBolt);
+                gr.DrawRectangle(outlinePen, supportBolt);
             }
 
             // From here on, every drawing call is shifted down by one bolt spacing, so reusing the
@@ -206,8 +206,8 @@ namespace ShearConnectionsManager.Services
 
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W")
             {
-                gr.FillRectangle(boltFillBrush, _angleConnectorSupportThickness);
-                gr.DrawRectangle(outlinePen, _angleConnectorSupportThickness);
+                gr.FillRectangle(boltFillBrush, supportBolt);
+                gr.DrawRectangle(outlinePen, supportBolt);
             }
 
             // The first two rows are drawn before this loop, so it adds rows 3 through BoltRows.
@@ -215,7 +215,7 @@ namespace ShearConnectionsManager.Services
             for (int i = 3; i < _shearConnectionsModel.Geometry.BoltRows + 1; i++)
             {
                 // Each translation adds to the previous one, so every pass moves the same
-                // _firstBolt and _angleConnectorSupportThickness one more spacing down without
+                // _firstBolt and supportBolt one more spacing down without
                 // building new rectangles.
                 gr.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * scaleFactor));
 
@@ -227,8 +227,8 @@ namespace ShearConnectionsManager.Services
 
                 if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W")
                 {
-                    gr.FillRectangle(boltFillBrush, _angleConnectorSupportThickness);
-                    gr.DrawRectangle(outlinePen, _angleConnectorSupportThickness);
+                    gr.FillRectangle(boltFillBrush, supportBolt);
+                    gr.DrawRectangle(outlinePen, supportBolt);
                 }
             }
 
@@ -241,10 +241,10 @@ namespace ShearConnectionsManager.Services
             redPen.Dispose();
             heavyPen.Dispose();
             myFont.Dispose();
+            connectorFillBrush.Dispose();
             beamFillBrush.Dispose();
-            beamTopFlangeFillBrush.Dispose();
             boltFillBrush.Dispose();
-            myFont2.Dispose(); _stringFormat.Dispose(); beamBottomFlangeFillBrush.Dispose(); columnOutlineFillBrush.Dispose(); columnFillBrush.Dispose(); copeFillBrush.Dispose(); columnWeb.Dispose();
+            myFont2.Dispose(); _stringFormat.Dispose(); beamWebFillBrush.Dispose(); columnOutlineFillBrush.Dispose(); columnFillBrush.Dispose(); copeFillBrush.Dispose(); supportBeamPath.Dispose();
 
             return image;
         }

@@ -32,10 +32,10 @@ namespace ShearConnectionsManager.Services
             Pen boldBluePen = new Pen(Color.Blue, 3);
             Font drawFont = new Font("Microsoft Sans Serif", 8);
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
-            SolidBrush springBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush lightgreenBrush = new SolidBrush(Color.SpringGreen);
-            SolidBrush darkturquoise = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush turquoise = new SolidBrush(Color.Turquoise);
+            SolidBrush emeraldGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush springGreenBrush = new SolidBrush(Color.SpringGreen);
+            SolidBrush darkturquoiseBrush = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush turquoiseBrush = new SolidBrush(Color.Turquoise);
             SolidBrush redBrush = new SolidBrush(Color.Red);
             SolidBrush bgBrush = new SolidBrush(Color.WhiteSmoke);
 
@@ -70,7 +70,7 @@ namespace ShearConnectionsManager.Services
             );
 
             // Draw Colum
-            drw.FillRectangle(turquoise, r1);
+            drw.FillRectangle(turquoiseBrush, r1);
             // The support goes down first so the tees and the beam paint over it.
             drw.DrawRectangle(blackPen, r1);
 
@@ -87,7 +87,7 @@ namespace ShearConnectionsManager.Services
             drw.ResetTransform();
 
             // Draw Beam
-            drw.FillPath(springBrush, PathW);
+            drw.FillPath(emeraldGreenBrush, PathW);
             // The beam is drawn after both tees, so its outline stays on top where they overlap.
             drw.DrawPath(blackPen, PathW);
 
@@ -170,9 +170,9 @@ namespace ShearConnectionsManager.Services
             boldBluePen.Dispose();
             drawFont.Dispose();
             yellowBrush.Dispose();
-            springBrush.Dispose();
+            emeraldGreenBrush.Dispose();
             redBrush.Dispose();
-            lightgreenBrush.Dispose(); darkturquoise.Dispose(); turquoise.Dispose(); bgBrush.Dispose(); PathW.Dispose();
+            springGreenBrush.Dispose(); darkturquoiseBrush.Dispose(); turquoiseBrush.Dispose(); bgBrush.Dispose(); PathW.Dispose();
 
             return bmp;
         }
@@ -192,12 +192,12 @@ namespace ShearConnectionsManager.Services
 
             Pen blackPen = new Pen(Color.Black, 1);
             Pen boldBlackPen = new Pen(Color.Black, 2);
-            Pen boldRedPen = new Pen(Color.Black, 3);
+            Pen heavyBlackPen = new Pen(Color.Black, 3);
             Pen boldBluePen = new Pen(Color.Blue, 3);
             Font drawFont = new Font("Microsoft Sans Serif", 8);
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
-            SolidBrush springBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush lightgreenBrush = new SolidBrush(Color.SpringGreen);
+            SolidBrush emeraldGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush springGreenBrush = new SolidBrush(Color.SpringGreen);
             SolidBrush darkturquoiseBrush = new SolidBrush(Color.DarkTurquoise);
             SolidBrush turquoiseBrush = new SolidBrush(Color.Turquoise);
             SolidBrush redBrush = new SolidBrush(Color.Red);
@@ -259,7 +259,7 @@ namespace ShearConnectionsManager.Services
 
             // The beam is moved 4 px (6 * 0.7 rounded) to the right of where rBeam was defined.
             drw.TranslateTransform(Convert.ToInt16(6 * Factor), 0);
-            drw.FillRectangle(springBrush, rBeam);
+            drw.FillRectangle(emeraldGreenBrush, rBeam);
             drw.DrawRectangle(blackPen, rBeam);
             drw.ResetTransform();
 
@@ -309,13 +309,13 @@ namespace ShearConnectionsManager.Services
             // Remove
             blackPen.Dispose();
             boldBlackPen.Dispose();
-            boldRedPen.Dispose();
+            heavyBlackPen.Dispose();
             boldBluePen.Dispose();
             drawFont.Dispose();
             yellowBrush.Dispose();
-            springBrush.Dispose();
+            emeraldGreenBrush.Dispose();
             redBrush.Dispose();
-            lightgreenBrush.Dispose(); darkturquoiseBrush.Dispose(); turquoiseBrush.Dispose(); bgBrush.Dispose(); gp3.Dispose(); gp4.Dispose();
+            springGreenBrush.Dispose(); darkturquoiseBrush.Dispose(); turquoiseBrush.Dispose(); bgBrush.Dispose(); gp3.Dispose(); gp4.Dispose();
 
             return bmp;
         }

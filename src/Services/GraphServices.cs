@@ -27,7 +27,7 @@ namespace ShearConnectionsManager.Services
 
             Graphics g = System.Drawing.Graphics.FromImage(curBitmap);
 
-            // The background matches whiteSmokBrush, so areas filled with that brush blend into
+            // The background matches whiteSmokeBrush, so areas filled with that brush blend into
             // the canvas.
             g.Clear(Color.WhiteSmoke);
 
@@ -39,21 +39,21 @@ namespace ShearConnectionsManager.Services
 
             Pen bluePen = new Pen(Color.Blue, 3);
 
-            Font arialFont = new Font("Microsoft Sans Serif", 8);
+            Font labelFont = new Font("Microsoft Sans Serif", 8);
 
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
 
-            SolidBrush emraldGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush emeraldGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
 
             SolidBrush springGreenBrush = new SolidBrush(Color.SpringGreen);
 
-            SolidBrush darkTurquoizeBrush = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush darkTurquoiseBrush = new SolidBrush(Color.DarkTurquoise);
 
-            SolidBrush turquoizeBrush = new SolidBrush(Color.Turquoise);
+            SolidBrush turquoiseBrush = new SolidBrush(Color.Turquoise);
 
             SolidBrush redBrush = new SolidBrush(Color.Red);
 
-            SolidBrush whiteSmokBrush = new SolidBrush(Color.WhiteSmoke);
+            SolidBrush whiteSmokeBrush = new SolidBrush(Color.WhiteSmoke);
 
             int Left = 60;
 
@@ -90,15 +90,15 @@ namespace ShearConnectionsManager.Services
 
             // Each fill comes before its outline so the black border stays on top. Larger shapes
             // are drawn first so the plate and bolts cover the support and beam.
-            g.FillRectangle(darkTurquoizeBrush, rectangle1);
+            g.FillRectangle(darkTurquoiseBrush, rectangle1);
 
-            g.FillRectangle(turquoizeBrush, rectangle2);
+            g.FillRectangle(turquoiseBrush, rectangle2);
 
             g.DrawRectangle(blackPen, rectangle1);
 
             g.DrawRectangle(blackPen, rectangle2);
 
-            g.FillRectangle(emraldGreenBrush, rectangle3);
+            g.FillRectangle(emeraldGreenBrush, rectangle3);
 
             g.FillRectangle(springGreenBrush, rectangle4);
 
@@ -166,14 +166,14 @@ namespace ShearConnectionsManager.Services
 
             bluePen.Dispose();
 
-            arialFont.Dispose();
+            labelFont.Dispose();
 
             yellowBrush.Dispose();
 
-            emraldGreenBrush.Dispose();
+            emeraldGreenBrush.Dispose();
 
             redBrush.Dispose();
-            springGreenBrush.Dispose(); darkTurquoizeBrush.Dispose(); turquoizeBrush.Dispose(); whiteSmokBrush.Dispose();
+            springGreenBrush.Dispose(); darkTurquoiseBrush.Dispose(); turquoiseBrush.Dispose(); whiteSmokeBrush.Dispose();
 
             return curBitmap;
 
@@ -203,21 +203,21 @@ namespace ShearConnectionsManager.Services
 
             Pen bluePen = new Pen(Color.Blue, 3);
 
-            Font arialFont = new Font("Microsoft Sans Serif", 8);
+            Font labelFont = new Font("Microsoft Sans Serif", 8);
 
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
 
-            SolidBrush emraldGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush emeraldGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
 
             SolidBrush springGreenBrush = new SolidBrush(Color.SpringGreen);
 
-            SolidBrush darkTurquoizeBrush = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush darkTurquoiseBrush = new SolidBrush(Color.DarkTurquoise);
 
-            SolidBrush turquoizeBrush = new SolidBrush(Color.Turquoise);
+            SolidBrush turquoiseBrush = new SolidBrush(Color.Turquoise);
 
             SolidBrush redBrush = new SolidBrush(Color.Red);
 
-            SolidBrush whiteSmokBrush = new SolidBrush(Color.WhiteSmoke);
+            SolidBrush whiteSmokeBrush = new SolidBrush(Color.WhiteSmoke);
 
             // Everything is centred on x = 100, and the beam web straddles that line.
             int Left = 100;
@@ -274,11 +274,11 @@ namespace ShearConnectionsManager.Services
 
             GraphicsPath myPath = new GraphicsPath(point, pointTypes);
 
-            g.FillRectangle(turquoizeBrush, rectangle1);
+            g.FillRectangle(turquoiseBrush, rectangle1);
 
             g.DrawRectangle(blackPen, rectangle1);
 
-            g.FillPath(emraldGreenBrush, myPath);
+            g.FillPath(emeraldGreenBrush, myPath);
 
             g.DrawPath(blackPen, myPath);
 
@@ -317,9 +317,9 @@ namespace ShearConnectionsManager.Services
             g.DrawLine(blackPen, rectangle5.Right + 25 - 3, rectangle3.Top + rectangle3.Height / 2 + 3, rectangle5.Right + 25 + 3, rectangle3.Top + rectangle3.Height / 2 - 3);
 
             g.ResetTransform();
-            g.DrawString("L/2", arialFont, System.Drawing.Brushes.Black, rectangle5.Right + 32 + 40, rectangle5.Top + 2 + 12);
-            g.DrawString("Ecc", arialFont, System.Drawing.Brushes.Black, rectangle5.Right + 32 + 40, rectangle5.Top + 2 + 22 + 26);
-            g.DrawString("CL", arialFont, System.Drawing.Brushes.Black, rectangle1.Left - 20, rectangle5.Top + 2 + 22 + 15);
+            g.DrawString("L/2", labelFont, System.Drawing.Brushes.Black, rectangle5.Right + 32 + 40, rectangle5.Top + 2 + 12);
+            g.DrawString("Ecc", labelFont, System.Drawing.Brushes.Black, rectangle5.Right + 32 + 40, rectangle5.Top + 2 + 22 + 26);
+            g.DrawString("CL", labelFont, System.Drawing.Brushes.Black, rectangle1.Left - 20, rectangle5.Top + 2 + 22 + 15);
 
             // Red lines mark the weld along the left edge of the angle and short runs along its
             // top and bottom.
@@ -339,7 +339,7 @@ namespace ShearConnectionsManager.Services
             // These two lines form the triangle weld symbol on the leader's horizontal tail.
             g.DrawLine(blackPen, rectangle5.Left - 45, rectangle5.Bottom, rectangle5.Left - 45, rectangle5.Bottom + 10);
             g.DrawLine(blackPen, rectangle5.Left - 35, rectangle5.Bottom, rectangle5.Left - 45, rectangle5.Bottom + 10);
-            g.DrawString("w", arialFont, System.Drawing.Brushes.Black, rectangle5.Left - 60, rectangle5.Bottom);
+            g.DrawString("w", labelFont, System.Drawing.Brushes.Black, rectangle5.Left - 60, rectangle5.Bottom);
 
             // The second leader reuses the same numbers, shifted 15 px right and 22 px down. Its
             // tail is drawn 10 px lower again, so the k label sits below the first w.
@@ -354,8 +354,8 @@ namespace ShearConnectionsManager.Services
             g.DrawLine(blackPen, rectangle5.Left - 45 - 10, rectangle5.Bottom + 10, rectangle5.Left - 45 - 10, rectangle5.Bottom + 10 + 10);
             g.DrawLine(blackPen, rectangle5.Left - 35 - 10, rectangle5.Bottom + 10, rectangle5.Left - 45 - 10, rectangle5.Bottom + 10 + 10);
 
-            g.DrawString("w", arialFont, System.Drawing.Brushes.Black, rectangle5.Left - 70, rectangle5.Bottom + 10);
-            g.DrawString("k", arialFont, System.Drawing.Brushes.Black, rectangle5.Left - 42, rectangle5.Bottom + 10);
+            g.DrawString("w", labelFont, System.Drawing.Brushes.Black, rectangle5.Left - 70, rectangle5.Bottom + 10);
+            g.DrawString("k", labelFont, System.Drawing.Brushes.Black, rectangle5.Left - 42, rectangle5.Bottom + 10);
 
             g.ResetTransform();
 
@@ -371,8 +371,8 @@ namespace ShearConnectionsManager.Services
             g.DrawLine(blackPen, rectangle5.Left - 45, rectangle5.Top - 20, rectangle5.Left - 45, rectangle5.Top - 20 + 10);
             g.DrawLine(blackPen, rectangle5.Left - 35, rectangle5.Top - 20, rectangle5.Left - 45, rectangle5.Top - 20 + 10);
 
-            g.DrawString("w", arialFont, System.Drawing.Brushes.Black, rectangle5.Left - 60, rectangle5.Top - 20 + 1);
-            g.DrawString("2w", arialFont, System.Drawing.Brushes.Black, rectangle5.Left - 34, rectangle5.Top - 20 + 1);
+            g.DrawString("w", labelFont, System.Drawing.Brushes.Black, rectangle5.Left - 60, rectangle5.Top - 20 + 1);
+            g.DrawString("2w", labelFont, System.Drawing.Brushes.Black, rectangle5.Left - 34, rectangle5.Top - 20 + 1);
 
 
 
@@ -386,13 +386,13 @@ namespace ShearConnectionsManager.Services
 
             bluePen.Dispose();
 
-            arialFont.Dispose();
+            labelFont.Dispose();
             yellowBrush.Dispose();
 
-            emraldGreenBrush.Dispose();
+            emeraldGreenBrush.Dispose();
 
             redBrush.Dispose();
-            springGreenBrush.Dispose(); darkTurquoizeBrush.Dispose(); turquoizeBrush.Dispose(); whiteSmokBrush.Dispose(); myPath.Dispose();
+            springGreenBrush.Dispose(); darkTurquoiseBrush.Dispose(); turquoiseBrush.Dispose(); whiteSmokeBrush.Dispose(); myPath.Dispose();
 
             return curBitmap;
 
@@ -423,21 +423,21 @@ namespace ShearConnectionsManager.Services
 
             Pen bluePen = new Pen(Color.Blue, 3);
 
-            Font arialFont = new Font("Microsoft Sans Serif", 8);
+            Font labelFont = new Font("Microsoft Sans Serif", 8);
 
             SolidBrush yellowBrush = new SolidBrush(Color.Yellow);
 
-            SolidBrush emraldGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush emeraldGreenBrush = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
 
             SolidBrush springGreenBrush = new SolidBrush(Color.SpringGreen);
 
-            SolidBrush darkTurquoizeBrush = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush darkTurquoiseBrush = new SolidBrush(Color.DarkTurquoise);
 
-            SolidBrush turquoizeBrush = new SolidBrush(Color.Turquoise);
+            SolidBrush turquoiseBrush = new SolidBrush(Color.Turquoise);
 
             SolidBrush redBrush = new SolidBrush(Color.Red);
 
-            SolidBrush whiteSmokBrush = new SolidBrush(Color.WhiteSmoke);
+            SolidBrush whiteSmokeBrush = new SolidBrush(Color.WhiteSmoke);
 
             int Left = 100;
 
@@ -487,11 +487,11 @@ namespace ShearConnectionsManager.Services
 
             GraphicsPath myPath = new GraphicsPath(point, pointTypes);
 
-            g.FillRectangle(turquoizeBrush, rectangle1);
+            g.FillRectangle(turquoiseBrush, rectangle1);
 
             g.DrawRectangle(blackPen, rectangle1);
 
-            g.FillPath(emraldGreenBrush, myPath);
+            g.FillPath(emeraldGreenBrush, myPath);
 
             g.DrawPath(blackPen, myPath);
 
@@ -526,11 +526,11 @@ namespace ShearConnectionsManager.Services
             g.ResetTransform();
             // Each label is 40 px right of the plate edge to match the shifted ticks. Its y offset
             // puts it between the ticks it names.
-            g.DrawString("Edge", arialFont, System.Drawing.Brushes.Black, rectangle5.Right + 32 + 40, rectangle5.Top + 2);
-            g.DrawString("Spacing", arialFont, System.Drawing.Brushes.Black, rectangle5.Right + 32 + 40, rectangle5.Top + 2 + 20);
-            g.DrawString("Ecc", arialFont, System.Drawing.Brushes.Black, rectangle5.Right + 32 + 40, rectangle5.Top + 2 + 22 + 26);
-            g.DrawString("CL", arialFont, System.Drawing.Brushes.Black, rectangle1.Left - 24, rectangle5.Top + 2 + 22 + 15);
-            g.DrawString("Beam", arialFont, System.Drawing.Brushes.Black, rectangle1.Left - 30, rectangle5.Top + 2 + 22 + 15 + 14);
+            g.DrawString("Edge", labelFont, System.Drawing.Brushes.Black, rectangle5.Right + 32 + 40, rectangle5.Top + 2);
+            g.DrawString("Spacing", labelFont, System.Drawing.Brushes.Black, rectangle5.Right + 32 + 40, rectangle5.Top + 2 + 20);
+            g.DrawString("Ecc", labelFont, System.Drawing.Brushes.Black, rectangle5.Right + 32 + 40, rectangle5.Top + 2 + 22 + 26);
+            g.DrawString("CL", labelFont, System.Drawing.Brushes.Black, rectangle1.Left - 24, rectangle5.Top + 2 + 22 + 15);
+            g.DrawString("Beam", labelFont, System.Drawing.Brushes.Black, rectangle1.Left - 30, rectangle5.Top + 2 + 22 + 15 + 14);
 
             // Red lines mark the welds along both vertical edges of the plate.
             g.DrawLine(redPen, rectangle5.Left, rectangle5.Bottom + 1, rectangle5.Left, rectangle5.Top);
@@ -552,7 +552,7 @@ namespace ShearConnectionsManager.Services
             g.DrawLine(blackPen, rectangle5.Left - 45 - 5, rectangle5.Bottom, rectangle5.Left - 45 - 5, rectangle5.Bottom - 10);
             g.DrawLine(blackPen, rectangle5.Left - 35 - 5, rectangle5.Bottom, rectangle5.Left - 45 - 5, rectangle5.Bottom - 10);
 
-            g.DrawString("w", arialFont, System.Drawing.Brushes.Black, rectangle5.Left - 60 - 5, rectangle5.Bottom);
+            g.DrawString("w", labelFont, System.Drawing.Brushes.Black, rectangle5.Left - 60 - 5, rectangle5.Bottom);
 
 
 
@@ -588,13 +588,13 @@ namespace ShearConnectionsManager.Services
 
             bluePen.Dispose();
 
-            arialFont.Dispose();
+            labelFont.Dispose();
             yellowBrush.Dispose();
 
-            emraldGreenBrush.Dispose();
+            emeraldGreenBrush.Dispose();
 
             redBrush.Dispose();
-            springGreenBrush.Dispose(); darkTurquoizeBrush.Dispose(); turquoizeBrush.Dispose(); whiteSmokBrush.Dispose(); myPath.Dispose();
+            springGreenBrush.Dispose(); darkTurquoiseBrush.Dispose(); turquoiseBrush.Dispose(); whiteSmokeBrush.Dispose(); myPath.Dispose();
 
             return curBitmap;
 
