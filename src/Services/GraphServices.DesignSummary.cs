@@ -31,10 +31,10 @@ namespace ShearConnectionsManager.Services
             // At 96 DPI, 16 * 72 / 96 = 12 pt.
             Font fnt5 = new Font("Wingdings", (float)(16 * 72D / currentDPI));
             SolidBrush brushFill_Yellow = new SolidBrush(Color.Yellow);
-            SolidBrush brushFill_SpringGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
-            SolidBrush brushFill_Green = new SolidBrush(Color.SpringGreen);
-            SolidBrush brushFill_Blue = new SolidBrush(Color.DarkTurquoise);
-            SolidBrush brushFill_Cyan = new SolidBrush(Color.Turquoise);
+            SolidBrush brushFill_EmeraldGreen = new SolidBrush(Color.FromArgb(255, 0, 231, 127));
+            SolidBrush brushFill_SpringGreen = new SolidBrush(Color.SpringGreen);
+            SolidBrush brushFill_DarkTurquoise = new SolidBrush(Color.DarkTurquoise);
+            SolidBrush brushFill_Turquoise = new SolidBrush(Color.Turquoise);
             SolidBrush brushFill_Red = new SolidBrush(Color.Red);
             SolidBrush brushFill_WhiteSmoke = new SolidBrush(Color.WhiteSmoke);
             // Drawn centred on x = 140 through drawFormatCenter rather than on the 270 pixel
@@ -92,9 +92,9 @@ namespace ShearConnectionsManager.Services
             myPen_wideBlue.Dispose();
             fnt3.Dispose();
             brushFill_Yellow.Dispose();
-            brushFill_SpringGreen.Dispose();
+            brushFill_EmeraldGreen.Dispose();
             brushFill_Red.Dispose();
-            fnt4.Dispose(); fnt5.Dispose(); drawFormatCenter.Dispose(); brushFill_Green.Dispose(); brushFill_Blue.Dispose(); brushFill_Cyan.Dispose(); brushFill_WhiteSmoke.Dispose();
+            fnt4.Dispose(); fnt5.Dispose(); drawFormatCenter.Dispose(); brushFill_SpringGreen.Dispose(); brushFill_DarkTurquoise.Dispose(); brushFill_Turquoise.Dispose(); brushFill_WhiteSmoke.Dispose();
             // return the modified bitmap image
             return objBmp;
         }

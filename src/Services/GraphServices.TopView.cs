@@ -43,12 +43,12 @@ namespace ShearConnectionsManager.Services {
             Graphics g = Graphics.FromImage(image);
             g.Clear(Color.White);
 
-            // The numbers in the pen names do not match the widths. This pen is 1 px wide, and it
-            // is the only pen the drawing uses.
-            Pen Pen_Black501 = new Pen(Color.Black, 01);
-            Pen Pen_Black1002 = new Pen(Color.Black, 02);
-            Pen Pen_Black1003 = new Pen(Color.Black, 03);
-            Pen Pen_Blue1003 = new Pen(Color.Blue, 03);
+            // The number in each pen name is its width. Pen_Black1 is the only pen the drawing
+            // uses.
+            Pen Pen_Black1 = new Pen(Color.Black, 1);
+            Pen Pen_Black2 = new Pen(Color.Black, 2);
+            Pen Pen_Black3 = new Pen(Color.Black, 3);
+            Pen Pen_Blue3 = new Pen(Color.Blue, 3);
 
             StringFormat DrawFormat = new StringFormat();
             DrawFormat.Alignment = StringAlignment.Center;
@@ -111,10 +111,10 @@ namespace ShearConnectionsManager.Services {
                 DistanceVerticalBoltLine = _shearConnectionsModel.Geometry.AngleLegOnSupportDim;
 
             // Column of W shape
-            var Support_Rectangle = new System.Drawing.Rectangle((center - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * scaleFactor)), (height - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * scaleFactor)), Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * scaleFactor));
+            var Column_FlangeSupport_Rectangle = new System.Drawing.Rectangle((center - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * scaleFactor)), (height - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * scaleFactor)), Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * scaleFactor));
             // This rectangle is centred half a support web thickness to the left of the face, so
             // the web of a column-web support meets the beam at x = center.
-            var Column_FlangeSupport_Rectangle = new System.Drawing.Rectangle((center - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2.0 * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * scaleFactor)), (height - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2.0 * scaleFactor)), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * scaleFactor));
+            var Column_WebSupport_Rectangle = new System.Drawing.Rectangle((center - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2.0 * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * scaleFactor)), (height - Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support / 2.0 * scaleFactor)), Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * scaleFactor), Convert.ToInt16(_shearConnectionsModel.Properties.Depth_support * scaleFactor));
             // Beam of W shape
             var W_BeamSupport_Rectangle = new System.Drawing.Rectangle((center - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support / 2.0 * scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2.0 * scaleFactor)), -2, Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support * scaleFactor), 250);
             // This strip is one support web thickness wide and ends at x = center. It runs from -2
@@ -227,19 +227,19 @@ namespace ShearConnectionsManager.Services {
             // height. Each step in the outline has a matching Line entry in the type array.
             GraphicsPath column_Shaped = new GraphicsPath(new System.Drawing.Point[]
             {
-                new System.Drawing.Point(Support_Rectangle.Left, Support_Rectangle.Top),
-                new System.Drawing.Point(Support_Rectangle.Left + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), Support_Rectangle.Top),
-                new System.Drawing.Point(Support_Rectangle.Left + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), (height - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support/ 2.0 * scaleFactor))),
-                new System.Drawing.Point(Support_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), (height - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support/ 2.0 * scaleFactor))),
-                new System.Drawing.Point(Support_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), Support_Rectangle.Top),
-                new System.Drawing.Point(Support_Rectangle.Right, Support_Rectangle.Top),
-                new System.Drawing.Point(Support_Rectangle.Right, Support_Rectangle.Bottom),
-                new System.Drawing.Point(Support_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), Support_Rectangle.Bottom),
-                new System.Drawing.Point(Support_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor),(height + Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support/ 2.0 * scaleFactor))),
-                new System.Drawing.Point(Support_Rectangle.Left + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), (height + Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support/ 2.0 * scaleFactor))),
-                new System.Drawing.Point(Support_Rectangle.Left + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), Support_Rectangle.Bottom),
-                new System.Drawing.Point(Support_Rectangle.Left, Support_Rectangle.Bottom),
-                new System.Drawing.Point(Support_Rectangle.Left, Support_Rectangle.Top)
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left, Column_FlangeSupport_Rectangle.Top),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), Column_FlangeSupport_Rectangle.Top),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), (height - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support/ 2.0 * scaleFactor))),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), (height - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support/ 2.0 * scaleFactor))),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), Column_FlangeSupport_Rectangle.Top),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Right, Column_FlangeSupport_Rectangle.Top),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Right, Column_FlangeSupport_Rectangle.Bottom),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), Column_FlangeSupport_Rectangle.Bottom),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor),(height + Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support/ 2.0 * scaleFactor))),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), (height + Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support/ 2.0 * scaleFactor))),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor), Column_FlangeSupport_Rectangle.Bottom),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left, Column_FlangeSupport_Rectangle.Bottom),
+                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left, Column_FlangeSupport_Rectangle.Top)
             }, new byte[]
             {
                 (byte) PathPointType.Start,
@@ -261,19 +261,19 @@ namespace ShearConnectionsManager.Services {
             // thickness to center.
             GraphicsPath WShapedSupport = new GraphicsPath(new System.Drawing.Point[]
             {
-                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left, Column_FlangeSupport_Rectangle.Top), //Point 1
-                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Right, Column_FlangeSupport_Rectangle.Top), //Point 2
-                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Right, Column_FlangeSupport_Rectangle.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
-                new System.Drawing.Point(center, Column_FlangeSupport_Rectangle.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*scaleFactor)),
-                new System.Drawing.Point(center, Column_FlangeSupport_Rectangle.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
-                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Right, Column_FlangeSupport_Rectangle.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
-                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Right, Column_FlangeSupport_Rectangle.Bottom),
-                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left, Column_FlangeSupport_Rectangle.Bottom),
-                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left, Column_FlangeSupport_Rectangle.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*scaleFactor)),
-                new System.Drawing.Point(center - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support*scaleFactor),Column_FlangeSupport_Rectangle.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*scaleFactor)),
-                new System.Drawing.Point(center - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support*scaleFactor),Column_FlangeSupport_Rectangle.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*scaleFactor)),
-                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left, Column_FlangeSupport_Rectangle.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*scaleFactor)),
-                new System.Drawing.Point(Column_FlangeSupport_Rectangle.Left, Column_FlangeSupport_Rectangle.Top)
+                new System.Drawing.Point(Column_WebSupport_Rectangle.Left, Column_WebSupport_Rectangle.Top), //Point 1
+                new System.Drawing.Point(Column_WebSupport_Rectangle.Right, Column_WebSupport_Rectangle.Top), //Point 2
+                new System.Drawing.Point(Column_WebSupport_Rectangle.Right, Column_WebSupport_Rectangle.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
+                new System.Drawing.Point(center, Column_WebSupport_Rectangle.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*scaleFactor)),
+                new System.Drawing.Point(center, Column_WebSupport_Rectangle.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
+                new System.Drawing.Point(Column_WebSupport_Rectangle.Right, Column_WebSupport_Rectangle.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support * scaleFactor)),
+                new System.Drawing.Point(Column_WebSupport_Rectangle.Right, Column_WebSupport_Rectangle.Bottom),
+                new System.Drawing.Point(Column_WebSupport_Rectangle.Left, Column_WebSupport_Rectangle.Bottom),
+                new System.Drawing.Point(Column_WebSupport_Rectangle.Left, Column_WebSupport_Rectangle.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*scaleFactor)),
+                new System.Drawing.Point(center - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support*scaleFactor),Column_WebSupport_Rectangle.Bottom - Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*scaleFactor)),
+                new System.Drawing.Point(center - Convert.ToInt16(_shearConnectionsModel.Properties.Tw_support*scaleFactor),Column_WebSupport_Rectangle.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*scaleFactor)),
+                new System.Drawing.Point(Column_WebSupport_Rectangle.Left, Column_WebSupport_Rectangle.Top + Convert.ToInt16(_shearConnectionsModel.Properties.Tf_support*scaleFactor)),
+                new System.Drawing.Point(Column_WebSupport_Rectangle.Left, Column_WebSupport_Rectangle.Top)
             }, new byte[]
             {
                 (byte)PathPointType.Start,
@@ -302,12 +302,12 @@ namespace ShearConnectionsManager.Services {
                 // Each later fill covers the earlier shapes where they overlap, so changing this
                 // order hides parts.
                 g.FillPath(b_DarkTurquoise, column_Shaped);
-                g.DrawPath(Pen_Black501, column_Shaped);
+                g.DrawPath(Pen_Black1, column_Shaped);
             }
             else if (_shearConnectionsModel.Geometry.SupportType == "Column-Web")
             {
                 g.FillPath(b_DarkTurquoise, WShapedSupport);
-                g.DrawPath(Pen_Black501, WShapedSupport);
+                g.DrawPath(Pen_Black1, WShapedSupport);
             }
             else if (_shearConnectionsModel.Geometry.SupportType == "Beam-Web")
             {
@@ -315,8 +315,8 @@ namespace ShearConnectionsManager.Services {
                 g.FillRectangle(b_Turquoise, W_BeamSupport_Rectangle);
                 // The web strip is filled after the wider flange strip so it shows on top of it.
                 g.FillRectangle(b_DarkTurquoise, W_BeamSupport_Rectangle2);
-                g.DrawRectangle(Pen_Black501, W_BeamSupport_Rectangle);
-                g.DrawRectangle(Pen_Black501, W_BeamSupport_Rectangle2);
+                g.DrawRectangle(Pen_Black1, W_BeamSupport_Rectangle);
+                g.DrawRectangle(Pen_Black1, W_BeamSupport_Rectangle2);
             }
             else if (_shearConnectionsModel.Geometry.SupportType == "HSS-Column")
             {
@@ -325,22 +325,22 @@ namespace ShearConnectionsManager.Services {
                 // Filling the inner rectangle white is what makes the HSS look hollow, so it must
                 // come after the outer fill.
                 g.FillRectangle(b_White, HSS_ColumnInner_Rectangle);
-                g.DrawRectangle(Pen_Black501, HSS_Column_Rectangle);
-                g.DrawRectangle(Pen_Black501, HSS_ColumnInner_Rectangle);
+                g.DrawRectangle(Pen_Black1, HSS_Column_Rectangle);
+                g.DrawRectangle(Pen_Black1, HSS_ColumnInner_Rectangle);
             }
             else if (_shearConnectionsModel.Geometry.SupportType == "HSS-Beam")
             {
                 // HSS-Beam
                 g.FillRectangle(b_Turquoise, HSS_Beam_Rectangle);
-                g.DrawRectangle(Pen_Black501, HSS_Beam_Rectangle);
+                g.DrawRectangle(Pen_Black1, HSS_Beam_Rectangle);
             }
 
             // The beam
             g.FillRectangle(b_SpringGreen, Beam_Rectangle);
             // The web is filled after the flange so the darker web stays visible on top of it.
             g.FillRectangle(b_Green, Beam_RectangleWeb);
-            g.DrawRectangle(Pen_Black501, Beam_Rectangle);
-            g.DrawRectangle(Pen_Black501, Beam_RectangleWeb);
+            g.DrawRectangle(Pen_Black1, Beam_Rectangle);
+            g.DrawRectangle(Pen_Black1, Beam_RectangleWeb);
 
             // A double angle draws the top angle as well, and only adds the bottom angle. Any
             // connection type other than the angle types or "Single-Plate" is drawn as a tee.
@@ -348,25 +348,25 @@ namespace ShearConnectionsManager.Services {
             {
                 // Top angle   
                 g.FillPath(b_Yellow, p_TopAnglePath1);
-                g.DrawPath(Pen_Black501, p_TopAnglePath1);
+                g.DrawPath(Pen_Black1, p_TopAnglePath1);
                 // A single angle is drawn only on the bottom face of the web.
                 if (_shearConnectionsModel.Geometry.ConnectionType == "Double-Angle")
                 {
                     // Bottom angle      
                     g.FillPath(b_Yellow, p_BottomAnglePath2);
-                    g.DrawPath(Pen_Black501, p_BottomAnglePath2);
+                    g.DrawPath(Pen_Black1, p_BottomAnglePath2);
                 }
             }
             else if (_shearConnectionsModel.Geometry.ConnectionType == "Single-Plate")
             {
                 g.FillRectangle(b_Yellow, Plate_Rectangle);
-                g.DrawRectangle(Pen_Black501, Plate_Rectangle);
+                g.DrawRectangle(Pen_Black1, Plate_Rectangle);
             }
             else
             {
                 // Tee connection
                 g.FillPath(b_Yellow, p_TeePath);
-                g.DrawPath(Pen_Black501, p_TeePath);
+                g.DrawPath(Pen_Black1, p_TeePath);
             }
 
             // Positive and negative connectors
@@ -377,12 +377,12 @@ namespace ShearConnectionsManager.Services {
                 if (_shearConnectionsModel.Geometry.ConnectionType == "Double-Angle")
                 {
                     g.FillRectangle(b_Red, NegativeConnectorVerticalLine_Rectangle);
-                    g.DrawRectangle(Pen_Black501, NegativeConnectorVerticalLine_Rectangle);
+                    g.DrawRectangle(Pen_Black1, NegativeConnectorVerticalLine_Rectangle);
                 }
                 else
                 {
                     g.FillRectangle(b_Red, PositiveConnectorVerticalLine_Rectangle);
-                    g.DrawRectangle(Pen_Black501, PositiveConnectorVerticalLine_Rectangle);
+                    g.DrawRectangle(Pen_Black1, PositiveConnectorVerticalLine_Rectangle);
                 }
             }
 
@@ -397,7 +397,7 @@ namespace ShearConnectionsManager.Services {
                 {
                     g.TranslateTransform(0, Convert.ToInt16((_shearConnectionsModel.Properties.Tw / 2.0 + _shearConnectionsModel.Geometry.AngleLegOnSupportDim - _shearConnectionsModel.Geometry.AngleHorizontalEdge)*scaleFactor));
                     g.FillRectangle(b_Red, transverseConnectorRectangle);
-                    g.DrawRectangle(Pen_Black501, transverseConnectorRectangle);
+                    g.DrawRectangle(Pen_Black1, transverseConnectorRectangle);
                     // The transform must be reset after each shifted mark, or the next translation
                     // would add to this one.
                     g.ResetTransform();
@@ -408,7 +408,7 @@ namespace ShearConnectionsManager.Services {
                         // an edge distance above the web.
                         g.TranslateTransform(0, Convert.ToInt16((-_shearConnectionsModel.Properties.Tw / 2.0 - _shearConnectionsModel.Geometry.AngleLegOnSupportDim + _shearConnectionsModel.Geometry.AngleHorizontalEdge)*scaleFactor));
                         g.FillRectangle(b_Red, transverseConnectorRectangle);
-                        g.DrawRectangle(Pen_Black501, transverseConnectorRectangle);
+                        g.DrawRectangle(Pen_Black1, transverseConnectorRectangle);
                         g.ResetTransform();
                     }
                 }
@@ -418,12 +418,12 @@ namespace ShearConnectionsManager.Services {
                     // width from the flange centre, less or plus the edge distance.
                     g.TranslateTransform(0, Convert.ToInt16((_shearConnectionsModel.Properties.Tw / 2.0 + _shearConnectionsModel.Properties.Tw_tee / 2.0 + _shearConnectionsModel.Properties.Bf_tee / 2.0 - _shearConnectionsModel.Calculations.ConnectorHorizontalEdge)*scaleFactor));
                     g.FillRectangle(b_Red, transverseConnectorRectangle);
-                    g.DrawRectangle(Pen_Black501, transverseConnectorRectangle);
+                    g.DrawRectangle(Pen_Black1, transverseConnectorRectangle);
                     g.ResetTransform();
 
                     g.TranslateTransform(0, Convert.ToInt16((_shearConnectionsModel.Properties.Tw / 2.0 + _shearConnectionsModel.Properties.Tw_tee / 2.0 - _shearConnectionsModel.Properties.Bf_tee / 2.0 + _shearConnectionsModel.Calculations.ConnectorHorizontalEdge)*scaleFactor));
                     g.FillRectangle(b_Red, transverseConnectorRectangle);
-                    g.DrawRectangle(Pen_Black501, transverseConnectorRectangle);
+                    g.DrawRectangle(Pen_Black1, transverseConnectorRectangle);
                     g.ResetTransform();
                 }
             }
@@ -442,15 +442,15 @@ namespace ShearConnectionsManager.Services {
                 // The edge-distance dimension starts from the centre line of the beam-web bolt
                 // mark. Subtracting a quarter of the bolt diameter from the mark's right edge puts
                 // it at the mark's centre, because the mark is half a diameter wide.
-                g.DrawLine(Pen_Black501, (NegativeConnectorVerticalLine_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * scaleFactor)), Beam_RectangleWeb.Top - 25, (NegativeConnectorVerticalLine_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * scaleFactor)), (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16));
+                g.DrawLine(Pen_Black1, (NegativeConnectorVerticalLine_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * scaleFactor)), Beam_RectangleWeb.Top - 25, (NegativeConnectorVerticalLine_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * scaleFactor)), (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16));
 
 
-                g.DrawLine(Pen_Black501, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor), Beam_RectangleWeb.Top - 25, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor), (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16));
+                g.DrawLine(Pen_Black1, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor), Beam_RectangleWeb.Top - 25, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor), (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16));
                 // Every dimension line below extends 4 px past its extension lines. The short
                 // diagonal lines drawn ±3 px around each end are the tick marks.
-                g.DrawLine(Pen_Black501, ((NegativeConnectorVerticalLine_Rectangle.Right) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * scaleFactor) - 4), (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 4, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4));
-                g.DrawLine(Pen_Black501, NegativeConnectorVerticalLine_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * scaleFactor) - 3, ((Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4) + 3), NegativeConnectorVerticalLine_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * scaleFactor) + 3, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4 - 3));
-                g.DrawLine(Pen_Black501, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 3, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4 + 3), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 3, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4 - 3));
+                g.DrawLine(Pen_Black1, ((NegativeConnectorVerticalLine_Rectangle.Right) - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * scaleFactor) - 4), (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 4, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4));
+                g.DrawLine(Pen_Black1, NegativeConnectorVerticalLine_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * scaleFactor) - 3, ((Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4) + 3), NegativeConnectorVerticalLine_Rectangle.Right - Convert.ToInt16(_shearConnectionsModel.Calculations.BoltDiameter / 4.0 * scaleFactor) + 3, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4 - 3));
+                g.DrawLine(Pen_Black1, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 3, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4 + 3), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 3, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 16 + 4 - 3));
 
                 // The label uses the Inches unit string from the model, so it follows the chosen
                 // units even though the name says inches.
@@ -461,11 +461,11 @@ namespace ShearConnectionsManager.Services {
             {
                 // This edge-distance dimension is measured back from the support-side bolt line by
                 // the connector edge distance.
-                g.DrawLine(Pen_Black501, center + 25, (Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge*scaleFactor)), center + (Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16), Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge*scaleFactor));
-                g.DrawLine(Pen_Black501, center + 25, (Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor)), center + (Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16), Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor));
-                g.DrawLine(Pen_Black501, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4, ((Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor)) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge*scaleFactor) - 4), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) + 4);
-                g.DrawLine(Pen_Black501, center + (Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4) - 3, ((Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor)) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge*scaleFactor) + 3), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4 + 3, (Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge*scaleFactor) - 3));
-                g.DrawLine(Pen_Black501, center + (Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4) - 3, (Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor)) + 3, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4 + 3, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) - 3);
+                g.DrawLine(Pen_Black1, center + 25, (Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge*scaleFactor)), center + (Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16), Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge*scaleFactor));
+                g.DrawLine(Pen_Black1, center + 25, (Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor)), center + (Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16), Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor));
+                g.DrawLine(Pen_Black1, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4, ((Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor)) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge*scaleFactor) - 4), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) + 4);
+                g.DrawLine(Pen_Black1, center + (Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4) - 3, ((Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor)) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge*scaleFactor) + 3), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4 + 3, (Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorHorizontalEdge*scaleFactor) - 3));
+                g.DrawLine(Pen_Black1, center + (Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4) - 3, (Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor)) + 3, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 - 4 + 3, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) - 3);
 
                 // The translation is applied before the rotation so the text turns about the
                 // dimension end and reads upward alongside the vertical dimension line.
@@ -476,11 +476,11 @@ namespace ShearConnectionsManager.Services {
             }
 
             // Vertical dimensions
-            g.DrawLine(Pen_Black501, center, Beam_RectangleWeb.Top - 25, center, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26));
-            g.DrawLine(Pen_Black501, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor), Beam_RectangleWeb.Top - 25, (center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor)), (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26));
-            g.DrawLine(Pen_Black501, ((center) - 4), (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 4, Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4);
-            g.DrawLine(Pen_Black501, ((center) - 3), ((Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4)) + 3, center + 3, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4) - 3);
-            g.DrawLine(Pen_Black501, (center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor)) - 3, ((Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4) + 3), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 3, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4) - 3);
+            g.DrawLine(Pen_Black1, center, Beam_RectangleWeb.Top - 25, center, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26));
+            g.DrawLine(Pen_Black1, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor), Beam_RectangleWeb.Top - 25, (center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor)), (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26));
+            g.DrawLine(Pen_Black1, ((center) - 4), (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 4, Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4);
+            g.DrawLine(Pen_Black1, ((center) - 3), ((Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4)) + 3, center + 3, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4) - 3);
+            g.DrawLine(Pen_Black1, (center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor)) - 3, ((Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4) + 3), center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 3, (Beam_RectangleWeb.Top - Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) - 26 + 4) - 3);
             // Under these two conditions there is no edge-distance label in the way, so the width
             // text is centred over its dimension. Otherwise it goes to the right of the dimension.
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-W" || _shearConnectionsModel.Calculations.ConnectionCondition == "W-W")
@@ -493,10 +493,10 @@ namespace ShearConnectionsManager.Services {
             }
 
             // Two webs
-            g.DrawLine(Pen_Black501, center + 25, (Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor)), center + (Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20), Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor));
-            g.DrawLine(Pen_Black501, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4, Beam_RectangleWeb.Bottom - 4, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) + 4);
-            g.DrawLine(Pen_Black501, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4 - 3, Beam_RectangleWeb.Bottom + 3, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4 + 3, Beam_RectangleWeb.Bottom - 3);
-            g.DrawLine(Pen_Black501, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4 - 3, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) + 3, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4 + 3, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) - 3);
+            g.DrawLine(Pen_Black1, center + 25, (Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor)), center + (Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20), Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor));
+            g.DrawLine(Pen_Black1, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4, Beam_RectangleWeb.Bottom - 4, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) + 4);
+            g.DrawLine(Pen_Black1, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4 - 3, Beam_RectangleWeb.Bottom + 3, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4 + 3, Beam_RectangleWeb.Bottom - 3);
+            g.DrawLine(Pen_Black1, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4 - 3, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) + 3, center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 - 4 + 3, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine*scaleFactor) - 3);
             // The text is anchored at half the distance and centred, so after the rotation it sits
             // at the middle of the dimension.
             g.TranslateTransform(center + Convert.ToInt16(_shearConnectionsModel.Calculations.ConnectorWidth * scaleFactor) + 16 + 20 + 1, Beam_RectangleWeb.Bottom + Convert.ToInt16(DistanceVerticalBoltLine/2.0*scaleFactor));
@@ -511,10 +511,10 @@ namespace ShearConnectionsManager.Services {
             // The Graphics object must be disposed before the image is returned, so that all
             // drawing is finished on the bitmap.
             g.Dispose();
-            Pen_Black501.Dispose();
-            Pen_Black1002.Dispose();
-            Pen_Black1003.Dispose();
-            Pen_Blue1003.Dispose();
+            Pen_Black1.Dispose();
+            Pen_Black2.Dispose();
+            Pen_Black3.Dispose();
+            Pen_Blue3.Dispose();
             Font_MSS9.Dispose();
             b_Yellow.Dispose();
             b_Green.Dispose();
