@@ -1807,8 +1807,8 @@ namespace ShearConnectionsManager.Services
                 }
             }
 
-            // Footer draws with the current transform left by the last section, and receives page
-            // by reference.
+            // Footer resets the transform left by the last section, and receives page by
+            // reference.
             Footer(e, _shearConnectionsModel, ref page);
             // Setting HasMorePages makes the print system raise another PrintPage event, and page
             // 2 tells the caller to route it to Page2.
@@ -2199,32 +2199,32 @@ namespace ShearConnectionsManager.Services
 
             // Images are drawn at their pixel size (scale 1), with a floor of 1 so an empty image
             // still gives a valid rectangle.
-            int imageX = Math.Max(_shearConnectionsModel.GraphImages.GraphImage5.Width, 1);
-            int imageY = Math.Max(_shearConnectionsModel.GraphImages.GraphImage5.Height, 1);
+            int frontViewWidth = Math.Max(_shearConnectionsModel.GraphImages.GraphImage5.Width, 1);
+            int frontViewHeight = Math.Max(_shearConnectionsModel.GraphImages.GraphImage5.Height, 1);
 
-            e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage5, new Rectangle(130, 360, imageX, imageY), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage5.Width, _shearConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
+            e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage5, new Rectangle(130, 360, frontViewWidth, frontViewHeight), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage5.Width, _shearConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
             // Centres the caption under the image with integer division. For example, a 301-wide
             // image at x 130 gives a centre of 130 + 150 = 280.
-            e.Graphics.DrawString("FRONT VIEW", fontViewTitle, Brushes.Black, 130 + Convert.ToInt16(imageX / 2), Convert.ToInt16(360 + imageY + 20), sf_Center);
+            e.Graphics.DrawString("FRONT VIEW", fontViewTitle, Brushes.Black, 130 + Convert.ToInt16(frontViewWidth / 2), Convert.ToInt16(360 + frontViewHeight + 20), sf_Center);
 
             // The side view is drawn with the front view's size and source rectangle, so it is
             // assumed to be the same size as the front view.
-            e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, imageX, imageY), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage5.Width, _shearConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
-            e.Graphics.DrawString("SIDE VIEW", fontViewTitle, Brushes.Black, 490 + Convert.ToInt16(imageX / 2), Convert.ToInt16(360 + imageY + 20), sf_Center);
+            e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage4, new Rectangle(490, 360, frontViewWidth, frontViewHeight), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage5.Width, _shearConnectionsModel.GraphImages.GraphImage5.Height), GraphicsUnit.Pixel);
+            e.Graphics.DrawString("SIDE VIEW", fontViewTitle, Brushes.Black, 490 + Convert.ToInt16(frontViewWidth / 2), Convert.ToInt16(360 + frontViewHeight + 20), sf_Center);
 
-            int imageX2 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage6.Width, 1);
-            int imageY2 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage6.Height, 1);
+            int topViewWidth = Math.Max(_shearConnectionsModel.GraphImages.GraphImage6.Width, 1);
+            int topViewHeight = Math.Max(_shearConnectionsModel.GraphImages.GraphImage6.Height, 1);
 
-            e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage6, new Rectangle(490, 700, imageX2, imageY2), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage6.Width, _shearConnectionsModel.GraphImages.GraphImage6.Height), GraphicsUnit.Pixel);
+            e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage6, new Rectangle(490, 700, topViewWidth, topViewHeight), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage6.Width, _shearConnectionsModel.GraphImages.GraphImage6.Height), GraphicsUnit.Pixel);
             // Column-flange top views get their caption raised 25.
-            if (_shearConnectionsModel.Geometry.SupportType == "Column-Flange") e.Graphics.DrawString("TOP VIEW", fontViewTitle, Brushes.Black, 490 + Convert.ToInt16(imageX2 / 2), Convert.ToInt16(700 + imageY2 + 20) - 25, sf_Center);
-            else e.Graphics.DrawString("TOP VIEW", fontViewTitle, Brushes.Black, 490 + Convert.ToInt16(imageX2 / 2), Convert.ToInt16(700 + imageY2 + 20), sf_Center);
+            if (_shearConnectionsModel.Geometry.SupportType == "Column-Flange") e.Graphics.DrawString("TOP VIEW", fontViewTitle, Brushes.Black, 490 + Convert.ToInt16(topViewWidth / 2), Convert.ToInt16(700 + topViewHeight + 20) - 25, sf_Center);
+            else e.Graphics.DrawString("TOP VIEW", fontViewTitle, Brushes.Black, 490 + Convert.ToInt16(topViewWidth / 2), Convert.ToInt16(700 + topViewHeight + 20), sf_Center);
 
-            int imageX3 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage7.Width, 1);
-            int imageY3 = Math.Max(_shearConnectionsModel.GraphImages.GraphImage7.Height, 1);
+            int summaryWidth = Math.Max(_shearConnectionsModel.GraphImages.GraphImage7.Width, 1);
+            int summaryHeight = Math.Max(_shearConnectionsModel.GraphImages.GraphImage7.Height, 1);
 
             // The fourth image has no caption.
-            e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage7, new Rectangle(120, 700, imageX3, imageY3), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage7.Width, _shearConnectionsModel.GraphImages.GraphImage7.Height), GraphicsUnit.Pixel);
+            e.Graphics.DrawImage(_shearConnectionsModel.GraphImages.GraphImage7, new Rectangle(120, 700, summaryWidth, summaryHeight), new Rectangle(0, 0, _shearConnectionsModel.GraphImages.GraphImage7.Width, _shearConnectionsModel.GraphImages.GraphImage7.Height), GraphicsUnit.Pixel);
 
             Footer(e, _shearConnectionsModel, ref page);
             // Page 2 is the last page.

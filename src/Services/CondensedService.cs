@@ -36,7 +36,7 @@ namespace ShearConnectionsManager.Services
             Font textBD = new Font("Microsoft Sans Serif", (float)(8.25 * 96 / currentDPI), FontStyle.Bold);
             Font textUL = new Font("Microsoft Sans Serif", (float)(8.25 * 96 / currentDPI), FontStyle.Underline);
             // 16 * 96 / currentDPI is evaluated in doubles, so 120 DPI gives 12.8.
-            Font textb = new Font("Segoe UI Emoji", (float)(16 * 96d / currentDPI));
+            Font textEmoji = new Font("Segoe UI Emoji", (float)(16 * 96d / currentDPI));
 
             Font small = new Font("Microsoft Sans Serif", (float)(7 * 96d / currentDPI));
 
@@ -532,7 +532,7 @@ namespace ShearConnectionsManager.Services
                     {
                         // The arrow is drawn at y 851, 9 above the row text at 860, because its
                         // font is larger.
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Bolt Shear Rupture at Support";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_boltRupture;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_boltRuptureSupport_Min;
@@ -560,7 +560,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_boltRuptureBeam_Min / _shearConnectionsModel.Calculations.Omega_boltRupture).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_boltRuptureBeam_Min / _shearConnectionsModel.Calculations.Omega_boltRupture))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Bolt Shear Rupture at Beam";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_boltRupture;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_boltRuptureBeam_Min;
@@ -584,7 +584,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_connectorHoleBearingSupport / _shearConnectionsModel.Calculations.Omega_connectorHoleBearing).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_connectorHoleBearingSupport / _shearConnectionsModel.Calculations.Omega_connectorHoleBearing))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = _shearConnectionsModel.Calculations.Connector + " Bearing Holes at Support";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_connectorHoleBearing;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_connectorHoleBearingSupport;
@@ -608,7 +608,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_connectorHoleBearingBeam / _shearConnectionsModel.Calculations.Omega_connectorHoleBearing).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_connectorHoleBearingBeam / _shearConnectionsModel.Calculations.Omega_connectorHoleBearing))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = _shearConnectionsModel.Calculations.Connector + " Bearing Holes at Beam";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_connectorHoleBearing;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_connectorHoleBearingBeam;
@@ -632,7 +632,7 @@ namespace ShearConnectionsManager.Services
                 detail.DrawString((_shearConnectionsModel.Calculations.Rn_connectorShearYielding / _shearConnectionsModel.Calculations.Omega_connectorShearYielding).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                 if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_connectorShearYielding / _shearConnectionsModel.Calculations.Omega_connectorShearYielding))
                 {
-                    detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                    detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                     controllingLimitState = _shearConnectionsModel.Calculations.Connector + " Shear Yielding";
                     controllingOmega = _shearConnectionsModel.Calculations.Omega_connectorShearYielding;
                     controllingRn = _shearConnectionsModel.Calculations.Rn_connectorShearYielding;
@@ -649,7 +649,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_connectorShearRupture / _shearConnectionsModel.Calculations.Omega_connectorShearRupture).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_connectorShearRupture / _shearConnectionsModel.Calculations.Omega_connectorShearRupture))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = _shearConnectionsModel.Calculations.Connector + " Shear Rupture";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_connectorShearRupture;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_connectorShearRupture;
@@ -673,7 +673,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_connectorBlockShear / _shearConnectionsModel.Calculations.Omega_connectorBlockShear).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_connectorBlockShear / _shearConnectionsModel.Calculations.Omega_connectorBlockShear))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = _shearConnectionsModel.Calculations.Connector + " Block Shear";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_connectorBlockShear;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_connectorBlockShear;
@@ -700,7 +700,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_plateFlexuralLocalBuckling / _shearConnectionsModel.Calculations.Omega_beamFlexuralLocalBuckling).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_plateFlexuralLocalBuckling / _shearConnectionsModel.Calculations.Omega_beamFlexuralLocalBuckling))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Plate Flexural Local Buckling";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_beamFlexuralLocalBuckling;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_plateFlexuralLocalBuckling;
@@ -717,7 +717,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_supportHoleBearing / _shearConnectionsModel.Calculations.Omega_beamHoleBearing).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_supportHoleBearing / _shearConnectionsModel.Calculations.Omega_beamHoleBearing))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Support Bearing Bolt Holes";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_beamHoleBearing;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_supportHoleBearing;
@@ -741,7 +741,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_beamHoleBearing / _shearConnectionsModel.Calculations.Omega_beamHoleBearing).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_beamHoleBearing / _shearConnectionsModel.Calculations.Omega_beamHoleBearing))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Beam Bearing Bolt Holes";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_beamHoleBearing;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_beamHoleBearing;
@@ -769,7 +769,7 @@ namespace ShearConnectionsManager.Services
                         detail.DrawString((_shearConnectionsModel.Calculations.Rn_beamShearYielding / _shearConnectionsModel.Calculations.Omega_beamShearYielding).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                         if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_beamShearYielding / _shearConnectionsModel.Calculations.Omega_beamShearYielding))
                         {
-                            detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                            detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                             controllingLimitState = "Beam Web Shear Yielding";
                             controllingOmega = _shearConnectionsModel.Calculations.Omega_beamShearYielding;
                             controllingRn = _shearConnectionsModel.Calculations.Rn_beamShearYielding;
@@ -804,7 +804,7 @@ namespace ShearConnectionsManager.Services
                         detail.DrawString((_shearConnectionsModel.Calculations.Rn_beamShearRupture / _shearConnectionsModel.Calculations.Omega_beamShearRupture).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                         if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_beamShearRupture / _shearConnectionsModel.Calculations.Omega_beamShearRupture))
                         {
-                            detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                            detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                             controllingLimitState = "Beam Web Shear Rupture";
                             controllingOmega = _shearConnectionsModel.Calculations.Omega_beamShearRupture;
                             controllingRn = _shearConnectionsModel.Calculations.Rn_beamShearRupture;
@@ -841,7 +841,7 @@ namespace ShearConnectionsManager.Services
                         detail.DrawString((_shearConnectionsModel.Calculations.Rn_beamBlockShear / _shearConnectionsModel.Calculations.Omega_beamBlockShear).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                         if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_beamBlockShear / _shearConnectionsModel.Calculations.Omega_beamBlockShear))
                         {
-                            detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                            detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                             controllingLimitState = "Beam Web Block Shear";
                             controllingOmega = _shearConnectionsModel.Calculations.Omega_beamBlockShear;
                             controllingRn = _shearConnectionsModel.Calculations.Rn_beamBlockShear;
@@ -876,7 +876,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_beamFlexuralLocalBuckling / _shearConnectionsModel.Calculations.Omega_beamFlexuralLocalBuckling).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_beamFlexuralLocalBuckling / _shearConnectionsModel.Calculations.Omega_beamFlexuralLocalBuckling))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Beam Flexural Local Buckling";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_beamFlexuralLocalBuckling;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_beamFlexuralLocalBuckling;
@@ -902,7 +902,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_beamFlexuralYielding / _shearConnectionsModel.Calculations.Omega_beamFlexuralYielding).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_beamFlexuralYielding / _shearConnectionsModel.Calculations.Omega_beamFlexuralYielding))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Beam Flexural Yielding";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_beamFlexuralYielding;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_beamFlexuralYielding;
@@ -928,7 +928,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_weldShearSupport / _shearConnectionsModel.Calculations.Omega_weldShear).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_weldShearSupport / _shearConnectionsModel.Calculations.Omega_weldShear))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Weld Shear at Support";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_weldShear;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_weldShearSupport;
@@ -952,7 +952,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_weldShearBeam / _shearConnectionsModel.Calculations.Omega_weldShear).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_weldShearBeam / _shearConnectionsModel.Calculations.Omega_weldShear))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Weld Shear at Beam Web";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_weldShear;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_weldShearBeam;
@@ -981,7 +981,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_HSS_PunchingShear / _shearConnectionsModel.Calculations.Omega_weldShear).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_HSS_PunchingShear / _shearConnectionsModel.Calculations.Omega_weldShear))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Punching Shear at HSS Column";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_weldShear;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_HSS_PunchingShear;
@@ -1006,7 +1006,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_HSS_ShearYielding / _shearConnectionsModel.Calculations.Omega_HSS_ShearYielding).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_HSS_ShearYielding / _shearConnectionsModel.Calculations.Omega_HSS_ShearYielding))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Shear Yielding at HSS Columnn";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_HSS_ShearYielding;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_HSS_ShearYielding;
@@ -1029,7 +1029,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Rn_HSS_ShearRupture / _shearConnectionsModel.Calculations.Omega_HSS_ShearRupture).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Rn_HSS_ShearRupture / _shearConnectionsModel.Calculations.Omega_HSS_ShearRupture))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Shear Rupture at HSS Columnn";
                         controllingOmega = _shearConnectionsModel.Calculations.Omega_HSS_ShearRupture;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_HSS_ShearRupture;
@@ -1055,7 +1055,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_boltRupture * _shearConnectionsModel.Calculations.Rn_boltRuptureSupport_Min).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_boltRupture * _shearConnectionsModel.Calculations.Rn_boltRuptureSupport_Min))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Bolt Shear Rupture at Support";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_boltRupture;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_boltRuptureSupport_Min;
@@ -1078,7 +1078,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_boltRupture * _shearConnectionsModel.Calculations.Rn_boltRuptureBeam_Min).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_boltRupture * _shearConnectionsModel.Calculations.Rn_boltRuptureBeam_Min))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Bolt Shear Rupture at Beam";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_boltRupture;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_boltRuptureBeam_Min;
@@ -1102,7 +1102,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_connectorHoleBearing * _shearConnectionsModel.Calculations.Rn_connectorHoleBearingSupport).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_connectorHoleBearing * _shearConnectionsModel.Calculations.Rn_connectorHoleBearingSupport))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = _shearConnectionsModel.Calculations.Connector + " Bearing Holes at Support";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_connectorHoleBearing;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_connectorHoleBearingSupport;
@@ -1126,7 +1126,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_connectorHoleBearing * _shearConnectionsModel.Calculations.Rn_connectorHoleBearingBeam).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_connectorHoleBearing * _shearConnectionsModel.Calculations.Rn_connectorHoleBearingBeam))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = _shearConnectionsModel.Calculations.Connector + " Bearing Holes at Beam";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_connectorHoleBearing;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_connectorHoleBearingBeam;
@@ -1148,7 +1148,7 @@ namespace ShearConnectionsManager.Services
                 detail.DrawString((_shearConnectionsModel.Calculations.Phi_connectorShearYielding * _shearConnectionsModel.Calculations.Rn_connectorShearYielding).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                 if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_connectorShearYielding * _shearConnectionsModel.Calculations.Rn_connectorShearYielding))
                 {
-                    detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                    detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                     controllingLimitState = _shearConnectionsModel.Calculations.Connector + " Shear Yielding";
                     controllingPhi = _shearConnectionsModel.Calculations.Phi_connectorShearYielding;
                     controllingRn = _shearConnectionsModel.Calculations.Rn_connectorShearYielding;
@@ -1163,7 +1163,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_connectorShearRupture * _shearConnectionsModel.Calculations.Rn_connectorShearRupture).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_connectorShearRupture * _shearConnectionsModel.Calculations.Rn_connectorShearRupture))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = _shearConnectionsModel.Calculations.Connector + " Shear Rupture";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_connectorShearRupture;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_connectorShearRupture;
@@ -1187,7 +1187,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_connectorBlockShear * _shearConnectionsModel.Calculations.Rn_connectorBlockShear).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_connectorBlockShear * _shearConnectionsModel.Calculations.Rn_connectorBlockShear))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = _shearConnectionsModel.Calculations.Connector + " Block Shear";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_connectorBlockShear;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_connectorBlockShear;
@@ -1211,7 +1211,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_beamFlexuralLocalBuckling * _shearConnectionsModel.Calculations.Rn_plateFlexuralLocalBuckling).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_beamFlexuralLocalBuckling * _shearConnectionsModel.Calculations.Rn_plateFlexuralLocalBuckling))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Plate Flexural Local Buckling";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_beamFlexuralLocalBuckling;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_plateFlexuralLocalBuckling;
@@ -1227,7 +1227,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_beamHoleBearing * _shearConnectionsModel.Calculations.Rn_supportHoleBearing).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_beamHoleBearing * _shearConnectionsModel.Calculations.Rn_supportHoleBearing))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Support Bearing Bolt Holes";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_beamHoleBearing;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_supportHoleBearing;
@@ -1251,7 +1251,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_beamHoleBearing * _shearConnectionsModel.Calculations.Rn_beamHoleBearing).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_beamHoleBearing * _shearConnectionsModel.Calculations.Rn_beamHoleBearing))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Beam Bearing Bolt Holes";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_beamHoleBearing;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_beamHoleBearing;
@@ -1277,7 +1277,7 @@ namespace ShearConnectionsManager.Services
                         detail.DrawString((_shearConnectionsModel.Calculations.Phi_beamShearYielding * _shearConnectionsModel.Calculations.Rn_beamShearYielding).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                         if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_beamShearYielding * _shearConnectionsModel.Calculations.Rn_beamShearYielding))
                         {
-                            detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                            detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                             controllingLimitState = "Beam Web Shear Yielding";
                             controllingPhi = _shearConnectionsModel.Calculations.Phi_beamShearYielding;
                             controllingRn = _shearConnectionsModel.Calculations.Rn_beamShearYielding;
@@ -1312,7 +1312,7 @@ namespace ShearConnectionsManager.Services
                         detail.DrawString((_shearConnectionsModel.Calculations.Phi_beamShearRupture * _shearConnectionsModel.Calculations.Rn_beamShearRupture).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                         if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_beamShearRupture * _shearConnectionsModel.Calculations.Rn_beamShearRupture))
                         {
-                            detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                            detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                             controllingLimitState = "Beam Web Shear Rupture";
                             controllingPhi = _shearConnectionsModel.Calculations.Phi_beamShearRupture;
                             controllingRn = _shearConnectionsModel.Calculations.Rn_beamShearRupture;
@@ -1347,7 +1347,7 @@ namespace ShearConnectionsManager.Services
                         detail.DrawString((_shearConnectionsModel.Calculations.Phi_beamBlockShear * _shearConnectionsModel.Calculations.Rn_beamBlockShear).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                         if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_beamBlockShear * _shearConnectionsModel.Calculations.Rn_beamBlockShear))
                         {
-                            detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                            detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                             controllingLimitState = "Beam Web Block Shear";
                             controllingPhi = _shearConnectionsModel.Calculations.Phi_beamBlockShear;
                             controllingRn = _shearConnectionsModel.Calculations.Rn_beamBlockShear;
@@ -1380,7 +1380,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_beamFlexuralLocalBuckling * _shearConnectionsModel.Calculations.Rn_beamFlexuralLocalBuckling).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_beamFlexuralLocalBuckling * _shearConnectionsModel.Calculations.Rn_beamFlexuralLocalBuckling))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Beam Flexural Local Buckling";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_beamFlexuralLocalBuckling;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_beamFlexuralLocalBuckling;
@@ -1404,7 +1404,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_beamFlexuralYielding * _shearConnectionsModel.Calculations.Rn_beamFlexuralYielding).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_beamFlexuralYielding * _shearConnectionsModel.Calculations.Rn_beamFlexuralYielding))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Beam Flexural Yielding";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_beamFlexuralYielding;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_beamFlexuralYielding;
@@ -1428,7 +1428,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_weldShear * _shearConnectionsModel.Calculations.Rn_weldShearSupport).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_weldShear * _shearConnectionsModel.Calculations.Rn_weldShearSupport))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Weld Shear at Support";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_weldShear;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_weldShearSupport;
@@ -1452,7 +1452,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_weldShear * _shearConnectionsModel.Calculations.Rn_weldShearBeam).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_weldShear * _shearConnectionsModel.Calculations.Rn_weldShearBeam))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Weld Shear at Beam Web";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_weldShear;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_weldShearBeam;
@@ -1476,7 +1476,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_weldShear * _shearConnectionsModel.Calculations.Rn_HSS_PunchingShear).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_weldShear * _shearConnectionsModel.Calculations.Rn_HSS_PunchingShear))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Punching Shear at HSS Column";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_weldShear;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_HSS_PunchingShear;
@@ -1499,7 +1499,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_HSS_ShearYielding * _shearConnectionsModel.Calculations.Rn_HSS_ShearYielding).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_HSS_ShearYielding * _shearConnectionsModel.Calculations.Rn_HSS_ShearYielding))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Shear Yielding at HSS Columnn";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_HSS_ShearYielding;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_HSS_ShearYielding;
@@ -1522,7 +1522,7 @@ namespace ShearConnectionsManager.Services
                     detail.DrawString((_shearConnectionsModel.Calculations.Phi_HSS_ShearRupture * _shearConnectionsModel.Calculations.Rn_HSS_ShearRupture).ToString("F1"), text, Brushes.Black, 300, 860, rightJustify);
                     if (phi_Rn_Min == (_shearConnectionsModel.Calculations.Phi_HSS_ShearRupture * _shearConnectionsModel.Calculations.Rn_HSS_ShearRupture))
                     {
-                        detail.DrawString("⬅", textb, Brushes.Green, 303, 851);
+                        detail.DrawString("⬅", textEmoji, Brushes.Green, 303, 851);
                         controllingLimitState = "Shear Rupture at HSS Columnn";
                         controllingPhi = _shearConnectionsModel.Calculations.Phi_HSS_ShearRupture;
                         controllingRn = _shearConnectionsModel.Calculations.Rn_HSS_ShearRupture;
@@ -2357,7 +2357,7 @@ namespace ShearConnectionsManager.Services
                 }
             }
 
-            rightJustify.Dispose(); center.Dispose(); text.Dispose(); textBD.Dispose(); textUL.Dispose(); textb.Dispose(); small.Dispose(); penBlack.Dispose();
+            rightJustify.Dispose(); center.Dispose(); text.Dispose(); textBD.Dispose(); textUL.Dispose(); textEmoji.Dispose(); small.Dispose(); penBlack.Dispose();
         }
     }
 }

@@ -10,8 +10,7 @@ namespace ShearConnectionsManager.Services
     {
         /// <summary>
         /// Draws the last report page: four connection drawings with captions, then the footer, and
-        /// ends the print job. page is passed by reference so Footer can read and update the
-        /// running page number.
+        /// ends the print job. page is passed by reference to Footer, which prints it.
         /// </summary>
         public void Page50(PrintPageEventArgs e, ShearConnectionsModel _shearConnectionsModel, ref int page)
         {
@@ -25,11 +24,11 @@ namespace ShearConnectionsManager.Services
             Font FontContextBold = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold);
             Font FontContextItalic = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Italic);
             Font FontContextWingdings = new Font("Wingdings", 12F);
-            Font FontContultUnderline = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Underline);
-            Font FontSmall = new Font("Segoe UI Emoji", 16F);
-            Font Font = new Font("Microsoft Sans Serif", 7F);
+            Font FontContextUnderline = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Underline);
+            Font FontEmoji = new Font("Segoe UI Emoji", 16F);
+            Font FontSmall = new Font("Microsoft Sans Serif", 7F);
             Font FontTitle = new Font("Microsoft Sans Serif", 10F, (FontStyle.Bold | FontStyle.Underline));
-            Pen Pen = new Pen(Color.Black);
+            Pen BlackPen = new Pen(Color.Black);
             SolidBrush FillColor = new SolidBrush(Color.White);
 
             // Shifts everything drawn after this 120 units up, so the coordinates below land 120
@@ -77,7 +76,7 @@ namespace ShearConnectionsManager.Services
 
             // This is the closing page, so printing stops after it.
             e.HasMorePages = false;
-            StrFormat.Dispose(); StrFormatR.Dispose(); FontContext.Dispose(); FontContextBold.Dispose(); FontContextItalic.Dispose(); FontContextWingdings.Dispose(); FontContultUnderline.Dispose(); FontSmall.Dispose(); Font.Dispose(); FontTitle.Dispose(); Pen.Dispose(); FillColor.Dispose();
+            StrFormat.Dispose(); StrFormatR.Dispose(); FontContext.Dispose(); FontContextBold.Dispose(); FontContextItalic.Dispose(); FontContextWingdings.Dispose(); FontContextUnderline.Dispose(); FontEmoji.Dispose(); FontSmall.Dispose(); FontTitle.Dispose(); BlackPen.Dispose(); FillColor.Dispose();
             e.Graphics.Dispose();
         }
     }

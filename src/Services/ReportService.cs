@@ -28,14 +28,10 @@ namespace ShearConnectionsManager.Services
             Font fnt1 = new Font("Arial", 10, FontStyle.Bold);
             Font fnt2 = new Font("Arial", 9, FontStyle.Bold);
             Font fnt3 = new Font("Arial", 8, FontStyle.Bold);
-            SizeF ormProj;
-            ormProj = new SizeF();
             // The company name is measured at both bold sizes so the widest font that fits the 250
             // or 215 unit box can be chosen, falling back to 8 pt.
-            ormProj = e.Graphics.MeasureString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt1);
-            SizeF ormProj2;
-            ormProj2 = new SizeF();
-            ormProj2 = e.Graphics.MeasureString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt2);
+            SizeF companyNameSize10 = e.Graphics.MeasureString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt1);
+            SizeF companyNameSize9 = e.Graphics.MeasureString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt2);
             // The logo branch needs IncludeLogo exactly "y" and a non-null Logo; otherwise the
             // text-only layout below is used.
             if (_shearConnectionsModel.GlobalVariables.IncludeLogo == "y" &&
@@ -55,18 +51,18 @@ namespace ShearConnectionsManager.Services
                             Math.Min(30f / _shearConnectionsModel.GlobalVariables.Logo.Height,
                             240f / _shearConnectionsModel.GlobalVariables.Logo.Width);
                         // Starts at y = 135, below the 30 unit high logo drawn at y = 100.
-                        var projectDetailsRectangle = new Rectangle(100, 135, 250, 15);
-                        if (ormProj.Width < projectDetailsRectangle.Width)
+                        var companyNameRectangle = new Rectangle(100, 135, 250, 15);
+                        if (companyNameSize10.Width < companyNameRectangle.Width)
                         {
-                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt1, Brushes.Green, projectDetailsRectangle, drawFormat);
+                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt1, Brushes.Green, companyNameRectangle, drawFormat);
                         }
-                        else if (ormProj2.Width < projectDetailsRectangle.Width)
+                        else if (companyNameSize9.Width < companyNameRectangle.Width)
                         {
-                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt2, Brushes.Green, projectDetailsRectangle, drawFormat);
+                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt2, Brushes.Green, companyNameRectangle, drawFormat);
                         }
                         else
                         {
-                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt3, Brushes.Green, projectDetailsRectangle, drawFormat);
+                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt3, Brushes.Green, companyNameRectangle, drawFormat);
                         }
                     }
                     else
@@ -95,18 +91,18 @@ namespace ShearConnectionsManager.Services
                     {
                         // Shifted right to x = 160 to clear the logo at x = 100, so the box
                         // narrows to 215 and the project column moves to 385.
-                        var projectDetailsRectangle = new Rectangle(160, 100, 215, 15);
-                        if (ormProj.Width < projectDetailsRectangle.Width)
+                        var companyNameRectangle = new Rectangle(160, 100, 215, 15);
+                        if (companyNameSize10.Width < companyNameRectangle.Width)
                         {
-                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt1, Brushes.Green, projectDetailsRectangle, drawFormat);
+                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt1, Brushes.Green, companyNameRectangle, drawFormat);
                         }
-                        else if (ormProj2.Width < projectDetailsRectangle.Width)
+                        else if (companyNameSize9.Width < companyNameRectangle.Width)
                         {
-                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt2, Brushes.Green, projectDetailsRectangle, drawFormat);
+                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt2, Brushes.Green, companyNameRectangle, drawFormat);
                         }
                         else
                         {
-                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt3, Brushes.Green, projectDetailsRectangle, drawFormat);
+                            e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt3, Brushes.Green, companyNameRectangle, drawFormat);
                         }
                         e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.Address, fnt0, Brushes.Green, 160, 120);
                         e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.City, fnt0, Brushes.Green, 160, 140);
@@ -130,18 +126,18 @@ namespace ShearConnectionsManager.Services
             }
             else
             {
-                var projectDetailsRectangle = new Rectangle(100, 100, 250, 15);
-                if (ormProj.Width < projectDetailsRectangle.Width)
+                var companyNameRectangle = new Rectangle(100, 100, 250, 15);
+                if (companyNameSize10.Width < companyNameRectangle.Width)
                 {
-                    e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt1, Brushes.Green, projectDetailsRectangle, drawFormat);
+                    e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt1, Brushes.Green, companyNameRectangle, drawFormat);
                 }
-                else if (ormProj2.Width < projectDetailsRectangle.Width)
+                else if (companyNameSize9.Width < companyNameRectangle.Width)
                 {
-                    e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt2, Brushes.Green, projectDetailsRectangle, drawFormat);
+                    e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt2, Brushes.Green, companyNameRectangle, drawFormat);
                 }
                 else
                 {
-                    e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt3, Brushes.Green, projectDetailsRectangle, drawFormat);
+                    e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.CompanyName, fnt3, Brushes.Green, companyNameRectangle, drawFormat);
                 }
                 e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.Address, fnt0, Brushes.Green, 100, 120);
                 e.Graphics.DrawString(_shearConnectionsModel.GlobalVariables.City, fnt0, Brushes.Green, 100, 140);
