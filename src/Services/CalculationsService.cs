@@ -293,26 +293,27 @@ namespace ShearConnectionsManager.Services
             }
             else
             {
-                // n and o are centroid-type terms for a weld group of two horizontal returns of
-                // length 2*WeldSize plus a vertical length, taken about each axis. Both are
-                // divided by the total weld length. Example: WeldSize 0.25, length 8, k 0: n =
-                // (0.25/2)/(0.5+8) ≈ 0.0147, o = (0.5*8 + 32)/8.5 ≈ 4.235.
-                double n = (Math.Pow(2 * _shearConnectionsModel.Calculations.WeldSize, 2) / 2 + Math.Pow(_shearConnectionsModel.Geometry.WeldSupportBottom_k, 2) / 2) /
+                // supportWeldCentroidX and supportWeldCentroidY are centroid-type terms for a weld
+                // group of two horizontal returns of length 2*WeldSize plus a vertical length,
+                // taken about each axis. Both are divided by the total weld length. Example:
+                // WeldSize 0.25, length 8, k 0: supportWeldCentroidX = (0.25/2)/(0.5+8) ≈ 0.0147,
+                // supportWeldCentroidY = (0.5*8 + 32)/8.5 ≈ 4.235.
+                double supportWeldCentroidX = (Math.Pow(2 * _shearConnectionsModel.Calculations.WeldSize, 2) / 2 + Math.Pow(_shearConnectionsModel.Geometry.WeldSupportBottom_k, 2) / 2) /
                     (2 * _shearConnectionsModel.Calculations.WeldSize + _shearConnectionsModel.Calculations.ConnectorLengthWelded + _shearConnectionsModel.Geometry.WeldSupportBottom_k);
-                double o = (2 * _shearConnectionsModel.Calculations.WeldSize * _shearConnectionsModel.Calculations.ConnectorLengthWelded + Math.Pow(_shearConnectionsModel.Calculations.ConnectorLengthWelded, 2) / 2) /
+                double supportWeldCentroidY = (2 * _shearConnectionsModel.Calculations.WeldSize * _shearConnectionsModel.Calculations.ConnectorLengthWelded + Math.Pow(_shearConnectionsModel.Calculations.ConnectorLengthWelded, 2) / 2) /
                     (2 * _shearConnectionsModel.Calculations.WeldSize + _shearConnectionsModel.Calculations.ConnectorLengthWelded + _shearConnectionsModel.Geometry.WeldSupportBottom_k);
 
                 if ((_shearConnectionsModel.Geometry.ConnectionType == "Single-Angle") && (_shearConnectionsModel.CriteriaVariables.NeglectWeldEccSupportSingleAngle == "y") ||
                     (_shearConnectionsModel.Geometry.ConnectionType == "Double-Angle") && (_shearConnectionsModel.CriteriaVariables.NeglectWeldEccSupportDoubleAngle == "y") ||
                     (_shearConnectionsModel.Geometry.ConnectionType == "Tee"))
                 {
-                    // The concentric case passes the computed n and o as the last two arguments,
-                    // while the eccentric case below passes the leg dimension and the welded angle
-                    // length in those positions.
+                    // The concentric case passes the computed supportWeldCentroidX and
+                    // supportWeldCentroidY as the last two arguments, while the eccentric case below
+                    // passes the leg dimension and the welded angle length in those positions.
                     _shearConnectionsModel.Calculations.WeldSupport_ICR_C = icr.ICR_Weld(2 * _shearConnectionsModel.Calculations.WeldSize, _shearConnectionsModel.Calculations.ConnectorLengthWelded,
-                         _shearConnectionsModel.Geometry.WeldSupportBottom_k, _shearConnectionsModel.Calculations.WeldSize, _shearConnectionsModel.Materials.ElectrodeStrength, n, o);
+                         _shearConnectionsModel.Geometry.WeldSupportBottom_k, _shearConnectionsModel.Calculations.WeldSize, _shearConnectionsModel.Materials.ElectrodeStrength, supportWeldCentroidX, supportWeldCentroidY);
                     _shearConnectionsModel.Calculations.WeldSupport_Elastic_C = icr.Elastic_Weld(2 * _shearConnectionsModel.Calculations.WeldSize, _shearConnectionsModel.Calculations.ConnectorLengthWelded,
-                        _shearConnectionsModel.Geometry.WeldSupportBottom_k, _shearConnectionsModel.Calculations.WeldSize, _shearConnectionsModel.Materials.ElectrodeStrength, n, o);
+                        _shearConnectionsModel.Geometry.WeldSupportBottom_k, _shearConnectionsModel.Calculations.WeldSize, _shearConnectionsModel.Materials.ElectrodeStrength, supportWeldCentroidX, supportWeldCentroidY);
 
                 }
                 else
@@ -382,12 +383,12 @@ namespace ShearConnectionsManager.Services
             }
             else
             {
-                // p and q are centroid terms for the beam-side weld group, with returns a (top)
-                // and b (bottom) plus the vertical length, each divided by the total weld length a
-                // + L + b.
-                double p = (Math.Pow(_shearConnectionsModel.Geometry.WeldBeamTop_a, 2) / 2 + Math.Pow(_shearConnectionsModel.Geometry.WeldBeamBottom_b, 2) / 2) /
+                // beamWeldCentroidX and beamWeldCentroidY are centroid terms for the beam-side weld
+                // group, with returns a (top) and b (bottom) plus the vertical length, each divided
+                // by the total weld length a + L + b.
+                double beamWeldCentroidX = (Math.Pow(_shearConnectionsModel.Geometry.WeldBeamTop_a, 2) / 2 + Math.Pow(_shearConnectionsModel.Geometry.WeldBeamBottom_b, 2) / 2) /
                     (_shearConnectionsModel.Geometry.WeldBeamTop_a + _shearConnectionsModel.Calculations.ConnectorLengthWelded + _shearConnectionsModel.Geometry.WeldBeamBottom_b);
-                double q = (_shearConnectionsModel.Geometry.WeldBeamTop_a * _shearConnectionsModel.Calculations.ConnectorLengthWelded + Math.Pow(_shearConnectionsModel.Calculations.ConnectorLengthWelded, 2) / 2) /
+                double beamWeldCentroidY = (_shearConnectionsModel.Geometry.WeldBeamTop_a * _shearConnectionsModel.Calculations.ConnectorLengthWelded + Math.Pow(_shearConnectionsModel.Calculations.ConnectorLengthWelded, 2) / 2) /
                     (_shearConnectionsModel.Geometry.WeldBeamTop_a + _shearConnectionsModel.Calculations.ConnectorLengthWelded + _shearConnectionsModel.Geometry.WeldBeamBottom_b);
 
                 if ((_shearConnectionsModel.Geometry.ConnectionType == "Single-Angle") && (_shearConnectionsModel.CriteriaVariables.NeglectWeldEccBeamSingleAngle == "y") ||
@@ -396,7 +397,7 @@ namespace ShearConnectionsManager.Services
                     (_shearConnectionsModel.Geometry.ConnectionType == "Tee") && (_shearConnectionsModel.CriteriaVariables.NeglectWeldEccBeamTee == "y"))
                 {
                     _shearConnectionsModel.Calculations.WeldBeam_ICR_C = icr.ICR_Weld(_shearConnectionsModel.Geometry.WeldBeamTop_a, _shearConnectionsModel.Calculations.ConnectorLengthWelded,
-                        _shearConnectionsModel.Geometry.WeldBeamBottom_b, _shearConnectionsModel.Calculations.WeldSize, _shearConnectionsModel.Materials.ElectrodeStrength, p, q);
+                        _shearConnectionsModel.Geometry.WeldBeamBottom_b, _shearConnectionsModel.Calculations.WeldSize, _shearConnectionsModel.Materials.ElectrodeStrength, beamWeldCentroidX, beamWeldCentroidY);
                 }
                 else if ((_shearConnectionsModel.Geometry.ConnectionType == "Single-Angle") ||
                     (_shearConnectionsModel.Geometry.ConnectionType == "Double-Angle") ||
@@ -404,7 +405,7 @@ namespace ShearConnectionsManager.Services
                     (_shearConnectionsModel.Geometry.ConnectionType == "Tee"))
                 {
                     // The eccentric beam-weld case passes the connector width and 0 where the
-                    // concentric case passes p and q.
+                    // concentric case passes beamWeldCentroidX and beamWeldCentroidY.
                     _shearConnectionsModel.Calculations.WeldBeam_ICR_C = icr.ICR_Weld(_shearConnectionsModel.Geometry.WeldBeamTop_a, _shearConnectionsModel.Calculations.ConnectorLengthWelded, _shearConnectionsModel.Geometry.WeldBeamBottom_b,
                         _shearConnectionsModel.Calculations.WeldSize, _shearConnectionsModel.Materials.ElectrodeStrength, _shearConnectionsModel.Calculations.ConnectorWidth, 0);
                 }
@@ -930,17 +931,17 @@ namespace ShearConnectionsManager.Services
             _shearConnectionsModel.Calculations.Fd_plate = 3.50;
             if (_shearConnectionsModel.UnitsVariables.Units == "us")
             {
-                _shearConnectionsModel.Calculations.Fcr_Local_plate = Math.Min(1.9477874452256718 * _shearConnectionsModel.Materials.BeamEs * Math.Pow(_shearConnectionsModel.Geometry.PlateThickness, 2) / (_shearConnectionsModel.Geometry.PlateWidth *
+                _shearConnectionsModel.Calculations.Fcr_Local_plate = Math.Min(0.62 * Math.PI * _shearConnectionsModel.Materials.BeamEs * Math.Pow(_shearConnectionsModel.Geometry.PlateThickness, 2) / (_shearConnectionsModel.Geometry.PlateWidth *
                                     ((_shearConnectionsModel.Geometry.BoltRows - 1) * _shearConnectionsModel.Geometry.BoltVerticalSpacing + 2 * _shearConnectionsModel.Geometry.PlateVerticalEdge)) * _shearConnectionsModel.Calculations.Fd_plate, _shearConnectionsModel.Materials.PlateFy);
             }
             else if (_shearConnectionsModel.UnitsVariables.Units == "si")
             {
-                _shearConnectionsModel.Calculations.Fcr_Local_plate = Math.Min(1.9477874452256718 * _shearConnectionsModel.Materials.BeamEs / 10 * Math.Pow(_shearConnectionsModel.Geometry.PlateThickness, 2) / (_shearConnectionsModel.Geometry.PlateWidth *
+                _shearConnectionsModel.Calculations.Fcr_Local_plate = Math.Min(0.62 * Math.PI * _shearConnectionsModel.Materials.BeamEs / 10 * Math.Pow(_shearConnectionsModel.Geometry.PlateThickness, 2) / (_shearConnectionsModel.Geometry.PlateWidth *
                                     ((_shearConnectionsModel.Geometry.BoltRows - 1) * _shearConnectionsModel.Geometry.BoltVerticalSpacing + 2 * _shearConnectionsModel.Geometry.PlateVerticalEdge)) * _shearConnectionsModel.Calculations.Fd_plate, _shearConnectionsModel.Materials.PlateFy / 10);
             }
             else
             {
-                _shearConnectionsModel.Calculations.Fcr_Local_plate = Math.Min(1.9477874452256718 * _shearConnectionsModel.Materials.BeamEs / 1000 * Math.Pow(_shearConnectionsModel.Geometry.PlateThickness, 2) / (_shearConnectionsModel.Geometry.PlateWidth *
+                _shearConnectionsModel.Calculations.Fcr_Local_plate = Math.Min(0.62 * Math.PI * _shearConnectionsModel.Materials.BeamEs / 1000 * Math.Pow(_shearConnectionsModel.Geometry.PlateThickness, 2) / (_shearConnectionsModel.Geometry.PlateWidth *
                                     ((_shearConnectionsModel.Geometry.BoltRows - 1) * _shearConnectionsModel.Geometry.BoltVerticalSpacing + 2 * _shearConnectionsModel.Geometry.PlateVerticalEdge)) * _shearConnectionsModel.Calculations.Fd_plate, _shearConnectionsModel.Materials.PlateFy / 1000);
             }
 
@@ -1239,7 +1240,7 @@ namespace ShearConnectionsManager.Services
             }
             #endregion
 
-            #region Beamn or Plate Block Shear
+            #region Beam or Plate Block Shear
             if (_shearConnectionsModel.CriteriaVariables.SteelCode == "CSA S16-19")
             {
                 _shearConnectionsModel.Calculations.Phi_beamBlockShear = 0.75;
@@ -1393,15 +1394,15 @@ namespace ShearConnectionsManager.Services
                 {
                     if (_shearConnectionsModel.UnitsVariables.Units == "us")
                     {
-                        _shearConnectionsModel.Calculations.Fcr_Local = Math.Min(1.9477874452256718 * _shearConnectionsModel.Materials.BeamEs * Math.Pow(_shearConnectionsModel.Properties.Tw, 2) / (_shearConnectionsModel.Geometry.CopeLengthTop * _shearConnectionsModel.Calculations.Ho) * _shearConnectionsModel.Calculations.Fd, _shearConnectionsModel.Materials.BeamFy);
+                        _shearConnectionsModel.Calculations.Fcr_Local = Math.Min(0.62 * Math.PI * _shearConnectionsModel.Materials.BeamEs * Math.Pow(_shearConnectionsModel.Properties.Tw, 2) / (_shearConnectionsModel.Geometry.CopeLengthTop * _shearConnectionsModel.Calculations.Ho) * _shearConnectionsModel.Calculations.Fd, _shearConnectionsModel.Materials.BeamFy);
                     }
                     else if (_shearConnectionsModel.UnitsVariables.Units == "si")
                     {
-                        _shearConnectionsModel.Calculations.Fcr_Local = Math.Min(1.9477874452256718 * _shearConnectionsModel.Materials.BeamEs / 10 * Math.Pow(_shearConnectionsModel.Properties.Tw, 2) / (_shearConnectionsModel.Geometry.CopeLengthTop * _shearConnectionsModel.Calculations.Ho) * _shearConnectionsModel.Calculations.Fd, _shearConnectionsModel.Materials.BeamFy / 10);
+                        _shearConnectionsModel.Calculations.Fcr_Local = Math.Min(0.62 * Math.PI * _shearConnectionsModel.Materials.BeamEs / 10 * Math.Pow(_shearConnectionsModel.Properties.Tw, 2) / (_shearConnectionsModel.Geometry.CopeLengthTop * _shearConnectionsModel.Calculations.Ho) * _shearConnectionsModel.Calculations.Fd, _shearConnectionsModel.Materials.BeamFy / 10);
                     }
                     else
                     {
-                        _shearConnectionsModel.Calculations.Fcr_Local = Math.Min(1.9477874452256718 * _shearConnectionsModel.Materials.BeamEs / 1000 * Math.Pow(_shearConnectionsModel.Properties.Tw, 2) / (_shearConnectionsModel.Geometry.CopeLengthTop * _shearConnectionsModel.Calculations.Ho) * _shearConnectionsModel.Calculations.Fd, _shearConnectionsModel.Materials.BeamFy / 1000);
+                        _shearConnectionsModel.Calculations.Fcr_Local = Math.Min(0.62 * Math.PI * _shearConnectionsModel.Materials.BeamEs / 1000 * Math.Pow(_shearConnectionsModel.Properties.Tw, 2) / (_shearConnectionsModel.Geometry.CopeLengthTop * _shearConnectionsModel.Calculations.Ho) * _shearConnectionsModel.Calculations.Fd, _shearConnectionsModel.Materials.BeamFy / 1000);
                     }
                     _shearConnectionsModel.Calculations.Rn_beamFlexuralLocalBuckling = _shearConnectionsModel.Calculations.Fcr_Local * _shearConnectionsModel.Calculations.Snet / _shearConnectionsModel.Calculations.EccentricityCopeTop;
                 }
@@ -1752,7 +1753,7 @@ namespace ShearConnectionsManager.Services
             {
                 // The beam-side weld length is limited by whatever web depth is left after the
                 // copes.
-                if ((_shearConnectionsModel.Geometry.BeamIsCopedBottom == "y") & (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y"))
+                if ((_shearConnectionsModel.Geometry.BeamIsCopedBottom == "y") && (_shearConnectionsModel.Geometry.BeamIsCopedTop == "y"))
                 {
                     _shearConnectionsModel.Calculations.BeamWeldLength = Math.Min(_shearConnectionsModel.Calculations.ConnectorLength, _shearConnectionsModel.Properties.Depth - _shearConnectionsModel.Geometry.CopeHeightBottom - _shearConnectionsModel.Geometry.CopeHeightTop);
                 }
