@@ -34,7 +34,7 @@ namespace ShearConnectionsManager.Models
         /// </summary>
         public int P_MaxIndex { get; set; }
 
-        // elastic center
+        // bolt and weld group coefficients, by the ICR and elastic methods
         public double BoltsSupport_ICR_C { get; set; }
 
         public double BoltsSupport_Elastic_C { get; set; }

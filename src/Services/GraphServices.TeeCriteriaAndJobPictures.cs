@@ -5,10 +5,6 @@ using System.Drawing.Imaging;
 
 namespace ShearConnectionsManager.Services
 {
-    /// <summary>
-    /// Builds the two connection schematics as fresh bitmaps. The caller owns each returned image
-    /// and has to dispose it.
-    /// </summary>
     public partial class GraphServices
     {
         /// <summary>

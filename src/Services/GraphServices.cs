@@ -121,7 +121,7 @@ namespace ShearConnectionsManager.Services
             g.DrawRectangle(blackPen, rectangle9);
 
             // Translations add up, so the second hole is drawn 28 px lower and the third 56 px
-            // lower. The 28 px step is the bolt pitch used by all three pictures.
+            // lower. The 28 px step is the bolt pitch.
             g.TranslateTransform(0, 28);
 
             g.FillEllipse(redBrush, holeRect);
