@@ -47,7 +47,7 @@ namespace ShearConnectionsManager.Tests
         }
 
         [Fact]
-        public void SinglePlateStrongerThanItsSupportBoltPlaceholderStillFindsItsControllingRow()
+        public void StrongSinglePlateStillFindsItsControllingRow()
         {
             using (MainForm form = new MainForm())
             using (Bitmap bitmap = new Bitmap(1000, 1300))
