@@ -59,8 +59,8 @@ namespace ShearConnectionsManager.Services
             int y = 120;
             // Convert.ToInt16 rounds to the nearest integer, with ties going to even, and throws
             // OverflowException past ±32767. Very large scaled values therefore fail here rather
-            // than being clipped. The -2 top and 250 * scaleFactor height let the member run past the canvas
-            // edges.
+            // than being clipped. The -2 top and 250 * scaleFactor height let the member run past
+            // the canvas edges.
             Rectangle r1 = new Rectangle(
                 x - Convert.ToInt16(_shearConnectionsModel.Properties.Bf_support / 2 * scaleFactor),
                 -2,
@@ -257,8 +257,8 @@ namespace ShearConnectionsManager.Services
                 g.FillRectangle(redBrush, r10);
                 g.DrawRectangle(outlinePen, r10);
             }
-            // The transforms from here on stack: each row adds one BoltVerticalSpacing * scaleFactor,
-            // because r9 and r10 stay fixed at the first row.
+            // The transforms from here on stack: each row adds one BoltVerticalSpacing *
+            // scaleFactor, because r9 and r10 stay fixed at the first row.
             g.TranslateTransform(0, Convert.ToInt16(_shearConnectionsModel.Geometry.BoltVerticalSpacing * scaleFactor));
 
             if (_shearConnectionsModel.Calculations.ConnectionCondition == "B-B" || _shearConnectionsModel.Calculations.ConnectionCondition == "B-W")
